@@ -1,0 +1,19 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace DesignAlgorithms.Models.WebPages
+{
+    public partial class Master : System.Web.UI.MasterPage
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            // The visitor count shown is a fixed number, not read from any store.
+            long iCount = 100;
+            VistorCounts.Text = "Total Visitor  :" + iCount.ToString();
+
+        }
+
+    }
+}

@@ -1,0 +1,75 @@
+using ElementaryB;
+using Scripting;
+using System;
+using System.Web;
+using System.Web.UI;
+
+public partial class LCMSolution : System.Web.UI.Page
+{
+    public static int MinRange = 2;
+    public static int MaxRange = 80;
+    public static bool IsTesting = false;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        DateTime curDateTime = DateTime.Now;
+        LblDateTime.Text = curDateTime.ToString();
+    }
+
+    [System.Web.Services.WebMethod()]
+    public static string GetSubmitAnswer(int Ivalue)
+    {
+        return MathAlgoLibrary.cTestYourSelf.GetAnswers();
+    }
+
+    [System.Web.Services.WebMethod()]
+    public static string GenerateTestYourselfMatrix(string sDecimalNumber)
+    {
+        MathAlgoLibrary.cTestYourSelf.bForTesting = false;
+        return MathAlgoLibrary.cTestYourSelf.TestLCM();
+    }
+    [System.Web.Services.WebMethod()]
+    public static string GenerateMatrix(string sLCMNumbers, int iQuestionId)
+    {
+        string sOut = "Done";
+        // Forced false, so only the single-question branch runs.
+        IsTesting = false;
+
+        if (IsTesting == false)
+        {
+            cLCM MyLCMFunction = new cLCM();
+            // iQuestionId goes through to the solver; the bulk run passes 0.
+            sOut = MyLCMFunction.FindLCM(sLCMNumbers, iQuestionId, false,false);
+            return sOut;
+        }
+
+
+        Random rnd = new Random();
+        FileSystemObject MyFile = new FileSystemObject();
+
+        string sPath = "G:\\LannorelCode\\CSVS\\LCM\\";
+        // One file per count of numbers from 8 to 11, each 10000 rows of the LCM result and then
+        // the inputs.
+        for (int i = 8; i < 12; i++)
+        {
+            TextStream MyText = MyFile.OpenTextFile(sPath + "LCM_" + i.ToString() + ".csv",
+                       IOMode.ForWriting, true, Tristate.TristateFalse);
+            for (int j = 0; j < 10000; j++)
+            {
+                cLCM MyLCMFunction = new cLCM();
+                string stemp = "";
+                for (int k = 0; k < i; k++)
+                {
+                    stemp += rnd.Next(MinRange, MaxRange).ToString() + ",";
+                }
+                sOut = MyLCMFunction.FindLCM(stemp, 0, IsTesting,false);
+                stemp = sOut + "," + stemp;
+                MyText.WriteLine(stemp);
+            }
+
+            MyText.Close();
+        }
+        sOut = "<h1 id = Writing Done class = \"AnswerCell\"/> Writing Done</h1>";
+        sOut = sOut + "<h1 id = Writing Done class = \"AnswerCell\"/>" + sPath + "</h1>";
+        return sOut;
+    }
+}

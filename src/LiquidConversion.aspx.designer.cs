@@ -1,0 +1,5 @@
+public partial class LiquidConversion
+{
+    protected global::System.Web.UI.HtmlControls.HtmlInputText txtName;
+    protected global::System.Web.UI.WebControls.Label LblDateTime;
+}

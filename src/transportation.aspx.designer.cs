@@ -1,0 +1,6 @@
+public partial class Transportation
+{
+    protected global::System.Web.UI.HtmlControls.HtmlInputText txtName;
+
+    protected global::System.Web.UI.WebControls.Label LblDateTime;
+}
