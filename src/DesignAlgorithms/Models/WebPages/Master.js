@@ -1,0 +1,11 @@
+// The helpers every page calls; each master page loads this file.
+function v(id) { return document.getElementById(id).value; }
+function to(id) { return function (sResult) { document.getElementById(id).innerHTML = sResult; }; }
+var show = to('Result');
+function fail(e) { document.getElementById('Result').innerHTML = e.get_message(); }
+function cells(id)
+{
+    var aValues = [], aInputs = document.getElementById(id).getElementsByTagName('input');
+    for (var i = 0; i < aInputs.length; i++) aValues.push(aInputs[i].value);
+    return aValues.join(':');
+}

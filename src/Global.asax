@@ -1,0 +1,1 @@
+<%@ Application Inherits="DesignAlgorithms.Global" Language="C#" %>

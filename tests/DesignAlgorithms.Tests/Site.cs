@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Web.Script.Serialization;
+
+namespace DesignAlgorithms.Tests
+{
+    /// <summary>
+    /// Talks to the served site as the browser does: page methods, pages with a cookie, postbacks.
+    /// </summary>
+    internal static class Site
+    {
+        public const string Root = "http://127.0.0.1:8080/";
+        public static readonly string Folder = System.IO.Path.GetFullPath(System.AppDomain.CurrentDomain.BaseDirectory + "../../../../../src/");
+        private static readonly JavaScriptSerializer Json = new JavaScriptSerializer();
+
+        // POSTs the parameters by name as JSON to Page.aspx/Method and returns "d" (JSON unless a string).
+        public static string Call(string sPage, string sMethod, object oArgs)
+        {
+            using (WebClient web = new WebClient())
+            {
+                web.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
+                object oD = Json.Deserialize<Dictionary<string, object>>(web.UploadString(Root + sPage + ".aspx/" + sMethod, Json.Serialize(oArgs)))["d"];
+                return oD as string ?? Json.Serialize(oD);
+            }
+        }
+
+        public static string Get(string sPath, string sCookie = null)
+        {
+            using (WebClient web = new WebClient())
+            {
+                if (sCookie != null) web.Headers[HttpRequestHeader.Cookie] = sCookie;
+                return web.DownloadString(Root + sPath);
+            }
+        }
+
+        // Fetches the page, then posts its hidden fields back with the given ones.
+        public static string PostBack(string sPath, Dictionary<string, string> dFields)
+        {
+            var values = new System.Collections.Specialized.NameValueCollection();
+            foreach (Match m in Regex.Matches(Get(sPath), "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
+                values[m.Groups[1].Value] = m.Groups[2].Value;
+            foreach (KeyValuePair<string, string> field in dFields)
+                values[field.Key] = field.Value;
+            using (WebClient web = new WebClient())
+            {
+                return System.Text.Encoding.UTF8.GetString(web.UploadValues(Root + sPath, values));
+            }
+        }
+    }
+}
