@@ -11,7 +11,7 @@ namespace DesignAlgorithms.Tests
     internal static class Site
     {
         public const string Root = "http://127.0.0.1:8080/";
-        public static readonly string Folder = System.IO.Path.GetFullPath(System.IO.Path.GetDirectoryName(typeof(Site).Assembly.Location) + "/../../../../../src/");
+        public static readonly string Folder = System.IO.Path.GetFullPath(System.IO.Path.GetDirectoryName(new System.Uri(typeof(Site).Assembly.CodeBase).LocalPath) + "/../../../../../src/");
         private static readonly JavaScriptSerializer Json = new JavaScriptSerializer();
 
         // POSTs the parameters by name as JSON to Page.aspx/Method and returns "d" (JSON unless a string).
