@@ -1,0 +1,27 @@
+using System;
+using System.Text;
+
+namespace MathAlgoLibrary
+{
+    /// <summary>
+    /// Helpers that more than one area of the library uses.
+    /// </summary>
+    public static class CommonClass
+    {
+        // A matrix as a plain HTML table under its caption; entries rounded to four places.
+        internal static string MatrixToHtml(double[,] dMatrix, string sCaption)
+        {
+            StringBuilder sHtml = new StringBuilder("<table border=\"1\"><caption>" + sCaption + "</caption>");
+            for (int i = 0; i < dMatrix.GetLength(0); i++)
+            {
+                sHtml.Append("<tr>");
+                for (int j = 0; j < dMatrix.GetLength(1); j++)
+                {
+                    sHtml.Append("<td>" + Math.Round(dMatrix[i, j], 4) + "</td>");
+                }
+                sHtml.Append("</tr>");
+            }
+            return sHtml.Append("</table>").ToString();
+        }
+    }
+}
