@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -45,24 +44,20 @@ namespace ElementaryB
                     dMultiply *= group.Key;
                 }
             }
-            sAnswer += "<br/>";
-            if (itype == 1)
+            if (itype > 0)
             {
-                return sAnswer + "Each factor left out of a group is made up to a group.<h3>Smallest number to multiply by = " + dMultiply + "</h3>" + n + " &times; " + dMultiply + " = " + n * dMultiply + ", a perfect " + sName;
-            }
-            if (itype == 2)
-            {
-                return sAnswer + "Each factor left out of a group is divided out.<h3>Smallest number to divide by = " + dDivide + "</h3>" + n + " &divide; " + dDivide + " = " + n / dDivide + ", a perfect " + sName;
+                decimal dBy = itype == 1 ? dMultiply : dDivide;
+                return sAnswer + "<h3>Smallest number to " + (itype == 1 ? "multiply" : "divide") + " by = " + dBy + "</h3>" + n + (itype == 1 ? " &times; " : " &divide; ") + dBy + " = " + (itype == 1 ? n * dBy : n / dBy) + ", a perfect " + sName;
             }
             if (dDivide != 1)
             {
                 return sAnswer + "<h3>" + n + " is not a perfect " + sName + ": some factors are left out of a group</h3>";
             }
-            return sAnswer + "One factor from each group: " + dRoot + "<h3>The " + sName + " root of " + n + " = " + dRoot + "</h3>";
+            return sAnswer + "<br/>One factor of each group: <h3>The " + sName + " root of " + n + " = " + dRoot + "</h3>";
         }
 
         // The prime factors of n in ascending order, each as often as it divides n.
-        internal static List<int> PrimeFactors(int n)
+        private static List<int> PrimeFactors(int n)
         {
             List<int> lPrimes = new List<int>();
             for (int i = 2; (long)i * i <= n; i++)
