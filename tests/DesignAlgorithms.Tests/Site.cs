@@ -3,6 +3,9 @@ using System.Net;
 using System.Text.RegularExpressions;
 using System.Web.Script.Serialization;
 
+// The served site keeps worksheets' answers in static fields, so tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DesignAlgorithms.Tests
 {
     /// <summary>
