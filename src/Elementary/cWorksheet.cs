@@ -18,7 +18,7 @@ namespace Elementary
             {
                 bGood &= iRanges[i] >= -iLimit && iRanges[i] <= iRanges[i + 1] && iRanges[i + 1] <= iLimit;
             }
-            return bGood ? null : "<h3 id=\"Error\">Invalid Input counts from 1 (10000 numbers at most), ranges from smaller to larger within " + iLimit + " of zero</h3>";
+            return bGood ? null : "<h3 id=\"Error\">Invalid Input counts from 1, 10000 numbers at most, ranges from smaller to larger within " + iLimit + "</h3>";
         }
 
         internal static int[][] Rows(Random rnd, int iQuestion, int Ielement, int iMinRange, int iMaxRange)

@@ -6,14 +6,16 @@ namespace DesignAlgorithms.Tests
 {
     public class AreaB2Tests
     {
-        // Opens the page (its load makes the worksheet object), makes a worksheet and returns it with the answers.
+        private const string Td = "<td>(-?\\d+)</td>";
+
+        // The page's load makes its worksheet object; then the worksheet and its answers.
         private static string[] Worksheet(string sPage, object oArgs)
         {
             Site.Get(sPage + ".aspx");
             return new[] { Site.Call(sPage, "GenerateMatrix", oArgs), Site.Call(sPage, "GetSubmitAnswer", new { Ivalue = 0 }) };
         }
 
-        private static int[] Ints(string s, string sPattern = "<td>(-?\\d+)</td>")
+        private static int[] Ints(string s, string sPattern = "-?\\d+")
         {
             return Regex.Matches(s, sPattern).Cast<Match>().Select(m => int.Parse(m.Groups[m.Groups.Count - 1].Value)).ToArray();
         }
@@ -22,11 +24,11 @@ namespace DesignAlgorithms.Tests
         public void OrderingCountingAndSmallestLargestAnswerTheNumbersShown()
         {
             string[] s = Worksheet("AscendingDescending", new { iQuestion = 1, Ielement = 5, iMinRange = 1, iMaxRange = 99, iOrderType = 1 });
-            Assert.Equal(Ints(s[0]).OrderByDescending(i => i), Ints(s[1], "-?\\d+"));
+            Assert.Equal(Ints(s[0], Td).OrderByDescending(i => i), Ints(s[1]));
             s = Worksheet("SmallestLargest", new { iQuestion = 1, Ielement = 5, iMinRange = -9, iMaxRange = 9 });
-            Assert.Equal(new[] { Ints(s[0]).Min(), Ints(s[0]).Max() }, Ints(s[1], "-?\\d+"));
+            Assert.Equal(new[] { Ints(s[0], Td).Min(), Ints(s[0], Td).Max() }, Ints(s[1]));
             s = Worksheet("Counting", new { iStartNumber = 12, iEndingNumber = 1 });
-            Assert.Equal(Enumerable.Range(1, 12), Ints(s[0]).Concat(Ints(s[1], "\\d+")).OrderBy(i => i));
+            Assert.Equal(Enumerable.Range(1, 12), Ints(s[0], Td).Concat(Ints(s[1])).OrderBy(i => i));
             Assert.Contains("id=\"Error\"", Worksheet("AscendingDescending", new { iQuestion = 1, Ielement = 5, iMinRange = 9, iMaxRange = 1, iOrderType = 0 })[0]);
         }
 
@@ -34,7 +36,7 @@ namespace DesignAlgorithms.Tests
         public void MissingNumbersFillTheSequence()
         {
             string[] s = Worksheet("MissingNumbers", new { iQuestion = 1, Ielement = 6, iMinRange = 1, iMaxRange = 100 });
-            int[] iAll = Ints(s[0]).Concat(Ints(s[1], "\\d+").Skip(1)).OrderBy(i => i).ToArray();
+            int[] iAll = Ints(s[0], Td).Concat(Ints(s[1]).Skip(1)).OrderBy(i => i).ToArray();
             Assert.Equal(6, iAll.Length);
             Assert.Single(iAll.Skip(1).Select((i, j) => i - iAll[j]).Distinct());
         }
@@ -55,7 +57,7 @@ namespace DesignAlgorithms.Tests
         {
             Assert.Equal("[7,14,21]", Worksheet("WriteTable", new { iTableNumber = 7, iStartNumber = 1, iEndingNumber = 3 })[1]);
             string[] s = Worksheet("WriteRandomTable", new { iTotalQuestion = 4, iTableNumberRange1 = 2, iTableNumberRange2 = 9, iMinRange = 1, iMaxRange = 10 });
-            Assert.Equal(Regex.Matches(s[0], "(\\d+) &times; (\\d+)").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value) * int.Parse(m.Groups[2].Value)), Ints(s[1], "\\d+"));
+            Assert.Equal(Regex.Matches(s[0], "(\\d+) &times; (\\d+)").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value) * int.Parse(m.Groups[2].Value)), Ints(s[1]));
         }
     }
 }
