@@ -52,11 +52,7 @@ namespace Elementary
     }
 }
 
-// Namespaces the pages' using lines name whose classes come with other areas (multiplication, HCF).
+// A namespace the pages' using lines name whose class comes with another area (multiplication).
 namespace VeltalixUtilties
-{
-}
-
-namespace ElementaryB
 {
 }
