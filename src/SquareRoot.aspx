@@ -3,10 +3,10 @@
     <h1>Square Root</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />
     Name <input type="text" id="txtName" runat="server" /><br />
-    Number <input id="sSquareRoot" /><br />
+    Number <input id="sSquareRoot" /> <br />
     <button type="button" onclick="PageMethods.GenerateMatrix(v('sSquareRoot'), show, fail)">Square root</button>
     <button type="button" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)">Test yourself</button>
-    <button type="button" onclick="PageMethods.GetSubmitAnswer(0, to('Answers'), fail)">Submit</button>
-    Answers: <div id="Answers"></div>
+    <button type="button" onclick="PageMethods.GetSubmitAnswer(0, to('Answers'), fail)">Answers</button>
+    <div id="Answers"></div>
     <div id="Result"></div>
 </asp:Content>

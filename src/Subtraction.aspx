@@ -3,9 +3,9 @@
     <h1>Subtraction</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />
     Name <input type="text" id="txtName" runat="server" /><br />
-    Questions <input id="iQuestionCount" value="10" /> Digits <input id="iDigits" value="3" /> With borrowing <input id="icarryOver" type="checkbox" /><br />
-    <button type="button" onclick="PageMethods.GenerateMatrix(v('iQuestionCount'), v('iDigits'), document.getElementById('icarryOver').checked ? 1 : 0, show, fail)">Make worksheet</button>
-    <button type="button" onclick="PageMethods.GetSubmitAnswer(0, to('Answers'), fail)">Submit</button>
-    Answers: <div id="Answers"></div>
+    Questions <input id="iQuestionCount" value="10" /> Digits <input id="iDigits" value="3" /> Borrowing (0 or 1) <input id="icarryOver" value="0" /> <br />
+    <button type="button" onclick="PageMethods.GenerateMatrix(v('iQuestionCount'), v('iDigits'), v('icarryOver'), show, fail)">Worksheet</button>
+    <button type="button" onclick="PageMethods.GetSubmitAnswer(0, to('Answers'), fail)">Answers</button>
+    <div id="Answers"></div>
     <div id="Result"></div>
 </asp:Content>

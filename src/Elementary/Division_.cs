@@ -2,19 +2,17 @@ using System.Text;
 
 namespace Elementary
 {
-    /// <summary>
-    /// Long division, step by step: with a remainder, or carried on to at most four decimal places.
-    /// </summary>
+    // Long division, step by step: with a remainder, or on to at most four decimal places.
     public class Division_
     {
-        // iNotUsed and sNotUsed are passed by the page and not read; bTesting returns the bare answer.
+        // The last three are not read.
         public string GenerateMatrix(string sDivisor, string sDividened, bool bWithRemainder, int iNotUsed, string sNotUsed, bool bTesting)
         {
             long lDivisor, lDividend;
             if (!long.TryParse((sDivisor ?? "").Trim(), out lDivisor) || !long.TryParse((sDividened ?? "").Trim(), out lDividend)
                 || lDivisor < 1 || lDivisor > (long)1e17 || lDividend < 0)
             {
-                return "<h3 id=\"Error\">Invalid Input: a whole dividend from 0 and a whole divisor from 1</h3>";
+                return "<h3 id=\"Error\">Invalid Input: whole numbers, the divisor from 1</h3>";
             }
             string sDigits = lDividend.ToString(), sQuotient = "";
             StringBuilder sSteps = new StringBuilder("<table border=\"1\"><tr><th>Number</th><th>Divide</th><th>Multiply</th><th>Subtract</th></tr>");
@@ -39,11 +37,6 @@ namespace Elementary
                 sQuotient += lDigit;
                 sSteps.Append("<tr><td>" + lNumber + "</td><td>" + lNumber + " &divide; " + lDivisor + " = " + lDigit + "</td><td>" + lDigit + " &times; " + lDivisor
                     + " = " + lDigit * lDivisor + "</td><td>" + lNumber + " - " + lDigit * lDivisor + " = " + lRemainder + "</td></tr>");
-            }
-            string sAnswer = bWithRemainder ? sQuotient + ":" + lRemainder : sQuotient;
-            if (bTesting)
-            {
-                return sAnswer;
             }
             return "<h3>" + lDividend + " &divide; " + lDivisor + "</h3>" + sSteps + "</table><h3>Quotient " + (lRemainder == 0 || bWithRemainder ? "= " : "&asymp; ") + sQuotient
                 + (bWithRemainder ? ", Remainder = " + lRemainder : "") + "</h3>";

@@ -3,19 +3,16 @@ using System.Text.RegularExpressions;
 
 namespace Elementary
 {
-    /// <summary>
-    /// A square root by the long-division method, pair of digits by pair of digits; a root that
-    /// does not end is carried to three decimal places.
-    /// </summary>
+    // A square root by the long-division method, pair of digits by pair; to three decimal places
+    // where it does not end.
     public class SquareRoot_
     {
-        // bTesting returns the bare root.
         public string GenerateMatrix(string sNumber, bool bTesting)
         {
             Match mNumber = Regex.Match((sNumber ?? "").Trim(), @"^(\d{1,12})(?:\.(\d{1,6}))?$");
             if (!mNumber.Success)
             {
-                return "<h3 id=\"Error\">Invalid Input: a number from 0 such as 625 or 2.25</h3>";
+                return "<h3 id=\"Error\">Invalid Input: a number such as 625 or 2.25</h3>";
             }
             string sWhole = mNumber.Groups[1].Value.TrimStart('0'), sFraction = mNumber.Groups[2].Value;
             sWhole = (sWhole.Length % 2 == 1 ? "0" : "") + (sWhole.Length == 0 ? "00" : sWhole);
@@ -46,16 +43,12 @@ namespace Elementary
                 lRoot = lRoot * 10 + lDigit;
                 sRoot += lDigit;
             }
-            if (bTesting)
-            {
-                return sRoot;
-            }
             return "<h3>Square root of " + sNumber.Trim() + "</h3>" + sSteps + "</table><h3>&radic;" + sNumber.Trim() + (lRemainder == 0 ? " = " : " &asymp; ") + sRoot + "</h3>";
         }
     }
 }
 
-// SquareRoot.aspx.cs imports ElementaryB too; the types in it come with another area's pages.
+// Imported by SquareRoot.aspx.cs; its types come with another area.
 namespace ElementaryB
 {
 }

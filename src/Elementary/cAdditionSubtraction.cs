@@ -5,10 +5,8 @@ using MathAlgoLibrary;
 
 namespace Elementary
 {
-    /// <summary>
-    /// A worksheet of sums ("+") or differences ("-") with or without carrying (borrowing); the
-    /// instance keeps the questions and answers of the last worksheet it made.
-    /// </summary>
+    // A worksheet of sums ("+") or differences ("-") with or without carrying (borrowing); the
+    // instance keeps the last one it made.
     public class cAdditionSubtraction
     {
         private static readonly Random My_Random = new Random();
@@ -47,7 +45,7 @@ namespace Elementary
             return My_Answers[i] + "," + string.Join(",", My_Questions[i]);
         }
 
-        // bTwoNumbers: the question is the pair given to SetTwoNumbers; bTesting: return the bare answers.
+        // bTwoNumbers: the question is the pair given to SetTwoNumbers; bTesting: for a test file.
         public string GenerateMatrix(int iQuestionCount, int iNumbers, int iDigits, int icarryOver, string sOperator, bool bTwoNumbers, bool bTesting)
         {
             bool bAdd = sOperator == "+";
@@ -58,7 +56,7 @@ namespace Elementary
             My_Answers.Clear();
             if (iQuestionCount < 1 || iDigits < 1 || iDigits > 15 || iNumbers < 2 || iNumbers > 9 || (!bAdd && (sOperator != "-" || iNumbers != 2)))
             {
-                return "<h3 id=\"Error\">Invalid Input: 1 to 15 digits, 2 to 9 numbers (2 to subtract)</h3>";
+                return "<h3 id=\"Error\">Invalid Input: 1 to 15 digits, 2 to 9 numbers</h3>";
             }
             List<string> lQuestions = new List<string>();
             for (int q = 0; q < iQuestionCount; q++)
@@ -66,20 +64,16 @@ namespace Elementary
                 long[] lNumbers = bTwoNumbers ? new long[] { My_A, My_B } : MakeNumbers(iNumbers, iDigits, icarryOver == 1, bAdd);
                 if (lNumbers == null)
                 {
-                    return "<h3 id=\"Error\">Invalid Input: no such question " + (bAdd ? "with carrying" : "with borrowing") + "</h3>";
+                    return "<h3 id=\"Error\">Invalid Input: no such question</h3>";
                 }
                 My_Questions.Add(lNumbers);
                 My_Answers.Add(bAdd ? lNumbers.Sum() : lNumbers[0] - lNumbers[1]);
                 lQuestions.Add(string.Join("<br/>", lNumbers.Take(iNumbers - 1)) + "<br/>" + sOperator + " " + lNumbers[iNumbers - 1]);
             }
-            if (bTesting)
-            {
-                return GetAnswers();
-            }
-            return cTestYourSelf.Worksheet((bAdd ? "Add" : "Subtract") + (icarryOver == 1 ? " (with " : " (without ") + (bAdd ? "carrying)" : "borrowing)"), lQuestions);
+            return cTestYourSelf.Worksheet(bAdd ? "Add" : "Subtract", lQuestions);
         }
 
-        // Random numbers of iDigits digits whose sum (difference) carries (borrows) as bCarry says.
+        // Numbers whose sum (difference) carries (borrows) as bCarry says.
         private static long[] MakeNumbers(int iNumbers, int iDigits, bool bCarry, bool bAdd)
         {
             for (int iTry = 0; iTry < 1000; iTry++)
@@ -113,7 +107,6 @@ namespace Elementary
             return null;
         }
 
-        // Whether some column carries (adding) or borrows (subtracting the second from the first).
         private static bool Carries(long[] lNumbers, bool bAdd)
         {
             for (long lPlace = 1; lPlace <= lNumbers.Max(); lPlace *= 10)
@@ -129,7 +122,7 @@ namespace Elementary
     }
 }
 
-// Addition.aspx.cs imports VeltalixUtilities too; the types in it come with another area's pages.
+// Imported by Addition.aspx.cs; its types come with another area.
 namespace VeltalixUtilities
 {
 }

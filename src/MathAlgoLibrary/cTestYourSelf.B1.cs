@@ -5,7 +5,7 @@ using Elementary.Conversion;
 
 namespace MathAlgoLibrary
 {
-    // Area B1: arithmetic worksheets (division, square root, mass and liquid conversion).
+    // Area B1: arithmetic worksheets.
     public static partial class cTestYourSelf
     {
         // A worksheet: one row a question, each with its answer box.
@@ -19,7 +19,8 @@ namespace MathAlgoLibrary
             return sHtml.Append("</table>").ToString();
         }
 
-        public static string TestYourDivision(bool sWithRemainder)
+        // fQuestion gives a random question, its answer and its second answer.
+        private static string Worksheet(string sTitle, Func<Random, string[]> fQuestion)
         {
             Random rnd = Rnd();
             List<string> lQuestions = new List<string>();
@@ -27,46 +28,42 @@ namespace MathAlgoLibrary
             My_Answers2.Clear();
             for (int i = 0; i < CMaths.MyQuestionCounts; i++)
             {
-                int iDivisor = rnd.Next(2, 100);
-                int iQuotient = rnd.Next(10, 1000);
-                int iRemainder = sWithRemainder ? rnd.Next(1, iDivisor) : 0;
-                lQuestions.Add((iDivisor * iQuotient + iRemainder) + " &divide; " + iDivisor);
-                My_Answers.Add(iQuotient.ToString());
-                My_Answers2.Add(iRemainder.ToString());
+                string[] sQuestion = fQuestion(rnd);
+                lQuestions.Add(sQuestion[0]);
+                My_Answers.Add(sQuestion[1]);
+                My_Answers2.Add(sQuestion[2]);
             }
-            return Worksheet(sWithRemainder ? "Divide: quotient and remainder" : "Divide", lQuestions);
+            return Worksheet(sTitle, lQuestions);
+        }
+
+        public static string TestYourDivision(bool sWithRemainder)
+        {
+            return Worksheet(sWithRemainder ? "Divide: quotient and remainder" : "Divide", rnd =>
+            {
+                int iDivisor = rnd.Next(2, 100), iQuotient = rnd.Next(10, 1000), iRemainder = sWithRemainder ? rnd.Next(1, iDivisor) : 0;
+                return new[] { (iDivisor * iQuotient + iRemainder) + " &divide; " + iDivisor, iQuotient.ToString(), iRemainder.ToString() };
+            });
         }
 
         public static string TestYourSquareRoot()
         {
-            Random rnd = Rnd();
-            List<string> lQuestions = new List<string>();
-            My_Answers.Clear();
-            for (int i = 0; i < CMaths.MyQuestionCounts; i++)
+            return Worksheet("Find the square root", rnd =>
             {
                 int iRoot = rnd.Next(10, 1000);
-                lQuestions.Add("&radic;" + (iRoot * iRoot));
-                My_Answers.Add(iRoot.ToString());
-            }
-            return Worksheet("Find the square root", lQuestions);
+                return new[] { "&radic;" + iRoot * iRoot, iRoot.ToString(), "" };
+            });
         }
 
-        // iType 0: mass (kg and g), 1: liquid (l and ml); half the questions each way.
+        // iType 0: mass, 1: liquid; half the questions each way.
         public static string Conversion(int iType)
         {
-            Random rnd = Rnd();
-            string sLarge = cConversion.sUnits[iType, 0], sSmall = cConversion.sUnits[iType, 1];
-            List<string> lQuestions = new List<string>();
-            My_Answers.Clear();
-            for (int i = 0; i < CMaths.MyQuestionCounts; i++)
+            return Worksheet("Convert", rnd =>
             {
                 int iLarge = rnd.Next(1, 20), iSmall = rnd.Next(1, 1000);
-                string sBoth = iLarge + " " + sLarge + " " + iSmall + " " + sSmall, sSmallOnly = (iLarge * 1000 + iSmall) + " " + sSmall;
-                bool bToSmall = rnd.Next(2) == 0;
-                lQuestions.Add(bToSmall ? sBoth + " = ? " + sSmall : sSmallOnly + " = ? " + sLarge + " ? " + sSmall);
-                My_Answers.Add(bToSmall ? sSmallOnly : sBoth);
-            }
-            return Worksheet("Convert", lQuestions);
+                string sSmall = " " + cConversion.sUnits[iType, 1], sBoth = iLarge + " " + cConversion.sUnits[iType, 0] + " " + iSmall + sSmall;
+                string sSmallOnly = iLarge * 1000 + iSmall + sSmall;
+                return rnd.Next(2) == 0 ? new[] { sBoth + " = ?" + sSmall, sSmallOnly, "" } : new[] { sSmallOnly + " = ? " + cConversion.sUnits[iType, 0] + " ?" + sSmall, sBoth, "" };
+            });
         }
     }
 }

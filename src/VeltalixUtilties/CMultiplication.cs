@@ -5,9 +5,7 @@ using MathAlgoLibrary;
 
 namespace VeltalixUtilties
 {
-    /// <summary>
-    /// A worksheet of multiplications with or without carrying; the answers of the last one are kept.
-    /// </summary>
+    // A worksheet of multiplications with or without carrying; the answers of the last one are kept.
     public static class CMultiplication
     {
         private static readonly Random My_Random = new Random();
@@ -18,7 +16,6 @@ namespace VeltalixUtilties
             return string.Join(",", My_Answers);
         }
 
-        // Multiplicands of iMultiplicand digits times multipliers of iMultiplier digits; bTesting: the bare answers.
         public static string GenerateMatrix(int iQuestionCount, int iMultiplier, int iMultiplicand, int icarryOver, bool bTesting)
         {
             My_Answers.Clear();
@@ -40,15 +37,15 @@ namespace VeltalixUtilties
                 }
                 if (!bFound)
                 {
-                    return "<h3 id=\"Error\">Invalid Input: no such question " + (bCarry ? "with" : "without") + " carrying</h3>";
+                    return "<h3 id=\"Error\">Invalid Input: no such question</h3>";
                 }
                 My_Answers.Add(lA * lB);
                 lQuestions.Add(lA + "<br/>&times; " + lB);
             }
-            return bTesting ? GetTestAnswer() : cTestYourSelf.Worksheet("Multiply (" + (bCarry ? "with" : "without") + " carrying)", lQuestions);
+            return cTestYourSelf.Worksheet("Multiply", lQuestions);
         }
 
-        // Without carrying the digits stay small, so such questions are found quickly.
+        // Small digits, when no carrying is wanted.
         private static long MakeNumber(int iDigits, bool bCarry)
         {
             long lNumber = 0;
@@ -59,7 +56,7 @@ namespace VeltalixUtilties
             return lNumber;
         }
 
-        // Whether the long multiplication carries: some column of the partial products reaches 10.
+        // Some column of the partial products reaches 10.
         private static bool Carries(long lA, long lB)
         {
             long[] lColumns = new long[20];

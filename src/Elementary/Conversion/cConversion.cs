@@ -1,8 +1,6 @@
 namespace Elementary.Conversion
 {
-    /// <summary>
-    /// Converts between a large unit and the small unit a thousandth of it, with the working.
-    /// </summary>
+    // Converts between a large unit and its thousandth, with the working.
     public class cConversion
     {
         // Row 0 mass, row 1 liquid: the large unit, then the small one.
@@ -13,7 +11,7 @@ namespace Elementary.Conversion
         {
             if (iLarge < 0 || iSmall < 0 || iDirection < 0 || iDirection > 1 || iKind < 0 || iKind > 1)
             {
-                return "<h3 id=\"Error\">Invalid Input: amounts are whole numbers from 0, the direction 0 or 1</h3>";
+                return "<h3 id=\"Error\">Invalid Input: amounts from 0, direction 0 or 1</h3>";
             }
             string sLarge = " " + sUnits[iKind, 0], sSmall = " " + sUnits[iKind, 1];
             string My_Result = "1" + sLarge + " = 1000" + sSmall + "<br/>";
