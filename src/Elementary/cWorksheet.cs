@@ -51,8 +51,3 @@ namespace Elementary
         }
     }
 }
-
-// A namespace the pages' using lines name whose class comes with another area (multiplication).
-namespace VeltalixUtilties
-{
-}
