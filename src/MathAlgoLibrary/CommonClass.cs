@@ -23,5 +23,21 @@ namespace MathAlgoLibrary
             }
             return sHtml.Append("</table>").ToString();
         }
+
+        // The whole numbers of a list typed as "5,3,8,1" (commas or spaces between); null when none is
+        // given or one cannot be read.
+        internal static int[] ParseNumbers(string sText)
+        {
+            string[] sParts = (sText ?? "").Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            int[] iNumbers = new int[sParts.Length];
+            for (int i = 0; i < sParts.Length; i++)
+            {
+                if (!int.TryParse(sParts[i], out iNumbers[i]))
+                {
+                    return null;
+                }
+            }
+            return sParts.Length == 0 ? null : iNumbers;
+        }
     }
 }
