@@ -12,6 +12,8 @@ namespace DesignAlgorithms.Models.WebPages
             // The visitor count shown is a fixed number, not read from any store.
             long iCount = 100;
             VistorCounts.Text = "Total Visitor  :" + iCount.ToString();
+            // Mono writes the startup scripts back to back: this ';' ends the page's own call.
+            Page.ClientScript.RegisterStartupScript(typeof(Master), "end", ";", true);
 
         }
 
