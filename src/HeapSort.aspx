@@ -1,13 +1,14 @@
-<%@ Page Title="Heap Sort" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="HeapSort.aspx.cs" Inherits="HeapSort" %>
+<%@ Page Title="Heap Sort" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="HeapSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Heap Sort</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Numbers <input id="sSortingNumbers" /> Heap (1 max, 2 min) <input id="sSolutionType" value="1" /><br />
-    <button type="button" onclick="Sort()">Sort</button>
-    <div id="Result"></div>
-    <script>
-        function Sort() { PageMethods.GenerateMatrix(v('sSortingNumbers'), v('sSolutionType'), show, fail); }
-        function SetLastNumber(s) { document.getElementById('sSortingNumbers').value = s; }
-        function GenerateMatrixHeap(s, sType) { SetLastNumber(s); document.getElementById('sSolutionType').value = sType; Sort(); }
-    </script>
+<h1>Heap Sort</h1>
+<asp:Label ID="LblDateTime" runat="server" /><br />
+Numbers <input id="sSortingNumbers" />
+Heap (1 max, 2 min) <input id="sSolutionType" value="1" />
+<button type="button" onclick="Sort()">Sort</button>
+<div id="Result"></div>
+<script>
+function SetLastNumber(s) { sSortingNumbers.value = s; }
+function Sort() { PageMethods.GenerateMatrix(v('sSortingNumbers'), v('sSolutionType'), show, fail); }
+function GenerateMatrixHeap(s, sType) { SetLastNumber(s); sSolutionType.value = sType; Sort(); }
+</script>
 </asp:Content>

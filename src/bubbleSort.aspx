@@ -1,12 +1,11 @@
-<%@ Page Title="Bubble Sort" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="bubbleSort.aspx.cs" Inherits="bubbleSort" %>
+<%@ Page Title="Bubble Sort" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="bubbleSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Bubble Sort</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Numbers <input id="sSortingNumbers" /><br />
-    <button type="button" onclick="Sort()">Sort</button>
-    <div id="Result"></div>
-    <script>
-        function Sort() { PageMethods.GenerateMatrix(v('sSortingNumbers'), show, fail); }
-        function SetLastNumber(s) { document.getElementById('sSortingNumbers').value = s; }
-    </script>
+<h1>Bubble Sort</h1>
+<asp:Label ID="LblDateTime" runat="server" /><br />
+Numbers <input id="sSortingNumbers" />
+<button type="button" onclick="PageMethods.GenerateMatrix(v('sSortingNumbers'), show, fail)">Sort</button>
+<div id="Result"></div>
+<script>
+function SetLastNumber(s) { sSortingNumbers.value = s; }
+</script>
 </asp:Content>

@@ -1,11 +1,12 @@
-<%@ Page Title="Bucket Sort" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="bucketSort.aspx.cs" Inherits="bucketSort" %>
+<%@ Page Title="Bucket Sort" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="bucketSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Bucket Sort</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Numbers <input id="sSortingNumbers" /> Bucket size <input id="sBucketSize" /><br />
-    <button type="button" onclick="PageMethods.GenerateMatrix(v('sSortingNumbers'), parseInt(v('sBucketSize')) || 0, show, fail)">Sort</button>
-    <div id="Result"></div>
-    <script>
-        function SetLastNumber(s, iSize) { document.getElementById('sSortingNumbers').value = s; document.getElementById('sBucketSize').value = iSize; }
-    </script>
+<h1>Bucket Sort</h1>
+<asp:Label ID="LblDateTime" runat="server" /><br />
+Numbers <input id="sSortingNumbers" />
+Bucket size <input id="sBucketSize" />
+<button type="button" onclick="PageMethods.GenerateMatrix(v('sSortingNumbers'), parseInt(v('sBucketSize')) || 0, show, fail)">Sort</button>
+<div id="Result"></div>
+<script>
+function SetLastNumber(s, iSize) { sSortingNumbers.value = s; sBucketSize.value = iSize; }
+</script>
 </asp:Content>

@@ -1,34 +1,25 @@
-using MathAlgoLibrary;
-
 namespace DesignAndAlgorithms
 {
     public static class cBubbleSort
     {
-        // iSortOrder 1 sorts ascending, any other value descending. A row a pass, the swapped numbers in bold.
+        // iSortOrder 1 sorts ascending, any other value descending.
         public static string SortArray(string sSortingNumbers, int iSortOrder, bool bTesting)
         {
-            int[] iArray = CommonClass.ParseNumbers(sSortingNumbers);
-            if (iArray == null)
+            return cSortSteps.Sort("Bubble Sort", sSortingNumbers, bTesting, (iArray, Pass) =>
             {
-                return cSortSteps.Invalid;
-            }
-            string sRows = cSortSteps.Row("Start", iArray, null);
-            bool bSwapped = true;
-            for (int iPass = 1; bSwapped && iPass < iArray.Length; iPass++)
-            {
-                int[] iBefore = (int[])iArray.Clone();
-                bSwapped = false;
-                for (int j = 0; j + iPass < iArray.Length; j++)
+                for (int iPass = 1; iPass < iArray.Length; iPass++)
                 {
-                    if (cSortSteps.After(iArray[j], iArray[j + 1], iSortOrder))
+                    for (int j = 0; j + iPass < iArray.Length; j++)
                     {
-                        cSortSteps.Swap(iArray, j, j + 1);
-                        bSwapped = true;
+                        if (cSortSteps.After(iArray[j], iArray[j + 1], iSortOrder))
+                        {
+                            cSortSteps.Swap(iArray, j, j + 1);
+                        }
                     }
+                    Pass("Pass " + iPass, iArray);
                 }
-                sRows += cSortSteps.Row("Pass " + iPass, iArray, iBefore);
-            }
-            return cSortSteps.Answer("Bubble Sort", sRows, iArray, bTesting);
+                return iArray;
+            });
         }
     }
 }

@@ -1,43 +1,22 @@
+using System.Collections.Generic;
+using System.Linq;
 using MathAlgoLibrary;
 
 namespace DesignAndAlgorithms
 {
-    /// <summary>
-    /// A plain quicksort with Hoare's partition (the middle number as pivot), no steps shown.
-    /// </summary>
+    // A plain quicksort, no steps: the numbers below the first one, those equal to it, those above.
     public static class cQuickSort2
     {
-        // The sorted numbers, comma separated.
         public static string SortArray(string sSortingNumbers)
         {
             int[] iArray = CommonClass.ParseNumbers(sSortingNumbers);
-            if (iArray == null)
-            {
-                return cSortSteps.Invalid;
-            }
-            Sort(iArray, 0, iArray.Length - 1);
-            return string.Join(",", iArray);
+            return iArray == null ? cSortSteps.Invalid : string.Join(",", Sort(iArray));
         }
 
-        private static void Sort(int[] iArray, int iLow, int iHigh)
+        private static IEnumerable<int> Sort(int[] iArray)
         {
-            if (iLow >= iHigh)
-            {
-                return;
-            }
-            int iPivot = iArray[iLow + (iHigh - iLow) / 2], i = iLow - 1, j = iHigh + 1;
-            while (true)
-            {
-                while (iArray[++i] < iPivot) { }
-                while (iArray[--j] > iPivot) { }
-                if (i >= j)
-                {
-                    break;
-                }
-                cSortSteps.Swap(iArray, i, j);
-            }
-            Sort(iArray, iLow, j);
-            Sort(iArray, j + 1, iHigh);
+            return iArray.Length < 2 ? iArray : Sort(iArray.Where(x => x < iArray[0]).ToArray())
+                .Concat(iArray.Where(x => x == iArray[0])).Concat(Sort(iArray.Where(x => x > iArray[0]).ToArray()));
         }
     }
 }

@@ -1,33 +1,27 @@
-using MathAlgoLibrary;
-
 namespace DesignAndAlgorithms
 {
     public static class cShellSort
     {
-        // Gaps n/2, n/4, ..., 1: a pass insertion-sorts the numbers that lie a gap apart; moved ones in bold.
+        // Gaps n/2, n/4, ..., 1: a pass insertion-sorts the numbers a gap apart.
         public static string SortArray(string sSortingNumbers, bool bTesting)
         {
-            int[] iArray = CommonClass.ParseNumbers(sSortingNumbers);
-            if (iArray == null)
+            return cSortSteps.Sort("Shell Sort", sSortingNumbers, bTesting, (iArray, Pass) =>
             {
-                return cSortSteps.Invalid;
-            }
-            string sRows = cSortSteps.Row("Start", iArray, null);
-            for (int iGap = iArray.Length / 2; iGap > 0; iGap /= 2)
-            {
-                int[] iBefore = (int[])iArray.Clone();
-                for (int i = iGap; i < iArray.Length; i++)
+                for (int iGap = iArray.Length / 2; iGap > 0; iGap /= 2)
                 {
-                    int iKey = iArray[i], j = i;
-                    for (; j >= iGap && iArray[j - iGap] > iKey; j -= iGap)
+                    for (int i = iGap; i < iArray.Length; i++)
                     {
-                        iArray[j] = iArray[j - iGap];
+                        int iKey = iArray[i], j = i;
+                        for (; j >= iGap && iArray[j - iGap] > iKey; j -= iGap)
+                        {
+                            iArray[j] = iArray[j - iGap];
+                        }
+                        iArray[j] = iKey;
                     }
-                    iArray[j] = iKey;
+                    Pass("Gap " + iGap, iArray);
                 }
-                sRows += cSortSteps.Row("Gap " + iGap, iArray, iBefore);
-            }
-            return cSortSteps.Answer("Shell Sort", sRows, iArray, bTesting);
+                return iArray;
+            });
         }
     }
 }

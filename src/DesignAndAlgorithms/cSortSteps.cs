@@ -1,34 +1,51 @@
-using System.Text;
+using System;
+using MathAlgoLibrary;
 
 namespace DesignAndAlgorithms
 {
-    /// <summary>
-    /// What the sort pages share: a pass as a table row and the answer around the rows.
-    /// </summary>
+    // What the sort pages share: the numbers read, a pass as a table row, the answer around the rows.
     internal static class cSortSteps
     {
-        internal const string Invalid = "<h3 id=\"Error\">Invalid Input: type whole numbers separated by commas, e.g. 5,3,8,1</h3>";
+        internal const string Invalid = "<h3 id=\"Error\">Invalid Input: type whole numbers like 5,3,8,1</h3>";
 
-        // A row: its label, then the numbers, those that differ from iBefore (when given) in bold.
-        internal static string Row(string sLabel, int[] iArray, int[] iBefore)
+        // Runs fSort on the numbers read; each pass it reports is a row, the numbers it moved in bold.
+        internal static string Sort(string sTitle, string sSortingNumbers, bool bTesting, Func<int[], Action<string, int[]>, int[]> fSort)
         {
-            StringBuilder sRow = new StringBuilder("<tr><td>" + sLabel + "</td>");
-            for (int i = 0; i < iArray.Length; i++)
+            int[] iArray = CommonClass.ParseNumbers(sSortingNumbers), iLast = null;
+            if (iArray == null)
             {
-                bool bMoved = iBefore != null && (i >= iBefore.Length || iBefore[i] != iArray[i]);
-                sRow.Append(bMoved ? "<td><b>" + iArray[i] + "</b></td>" : "<td>" + iArray[i] + "</td>");
+                return Invalid;
             }
-            return sRow.Append("</tr>").ToString();
+            string sRows = "";
+            Action<string, int[]> Pass = (sLabel, iNow) =>
+            {
+                sRows += Row(sLabel, iNow, iLast);
+                iLast = (int[])iNow.Clone();
+            };
+            Pass("Start", iArray);
+            iArray = fSort(iArray, Pass);
+            return Answer(sTitle, sRows, iArray, bTesting);
         }
 
-        // The worked answer (heading, the rows as a table, the sorted numbers), or when testing the numbers alone.
+        // The rows as a table and the sorted numbers, or when testing the numbers alone.
         internal static string Answer(string sTitle, string sRows, int[] iSorted, bool bTesting)
         {
             string sSorted = string.Join(",", iSorted);
             return bTesting ? sSorted : "<h3>" + sTitle + "</h3><table border=\"1\">" + sRows + "</table><h3>Sorted: " + sSorted + "</h3>";
         }
 
-        // Whether a belongs after b: ascending for iSortOrder 1, else descending.
+        // A row: the label, then the numbers; those that differ from iBefore's are in bold.
+        internal static string Row(string sLabel, int[] iArray, int[] iBefore)
+        {
+            string sRow = "<tr><td>" + sLabel + "</td>";
+            for (int i = 0; i < iArray.Length; i++)
+            {
+                sRow += iBefore != null && i < iBefore.Length && iBefore[i] != iArray[i] ? "<td><b>" + iArray[i] + "</b></td>" : "<td>" + iArray[i] + "</td>";
+            }
+            return sRow + "</tr>";
+        }
+
+        // Whether a goes after b: ascending for iSortOrder 1, else descending.
         internal static bool After(int a, int b, int iSortOrder)
         {
             return iSortOrder == 1 ? a > b : a < b;
