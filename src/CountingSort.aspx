@@ -1,4 +1,4 @@
-<%@ Page Title="Counting Sort" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="CountingSort" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="CountingSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Counting Sort</h1>
 <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -5,26 +5,26 @@ using MathAlgoLibrary;
 
 namespace DesignAndAlgorithms
 {
-    // Binary max or min heaps. A step shows the array (moved numbers in bold) and the heap as a tree.
+    // Binary max or min heaps; a step shows the array (moved numbers in bold) and the heap as a tree.
     public static class CHeapSort
     {
-        // The heap GenerateHeap built; InsertElement, DeleteElement and ModifyHeapElement change it.
+        // The heap GenerateHeap built, which InsertElement, DeleteElement and ModifyHeapElement change.
         private static List<int> My_Heap = new List<int>();
         private static bool My_IsMaxHeap = true;
 
-        // Builds the heap, then n - 1 times moves its root behind it and heapifies the rest: a max
-        // heap sorts ascending, a min heap descending.
+        // n - 1 times the root goes behind the heap and the rest is heapified: a max heap sorts
+        // ascending, a min heap descending.
         public static string HeapSort(string sSortingNumbers, bool isMaxHeap, bool bTesting)
         {
             List<int> lHeap = new List<int>();
             string sSteps = Build(sSortingNumbers, isMaxHeap, lHeap);
-            for (int iSize = lHeap.Count - 1; iSize > 0; iSize--)
+            for (int n = lHeap.Count - 1; n > 0; n--)
             {
-                sSteps += Step("Root " + lHeap[0] + " to place " + (iSize + 1), lHeap, () =>
+                sSteps += Step("Root " + lHeap[0] + " to place " + (n + 1), lHeap, () =>
                 {
-                    Swap(lHeap, 0, iSize);
-                    SiftDown(lHeap, 0, iSize, isMaxHeap);
-                }, iSize);
+                    (lHeap[0], lHeap[n]) = (lHeap[n], lHeap[0]);
+                    SiftDown(lHeap, 0, n, isMaxHeap);
+                }, n);
             }
             string sSorted = string.Join(",", lHeap);
             return sSteps == null ? cSortSteps.Invalid : bTesting ? sSorted : sSteps + "<h3>Sorted: " + sSorted + "</h3>";
@@ -39,21 +39,18 @@ namespace DesignAndAlgorithms
 
         public static string InsertElement(int iValue)
         {
-            return Step("Insert " + iValue + " last, sift it up", My_Heap, () =>
-            {
-                My_Heap.Add(iValue);
-                SiftUp(My_Heap, My_Heap.Count - 1, My_IsMaxHeap);
-            });
+            My_Heap.Add(iValue);
+            return Change(My_Heap.Count - 1, iValue, "Insert " + iValue + " last, sift it up");
         }
 
         public static string DeleteElement(int iValue)
         {
-            return Change(iValue, null, "Delete " + iValue + ": the last number takes its place, sifts");
+            return Change(My_Heap.IndexOf(iValue), null, "Delete " + iValue + ": the last number takes its place");
         }
 
         public static string ModifyHeapElement(int iOldValue, int iNewValue)
         {
-            return Change(iOldValue, iNewValue, "Change " + iOldValue + " to " + iNewValue + ", sift it");
+            return Change(My_Heap.IndexOf(iOldValue), iNewValue, "Change " + iOldValue + " to " + iNewValue);
         }
 
         // Builds the heap and takes out its root, the largest (smallest for a min heap).
@@ -61,7 +58,7 @@ namespace DesignAndAlgorithms
         {
             List<int> lHeap = new List<int>();
             string sSteps = Build(sSortingNumbers, isMaxHeap, lHeap);
-            return sSteps == null ? cSortSteps.Invalid : sSteps + "<h3>Root: " + lHeap[0] + "</h3>" + Step("The last number takes the root, sifts down", lHeap, () =>
+            return sSteps == null ? cSortSteps.Invalid : sSteps + "<h3>Root: " + lHeap[0] + "</h3>" + Step("The last number takes the root", lHeap, () =>
             {
                 lHeap[0] = lHeap.Last();
                 lHeap.RemoveAt(lHeap.Count - 1);
@@ -69,11 +66,10 @@ namespace DesignAndAlgorithms
             });
         }
 
-        // Deletes (iNewValue null) or changes iValue in the kept heap, then sifts up or down there.
-        private static string Change(int iValue, int? iNewValue, string sTitle)
+        // Sets place i of the kept heap to iNewValue (null: deletes it), then sifts it up or down.
+        private static string Change(int i, int? iNewValue, string sTitle)
         {
-            int i = My_Heap.IndexOf(iValue);
-            return i < 0 ? "<h3 id=\"Error\">Invalid Input: " + iValue + " is not in the heap</h3>" : Step(sTitle, My_Heap, () =>
+            return i < 0 ? "<h3 id=\"Error\">Invalid Input: not in the heap</h3>" : Step(sTitle, My_Heap, () =>
             {
                 My_Heap[i] = iNewValue ?? My_Heap.Last();
                 if (iNewValue == null)
@@ -82,12 +78,12 @@ namespace DesignAndAlgorithms
                 }
                 if (i < My_Heap.Count)
                 {
-                    SiftDown(My_Heap, SiftUp(My_Heap, i, My_IsMaxHeap), My_Heap.Count, My_IsMaxHeap);
+                    SiftDown(My_Heap, SiftUp(My_Heap, i), My_Heap.Count, My_IsMaxHeap);
                 }
             });
         }
 
-        // Heapifies each parent from the last up to the root, a step each; null if unreadable.
+        // Heapifies each parent from the last one up to the root; null if the numbers are unreadable.
         private static string Build(string sSortingNumbers, bool bMax, List<int> lHeap)
         {
             int[] iArray = CommonClass.ParseNumbers(sSortingNumbers);
@@ -104,7 +100,7 @@ namespace DesignAndAlgorithms
             return sSteps;
         }
 
-        // Makes the change and shows the array and the first iSize numbers (all when -1) as a tree.
+        // Makes the change, then shows the array and its first iSize numbers (all when -1) as a tree.
         private static string Step(string sTitle, List<int> lHeap, Action aChange, int iSize = -1)
         {
             int[] iBefore = lHeap.ToArray();
@@ -119,11 +115,11 @@ namespace DesignAndAlgorithms
             return i < iSize ? "<li>" + lHeap[i] + sChildren + "</li>" : "";
         }
 
-        private static int SiftUp(List<int> lHeap, int i, bool bMax)
+        private static int SiftUp(List<int> lHeap, int i)
         {
-            for (; i > 0 && (bMax ? lHeap[i] > lHeap[(i - 1) / 2] : lHeap[i] < lHeap[(i - 1) / 2]); i = (i - 1) / 2)
+            for (; i > 0 && (My_IsMaxHeap ? lHeap[i] > lHeap[(i - 1) / 2] : lHeap[i] < lHeap[(i - 1) / 2]); i = (i - 1) / 2)
             {
-                Swap(lHeap, i, (i - 1) / 2);
+                (lHeap[i], lHeap[(i - 1) / 2]) = (lHeap[(i - 1) / 2], lHeap[i]);
             }
             return i;
         }
@@ -137,16 +133,9 @@ namespace DesignAndAlgorithms
             }
             if (iBest != i)
             {
-                Swap(lHeap, i, iBest);
+                (lHeap[i], lHeap[iBest]) = (lHeap[iBest], lHeap[i]);
                 SiftDown(lHeap, iBest, iSize, bMax);
             }
-        }
-
-        private static void Swap(List<int> lHeap, int i, int j)
-        {
-            int iTemp = lHeap[i];
-            lHeap[i] = lHeap[j];
-            lHeap[j] = iTemp;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace DesignAndAlgorithms
                     {
                         if (cSortSteps.After(iArray[j], iArray[j + 1], iSortOrder))
                         {
-                            cSortSteps.Swap(iArray, j, j + 1);
+                            (iArray[j], iArray[j + 1]) = (iArray[j + 1], iArray[j]);
                         }
                     }
                     Pass("Pass " + iPass, iArray);

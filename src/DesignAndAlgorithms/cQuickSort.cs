@@ -23,10 +23,11 @@ namespace DesignAndAlgorithms
                 {
                     if (iArray[j] < iArray[iHigh])
                     {
-                        cSortSteps.Swap(iArray, iPlace++, j);
+                        (iArray[iPlace], iArray[j]) = (iArray[j], iArray[iPlace]);
+                        iPlace++;
                     }
                 }
-                cSortSteps.Swap(iArray, iPlace, iHigh);
+                (iArray[iPlace], iArray[iHigh]) = (iArray[iHigh], iArray[iPlace]);
                 Pass("Pivot " + iArray[iPlace], iArray);
                 Sort(iArray, iLow, iPlace - 1, Pass);
                 Sort(iArray, iPlace + 1, iHigh, Pass);

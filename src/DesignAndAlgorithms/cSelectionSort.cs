@@ -14,7 +14,7 @@ namespace DesignAndAlgorithms
                     {
                         iMin = iArray[j] < iArray[iMin] ? j : iMin;
                     }
-                    cSortSteps.Swap(iArray, i, iMin);
+                    (iArray[i], iArray[iMin]) = (iArray[iMin], iArray[i]);
                     Pass("Minimum " + iArray[i], iArray);
                 }
                 return iArray;

@@ -50,12 +50,5 @@ namespace DesignAndAlgorithms
         {
             return iSortOrder == 1 ? a > b : a < b;
         }
-
-        internal static void Swap(int[] iArray, int i, int j)
-        {
-            int iTemp = iArray[i];
-            iArray[i] = iArray[j];
-            iArray[j] = iTemp;
-        }
     }
 }
