@@ -15,7 +15,7 @@ public class Determinant : System.Web.UI.Page
 	{
 		if (Request.QueryString["DeterminantS"] != null)
 		{
-			string hi = "SolveForDeterminant('" + HttpUtility.JavaScriptStringEncode(Request.QueryString["DeterminantS"]) + "')";
+			string hi = "SolveForDeterminant('" + HttpUtility.JavaScriptStringEncode(Request.QueryString["DeterminantS"]) + "');";
 			ScriptManager.RegisterStartupScript(Page, Page.GetType(),
 		   "text", hi, true);
 		}

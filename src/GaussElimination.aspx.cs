@@ -25,12 +25,11 @@ public class GaussElimination : System.Web.UI.Page
 		int k = 0;
 
 		double[,] dMatrix = new double[iMatrixOrder, iMatrixOrder+1];
-		Random RandomNumber = new Random();
 		for (int I = 0; I < iMatrixOrder; I++)
 		{
 			for (int J = 0; J < iMatrixOrder + 1; J++)
 			{
-				dMatrix[I, J] = RandomNumber.Next(10, 99);
+				dMatrix[I, J] = Double.Parse(MatrixValues[k]);
 				k++;
 			}
 		}

@@ -51,7 +51,7 @@ public class MatrixCreation : System.Web.UI.Page
 
 		for (int i = 0; i < iMatrixOrderRow; i++)
 		{
-			myMatrix[i + (i * iMatrixOrderRow)] = ValueToBeSet;
+			myMatrix[i + (i * iMatrixOrderCol)] = ValueToBeSet;
 		}
 		htmlA = objMatrix.CreateMatrixWithValue(iMatrixOrderRow, iMatrixOrderCol, myMatrix, "Scalar Matrix of Order");
 		return htmlA;
@@ -68,7 +68,7 @@ public class MatrixCreation : System.Web.UI.Page
 
 		for (int i = 0; i < iMatrixOrderRow; i++)
 		{
-			myMatrix[i + (i * iMatrixOrderRow)] = random.Next(-150, 200);
+			myMatrix[i + (i * iMatrixOrderCol)] = random.Next(-150, 200);
 		}
 		htmlA = objMatrix.CreateMatrixWithValue(iMatrixOrderRow, iMatrixOrderCol, myMatrix, "Diagonal Matrix of Order");
 		return htmlA;
@@ -85,7 +85,7 @@ public class MatrixCreation : System.Web.UI.Page
 
 		for (int i = 0; i < iMatrixOrderRow; i++)
 		{
-			myMatrix[i + (i * iMatrixOrderRow)] = 1;
+			myMatrix[i + (i * iMatrixOrderCol)] = 1;
 		}
 		htmlA = objMatrix.CreateMatrixWithValue(iMatrixOrderRow, iMatrixOrderCol, myMatrix, "Identity Matrix of Order");
 		return htmlA;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace MathAlgoLibrary
@@ -22,6 +23,19 @@ namespace MathAlgoLibrary
                 sHtml.Append("</tr>");
             }
             return sHtml.Append("</table>").ToString();
+        }
+
+        // A matrix sent row by row joined with ':'; null where an entry is not a number or the count is not rows x cols.
+        internal static double[,] ParseMatrix(string sValues, int iRows, int iCols)
+        {
+            string[] sEntries = (sValues ?? "").Split(':');
+            if (iRows < 1 || iCols < 1 || sEntries.Length != (long)iRows * iCols) return null;
+            double[,] dMatrix = new double[iRows, iCols];
+            for (int k = 0; k < sEntries.Length; k++)
+            {
+                if (!double.TryParse(sEntries[k], NumberStyles.Float, CultureInfo.InvariantCulture, out dMatrix[k / iCols, k % iCols])) return null;
+            }
+            return dMatrix;
         }
     }
 }

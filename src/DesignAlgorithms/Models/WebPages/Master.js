@@ -9,3 +9,9 @@ function cells(id)
     for (var i = 0; i < aInputs.length; i++) aValues.push(aInputs[i].value);
     return aValues.join(':');
 }
+function grid(id, r, c)
+{
+    var s = '';
+    for (var i = 0; i < r; i++) s += new Array(Number(c) + 1).join('<input/>') + '<br/>';
+    document.getElementById(id).innerHTML = s;
+}

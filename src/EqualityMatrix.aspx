@@ -1,0 +1,9 @@
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="EqualityMatrix.aspx.cs" Inherits="EqualityMatrix" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<h1>Equality of Matrices</h1>
+Rows <input id="iMatrixOrderRow" value="2" oninput="g()" /> Columns <input id="iMatrixOrderCol" value="2" oninput="g()" />
+A <div id="dMatrixA"></div>B <div id="dMatrixB"></div>
+<button type="button" onclick="PageMethods.SolveMatrix(v('iMatrixOrderRow'), v('iMatrixOrderCol'), cells('dMatrixA'), cells('dMatrixB'), show, fail)">Solve</button>
+<div id="Result"></div>
+<script>function g() { grid('dMatrixA', v('iMatrixOrderRow'), v('iMatrixOrderCol')); grid('dMatrixB', v('iMatrixOrderRow'), v('iMatrixOrderCol')); } g();</script>
+</asp:Content>

@@ -1,0 +1,81 @@
+using System;
+using MathAlgoLibrary;
+
+namespace NumericalAnalysis.LinearAlgebra
+{
+    /// <summary>
+    /// Cayley-Hamilton: A satisfies its characteristic polynomial p(A) = 0, which gives A^-1 and the powers of A.
+    /// </summary>
+    public class cCayleyHamilton
+    {
+        // iFindValue -1 asks for the inverse of A, k from 0 to 1000 for the power A^k.
+        public string SolveCalyeHamilton(double[,] dMatrix, int iMatrixOrder, int iFindValue)
+        {
+            int n = iMatrixOrder;
+            if (!cDeterminant.IsSquare(dMatrix, n) || iFindValue < -1 || iFindValue > 1000) return "<h3 id=\"Error\">Invalid Input: A must be n x n; find -1 (the inverse) or a power 0 to 1000</h3>";
+            double[] dCoeff = CharPoly(dMatrix, n), dFound = new double[n];
+            string sHtml = CommonClass.MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + PolyToString(dCoeff, "&lambda;") + "</h3>"
+                + CommonClass.MatrixToHtml(Horner(dMatrix, dCoeff), "p(A) = " + PolyToString(dCoeff, "A") + " = 0");
+            if (iFindValue == -1 && Math.Abs(dCoeff[n]) < 1e-10) return sHtml + "<h3>-1 asks for the inverse, but p(0) = 0: A is singular</h3>";
+            // The inverse: A^-1 = -(A^(n-1) + c1 A^(n-2) + ... + c(n-1) I) / cn; the power: lambda^k modulo p(lambda).
+            dFound[n - 1] = 1;
+            for (int k = 0; k < n && iFindValue == -1; k++) dFound[k] = -dCoeff[k] / dCoeff[n];
+            for (int iPower = 0; iPower < iFindValue; iPower++)
+            {
+                double dTop = dFound[0];
+                for (int k = 0; k < n; k++) dFound[k] = (k + 1 < n ? dFound[k + 1] : 0) - dTop * dCoeff[k + 1];
+            }
+            return sHtml + CommonClass.MatrixToHtml(Horner(dMatrix, dFound), (iFindValue == -1 ? "-1 asks for the inverse A<sup>-1</sup>" : iFindValue + " asks for the power A<sup>" + iFindValue + "</sup>") + " = " + PolyToString(dFound, "A"));
+        }
+
+        // The coefficients of |lambda I - A|, highest power first (Faddeev-LeVerrier).
+        internal static double[] CharPoly(double[,] dMatrix, int n)
+        {
+            double[] dCoeff = new double[n + 1];
+            double[,] dM = new double[n, n];
+            dCoeff[0] = 1;
+            for (int k = 1; k <= n; k++)
+            {
+                dM = Multiply(dMatrix, dM);
+                for (int i = 0; i < n; i++) dM[i, i] += dCoeff[k - 1];
+                double[,] dAM = Multiply(dMatrix, dM);
+                for (int i = 0; i < n; i++) dCoeff[k] -= dAM[i, i] / k;
+            }
+            return dCoeff;
+        }
+
+        // The polynomial in sVar, highest power first; in A the constant term carries I.
+        internal static string PolyToString(double[] dCoeff, string sVar)
+        {
+            string sPoly = "";
+            for (int k = 0; k < dCoeff.Length; k++)
+            {
+                double dValue = Math.Round(dCoeff[k], 4);
+                int iPower = dCoeff.Length - 1 - k;
+                string sPower = iPower > 1 ? sVar + "<sup>" + iPower + "</sup>" : iPower == 1 ? sVar : sVar == "A" ? "I" : "";
+                if (dValue != 0) sPoly += (dValue < 0 ? " - " : " + ") + (Math.Abs(dValue) == 1 && sPower != "" ? "" : Math.Abs(dValue).ToString()) + sPower;
+            }
+            return sPoly == "" ? "0" : sPoly.Substring(3).Insert(0, sPoly[1] == '-' ? "-" : "");
+        }
+
+        private static double[,] Horner(double[,] dMatrix, double[] dCoeff)
+        {
+            int n = dMatrix.GetLength(0);
+            double[,] dResult = new double[n, n];
+            foreach (double dValue in dCoeff)
+            {
+                dResult = Multiply(dResult, dMatrix);
+                for (int i = 0; i < n; i++) dResult[i, i] += dValue;
+            }
+            return dResult;
+        }
+
+        private static double[,] Multiply(double[,] dLeft, double[,] dRight)
+        {
+            int n = dLeft.GetLength(0);
+            double[,] dProduct = new double[n, n];
+            for (int k = 0; k < n * n * n; k++) dProduct[k / n / n, k / n % n] += dLeft[k / n / n, k % n] * dRight[k % n, k / n % n];
+            return dProduct;
+        }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using MathAlgoLibrary;
+
+namespace NumericalAnalysis.LinearAlgebra
+{
+    /// <summary>
+    /// The determinant by cofactor expansion along the first row, with the minors shown.
+    /// </summary>
+    public class cDeterminant
+    {
+        public string FindDeterminant(double[,] dMatrix, int iMatrixOrder)
+        {
+            if (!IsSquare(dMatrix, iMatrixOrder)) return "<h3 id=\"Error\">Invalid Input: the determinant needs a square matrix</h3>";
+            string sHtml = CommonClass.MatrixToHtml(dMatrix, "A") + "<h3>|A| = a<sub>11</sub>|M<sub>11</sub>| - a<sub>12</sub>|M<sub>12</sub>| + ...</h3>", sSum = "";
+            for (int j = 0; j < iMatrixOrder && iMatrixOrder > 1; j++)
+            {
+                double dMinor = Math.Round(Det(Minor(dMatrix, 0, j)), 4);
+                sHtml += CommonClass.MatrixToHtml(Minor(dMatrix, 0, j), "M<sub>1" + (j + 1) + "</sub>, |M<sub>1" + (j + 1) + "</sub>| = " + dMinor);
+                sSum += (j == 0 ? "" : j % 2 == 0 ? "+ " : "- ") + "(" + dMatrix[0, j] + ")(" + dMinor + ") ";
+            }
+            return sHtml + "<h3>|A| = " + sSum + "= " + Math.Round(Det(dMatrix), 4) + "</h3>";
+        }
+
+        internal static bool IsSquare(double[,] dMatrix, int iMatrixOrder)
+        {
+            return iMatrixOrder > 0 && dMatrix.GetLength(0) == iMatrixOrder && dMatrix.GetLength(1) == iMatrixOrder;
+        }
+
+        // By elimination with row swaps, each of which turns the sign.
+        internal static double Det(double[,] dMatrix)
+        {
+            int n = dMatrix.GetLength(0);
+            double[,] d = (double[,])dMatrix.Clone();
+            double dDet = 1;
+            for (int k = 0; k < n; k++)
+            {
+                int p = k;
+                for (int i = k + 1; i < n; i++) p = Math.Abs(d[i, k]) > Math.Abs(d[p, k]) ? i : p;
+                if (d[p, k] == 0) return 0;
+                dDet *= p == k ? d[p, k] : -d[p, k];
+                for (int j = k; j < n; j++)
+                {
+                    double dSwap = d[k, j];
+                    d[k, j] = d[p, j];
+                    d[p, j] = dSwap;
+                }
+                for (int i = k + 1; i < n; i++)
+                {
+                    for (int j = n - 1; j >= k; j--) d[i, j] -= d[i, k] / d[k, k] * d[k, j];
+                }
+            }
+            return dDet;
+        }
+
+        internal static double[,] Minor(double[,] dMatrix, int iRow, int iCol)
+        {
+            int n = dMatrix.GetLength(0) - 1;
+            double[,] dMinor = new double[n, n];
+            for (int k = 0; k < n * n; k++) dMinor[k / n, k % n] = dMatrix[k / n < iRow ? k / n : k / n + 1, k % n < iCol ? k % n : k % n + 1];
+            return dMinor;
+        }
+    }
+}
