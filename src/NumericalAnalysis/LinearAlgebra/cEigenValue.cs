@@ -29,8 +29,8 @@ namespace NumericalAnalysis.LinearAlgebra
                     double[] dVector = Enumerable.Range(0, n).Select(i => n == 1 ? 1 : ((i + r) % 2 == 0 ? 1 : -1) * cDeterminant.Det(cDeterminant.Minor(d, r, i))).ToArray();
                     dBest = dVector.Max(x => Math.Abs(x)) > dBest.Max(x => Math.Abs(x)) ? dVector : dBest;
                 }
-                double dScale = dBest.Max(x => Math.Abs(x));
-                sHtml += "&lambda; = " + Math.Round(dLambda, 6) + ", x = " + (dScale < 1e-9 ? "any vector of a space of dimension 2 or more" : "(" + string.Join(", ", dBest.Select(x => Math.Round(x / dScale, 4))) + ")") + "<br/>";
+                double dScale = dBest.OrderBy(x => -Math.Abs(x)).First();
+                sHtml += "&lambda; = " + Math.Round(dLambda, 6) + ", x = " + (Math.Abs(dScale) < 1e-9 ? "any vector of a space of dimension 2 or more" : "(" + string.Join(", ", dBest.Select(x => Math.Round(x / dScale, 4))) + ")") + "<br/>";
             }
             return sHtml + (lRoots.Count < n ? "Roots not shown are repeated or complex." : "");
         }
