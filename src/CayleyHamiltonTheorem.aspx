@@ -1,6 +1,6 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="CayleyHamiltonTheorem.aspx.cs" Inherits="CayleyHamiltonTheorem" %>
+<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="CayleyHamiltonTheorem" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Cayley-Hamilton Theorem</h1><asp:Label ID="LblDateTime" runat="server" /><br/>Name <input id="txtName" runat="server" /><br/>
+<h1>Cayley-Hamilton Theorem</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Order <input id="iMatrixOrder" value="3" oninput="grid('dMatrixA', v('iMatrixOrder'), v('iMatrixOrder'))" /><div id="dMatrixA"></div>
 Find (-1 for the inverse of A, k for the power A<sup>k</sup>) <input id="iFindValue" value="-1" /><br/>
 <button type="button" onclick="PageMethods.CayleyHamilton(v('iMatrixOrder'), v('iFindValue'), cells('dMatrixA'), show, fail)">Solve</button>

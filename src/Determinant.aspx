@@ -1,6 +1,6 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Determinant.aspx.cs" Inherits="Determinant" %>
+<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="Determinant" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Determinant</h1><asp:Label ID="LblDateTime" runat="server" /><br/>Name <input id="txtName" runat="server" /><br/>
+<h1>Determinant</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Order <input id="iMatrixOrder" value="3" oninput="grid('dMatrixA', v('iMatrixOrder'), v('iMatrixOrder'))" /><div id="dMatrixA"></div>
 <button type="button" onclick="PageMethods.SolveDeterminant(v('iMatrixOrder'), cells('dMatrixA'), show, fail)">Solve</button>
 <div id="Result"></div>

@@ -1,6 +1,6 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="MatrixAdditionSubtraction.aspx.cs" Inherits="MatrixAdditionSubtraction" %>
+<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MatrixAdditionSubtraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Matrix Addition and Subtraction</h1><asp:Label ID="LblDateTime" runat="server" /><br/>Name <input id="txtName" runat="server" /><br/>
+<h1>Matrix Addition and Subtraction</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Rows <input id="iMatrixOrderRow" value="2" oninput="g()" /> Columns <input id="iMatrixOrderCol" value="2" oninput="g()" />
 <select id="sSolutionType"><option>Addition</option><option>Subtraction</option></select>
 A <div id="dMatrixA"></div>B <div id="dMatrixB"></div>

@@ -1,6 +1,6 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="MatrixCreation.aspx.cs" Inherits="MatrixCreation" %>
+<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MatrixCreation" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Matrix Creation</h1><asp:Label ID="LblDateTime" runat="server" /><br/>Name <input id="txtName" runat="server" /><br/>
+<h1>Matrix Creation</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Rows <input id="iMatrixOrderRow" value="3" /> Columns <input id="iMatrixOrderCol" value="3" /> Caption <input id="sMatrixCaption" value="A" /><br/>
 <button type="button" onclick="PageMethods.CreateZeroMatrix(v('iMatrixOrderRow'), v('iMatrixOrderCol'), show, fail)">Zero</button>
 <button type="button" onclick="PageMethods.CreateScalerMatrix(v('iMatrixOrderRow'), v('iMatrixOrderCol'), show, fail)">Scalar</button>

@@ -1,6 +1,6 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="MatrixMultiply.aspx.cs" Inherits="MatrixMultiply" %>
+<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MatrixMultiply" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Matrix Multiplication</h1><asp:Label ID="LblDateTime" runat="server" /><br/>Name <input id="txtName" runat="server" /><br/>
+<h1>Matrix Multiplication</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 A: rows <input id="iMatrixOrderRowA" value="2" oninput="g()" /> columns <input id="iMatrixOrderColA" value="2" oninput="g()" /><div id="dMatrixA"></div>
 B: rows <input id="iMatrixOrderRowB" value="2" oninput="g()" /> columns <input id="iMatrixOrderColB" value="2" oninput="g()" /><div id="dMatrixB"></div>
 <button type="button" onclick="PageMethods.SolveMatrix(v('iMatrixOrderRowA'), v('iMatrixOrderColA'), v('iMatrixOrderRowB'), v('iMatrixOrderColB'), cells('dMatrixA'), cells('dMatrixB'), show, fail)">Multiply</button>

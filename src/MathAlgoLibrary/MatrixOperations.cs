@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Making, adding, subtracting, multiplying and comparing matrices. The pages keep one instance in a
-    /// static field, so A, B and C stay here between calls.
+    /// Matrices made, added, subtracted, multiplied and compared; a page's static instance keeps A, B and C.
     /// </summary>
     public class MatrixOperations
     {
@@ -62,17 +60,12 @@ namespace MathAlgoLibrary
             dMatrixB = CommonClass.ParseMatrix(sMatrixB, iRowB, iColB);
             if (dMatrixA == null || dMatrixB == null) return sInvalid + "A needs " + iRowA + " x " + iColA + " numbers and B " + iRowB + " x " + iColB + "</h3>";
             dMatrixC = new double[iRowA, iColB];
-            StringBuilder sHtml = new StringBuilder(CommonClass.MatrixToHtml(dMatrixA, "A") + CommonClass.MatrixToHtml(dMatrixB, "B"));
+            string sHtml = CommonClass.MatrixToHtml(dMatrixA, "A") + CommonClass.MatrixToHtml(dMatrixB, "B");
             for (int k = 0; k < dMatrixC.Length; k++)
             {
                 int i = k / iColB, j = k % iColB;
-                List<string> lTerms = new List<string>();
-                for (int m = 0; m < iColA; m++)
-                {
-                    dMatrixC[i, j] += dMatrixA[i, m] * dMatrixB[m, j];
-                    lTerms.Add(P(dMatrixA[i, m]) + " x " + P(dMatrixB[m, j]));
-                }
-                sHtml.Append("C<sub>" + (i + 1) + (j + 1) + "</sub> = " + string.Join(" + ", lTerms) + " = " + Math.Round(dMatrixC[i, j], 4) + "<br/>");
+                dMatrixC[i, j] = Enumerable.Range(0, iColA).Sum(m => dMatrixA[i, m] * dMatrixB[m, j]);
+                sHtml += "C<sub>" + (i + 1) + (j + 1) + "</sub> = " + string.Join(" + ", Enumerable.Range(0, iColA).Select(m => P(dMatrixA[i, m]) + " x " + P(dMatrixB[m, j]))) + " = " + Math.Round(dMatrixC[i, j], 4) + "<br/>";
             }
             return sHtml + CommonClass.MatrixToHtml(dMatrixC, "C = A x B");
         }
@@ -94,7 +87,7 @@ namespace MathAlgoLibrary
         {
             string[] sA = (sMatrixA ?? "").Split(':'), sB = (sMatrixB ?? "").Split(':');
             if (iRows < 1 || iCols < 1 || sA.Length != (long)iRows * iCols || sB.Length != sA.Length) return sInvalid + "A and B need " + iRows + " x " + iCols + " entries each</h3>";
-            StringBuilder sHtml = new StringBuilder();
+            string sHtml = "";
             Dictionary<char, double> dValues = new Dictionary<char, double>();
             bool bEqual = true;
             for (int k = 0; k < sA.Length; k++)
@@ -102,15 +95,15 @@ namespace MathAlgoLibrary
                 double[] dA = Linear(sA[k]), dB = Linear(sB[k]);
                 char cLetter = (char)Math.Max(dA?[2] ?? 0, dB?[2] ?? 0);
                 string sEntry = System.Net.WebUtility.HtmlEncode(sA[k] + " = " + sB[k]);
-                if (dA == null || dB == null || (dA[2] + dB[2] > cLetter && dA[2] != dB[2])) return sInvalid + sEntry + ": use numbers or terms in one letter like 2x+1</h3>";
+                if (dA == null || dB == null || dA[2] * dB[2] * (dA[2] - dB[2]) != 0) return sInvalid + sEntry + ": use numbers or terms in one letter like 2x+1</h3>";
                 if (dA[0] == dB[0])
                 {
                     bEqual &= Math.Abs(dA[1] - dB[1]) < 1e-9;
-                    sHtml.Append(sEntry + (Math.Abs(dA[1] - dB[1]) < 1e-9 ? " holds<br/>" : " does not hold<br/>"));
+                    sHtml += sEntry + (Math.Abs(dA[1] - dB[1]) < 1e-9 ? " holds<br/>" : " does not hold<br/>");
                     continue;
                 }
                 double dValue = (dB[1] - dA[1]) / (dA[0] - dB[0]), dOld;
-                sHtml.Append(sEntry + " gives " + cLetter + " = " + P(dValue) + "<br/>");
+                sHtml += sEntry + " gives " + cLetter + " = " + P(dValue) + "<br/>";
                 bEqual &= !dValues.TryGetValue(cLetter, out dOld) || Math.Abs(dOld - dValue) < 1e-9;
                 dValues[cLetter] = dValue;
             }
