@@ -1,4 +1,3 @@
-using VeltalixUtilties;
 using System;
 using System.Web;
 using System.Web.UI;
