@@ -7,36 +7,28 @@ using System.Numerics;
 namespace ElementaryB
 {
     /// <summary>
-    /// HCF of whole numbers given as "12,18,24", with the working; cLCM shares it. The last bool picks the
-    /// working: true the prime factors of each number, false the division ladder.
+    /// HCF of whole numbers "12,18,24" with the working, which cLCM shares: the prime factors of each number
+    /// (bPrimeFactors) or the division ladder.
     /// </summary>
     public class cHCF
     {
         public string FindHCF(string sNumbers, bool bTesting, bool bPrimeFactors)
         {
-            return Solve(sNumbers, bTesting, bPrimeFactors, false, "");
+            return Solve(sNumbers, bTesting, bPrimeFactors, false);
         }
 
-        internal static string Solve(string sNumbers, bool bTesting, bool bPrimeFactors, bool bLcm, string sQuestion)
+        internal static string Solve(string sNumbers, bool bTesting, bool bPrimeFactors, bool bLcm)
         {
             string sName = bLcm ? "LCM" : "HCF";
-            List<long> lNumbers = new List<long>();
-            foreach (string sPart in (sNumbers ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            long iValue = 0;
+            List<long> lNumbers = (sNumbers ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(s => long.TryParse(s.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out iValue) && iValue > 0 && iValue <= 1000000000 ? iValue : 0).ToList();
+            if (lNumbers.Count < 2 || lNumbers.Contains(0))
             {
-                long iValue;
-                if (!long.TryParse(sPart.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out iValue) || iValue < 1 || iValue > 1000000000)
-                {
-                    lNumbers.Clear();
-                    break;
-                }
-                lNumbers.Add(iValue);
-            }
-            if (lNumbers.Count < 2)
-            {
-                return "<h3 id=\"Error\">Invalid Input: give two or more whole numbers from 1 to 1000000000, e.g. 12,18,24</h3>";
+                return "<h3 id=\"Error\">Invalid Input: give whole numbers from 1 to 1000000000, e.g. 12,18,24</h3>";
             }
             List<List<long>> lFactors = lNumbers.Select(Factorize).ToList();
-            // Each prime as many times as the HCF (fewest in any number) or the LCM (most in one number) takes it.
+            // Each prime as often as the HCF (fewest in any number) or the LCM (most in one number) takes it.
             List<long> lUsed = new List<long>();
             foreach (long iPrime in lFactors.SelectMany(l => l).Distinct().OrderBy(p => p))
             {
@@ -44,32 +36,21 @@ namespace ElementaryB
                 lUsed.AddRange(Enumerable.Repeat(iPrime, bLcm ? iCounts.Max() : iCounts.Min()));
             }
             BigInteger iAnswer = lUsed.Aggregate(BigInteger.One, (a, p) => a * p);
-            if (bTesting)
+            string sHtml = "<h3>" + sName + " of " + string.Join(", ", lNumbers) + "</h3>";
+            for (int i = 0; bPrimeFactors && i < lNumbers.Count; i++)
             {
-                return iAnswer.ToString();
+                sHtml += lNumbers[i] + " = " + string.Join(" × ", lFactors[i].DefaultIfEmpty(1)) + "<br/>";
             }
-            string sHtml = "<h3>" + sQuestion + sName + " of " + string.Join(", ", lNumbers) + "</h3>";
-            if (bPrimeFactors)
+            // The ladder divides by each prime while it divides all the numbers (HCF) or any of them (LCM).
+            long[] iRow = lNumbers.ToArray();
+            sHtml += bPrimeFactors ? "Take the prime factors " + (bLcm ? "each the most times it is in one number" : "that all share") + "<br/>" : "<table border=\"1\">";
+            foreach (long iPrime in bPrimeFactors ? new List<long>() : lUsed.Concat(new long[] { 1 }))
             {
-                for (int i = 0; i < lNumbers.Count; i++)
-                {
-                    sHtml += lNumbers[i] + " = " + (lFactors[i].Count == 0 ? "1" : string.Join(" × ", lFactors[i])) + "<br/>";
-                }
-                sHtml += (bLcm ? "Take each prime factor the most times it is in one number: " : "Take the prime factors that all the numbers share: ") + (lUsed.Count == 0 ? "none" : string.Join(" × ", lUsed)) + "<br/>";
+                sHtml += "<tr><td>" + iPrime + "</td><td>" + string.Join("</td><td>", iRow) + "</td></tr>";
+                iRow = iRow.Select(n => n % iPrime == 0 ? n / iPrime : n).ToArray();
             }
-            else
-            {
-                // The ladder: divide by a prime while it divides all the numbers (HCF) or any of them (LCM).
-                long[] iRow = lNumbers.ToArray();
-                sHtml += "<table border=\"1\">";
-                foreach (long iPrime in lUsed.Concat(new long[] { 0 }))
-                {
-                    sHtml += "<tr><td>" + (iPrime == 0 ? "" : iPrime.ToString()) + "</td><td>" + string.Join("</td><td>", iRow) + "</td></tr>";
-                    iRow = iRow.Select(n => iPrime != 0 && n % iPrime == 0 ? n / iPrime : n).ToArray();
-                }
-                sHtml += "</table>" + sName + " is the product of the divisors on the left<br/>";
-            }
-            return sHtml + "<h3>" + sName + " = " + (lUsed.Count < 2 ? "" : string.Join(" × ", lUsed) + " = ") + iAnswer + "</h3>";
+            sHtml += bPrimeFactors ? "" : "</table>Multiply the divisors<br/>";
+            return bTesting ? iAnswer.ToString() : sHtml + "<h3>" + sName + " = " + string.Join(" × ", lUsed.DefaultIfEmpty(1)) + " = " + iAnswer + "</h3>";
         }
 
         private static List<long> Factorize(long iNumber)
@@ -77,10 +58,9 @@ namespace ElementaryB
             List<long> lPrimes = new List<long>();
             for (long p = 2; p * p <= iNumber; p++)
             {
-                while (iNumber % p == 0)
+                for (; iNumber % p == 0; iNumber /= p)
                 {
                     lPrimes.Add(p);
-                    iNumber /= p;
                 }
             }
             if (iNumber > 1)

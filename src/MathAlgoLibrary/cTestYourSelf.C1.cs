@@ -1,81 +1,82 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Text;
 using ElementaryB;
 
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Test yourself for HCF, LCM, fractions, expanded and standard form: five questions a worksheet.
+    /// Test yourself for HCF, LCM, fractions, expanded and standard form. iDigits (1 to 9) sizes the numbers;
+    /// bTesting, like bForTesting, gives the same questions each time.
     /// </summary>
     public static partial class cTestYourSelf
     {
-        private const string BadDigits = "<h3 id=\"Error\">Invalid Input: give a number of digits from 1 to 9</h3>";
-
         public static string TestHCF()
         {
-            return Sheet("Find the HCF", false, rnd => Numbers(rnd, rnd.Next(2, 13), 2, 10), s => new cHCF().FindHCF(s, true, true));
+            return Sheet("Find the HCF", false, rnd => Numbers(rnd, rnd.Next(2, 13), 10), s => new cHCF().FindHCF(s, true, true));
         }
 
         public static string TestLCM()
         {
-            return Sheet("Find the LCM", false, rnd => Numbers(rnd, 1, 2, 21), s => new cLCM().FindLCM(s, 0, true, false));
+            return Sheet("Find the LCM", false, rnd => Numbers(rnd, 1, 21), s => new cLCM().FindLCM(s, 0, true, false));
         }
 
         public static string TestYourFindLargestandSmallestFraction()
         {
-            return Sheet("Find the largest and the smallest fraction", false,
-                rnd => string.Join(",", Enumerable.Range(0, 3).Select(i => rnd.Next(2, 13)).Select(iBottom => rnd.Next(1, iBottom) + "/" + iBottom)),
-                s => new cLargestFraction().CFindLargestFraction(s, true));
+            return Sheet("Find the largest and the smallest fraction", false, rnd => string.Join(",", Enumerable.Range(0, 3).Select(i => rnd.Next(2, 13))
+                .Select(iBottom => rnd.Next(1, iBottom) + "/" + iBottom)), s => new cLargestFraction().CFindLargestFraction(s, true));
         }
 
         public static string TestYourSolveFraction()
         {
-            return Sheet("Solve", false,
-                rnd => rnd.Next(1, 10) + "/" + rnd.Next(2, 10) + " " + "+-*:"[rnd.Next(4)] + " " + rnd.Next(1, 10) + "/" + rnd.Next(2, 10) + " " + "+-*:"[rnd.Next(4)] + " " + rnd.Next(1, 10) + "/" + rnd.Next(2, 10),
+            return Sheet("Solve", false, rnd => string.Join(" ", Enumerable.Range(0, 5).Select(i => i % 2 == 1 ? "+-*:"[rnd.Next(4)].ToString() : rnd.Next(1, 10) + "/" + rnd.Next(2, 10))),
                 s => cSolveFractions.Solve(s, false, true));
         }
 
-        // A number of iDigits digits, the last two after the point when there are more than two.
+        // iDigits digits, two of them after the point when there are more than two.
         public static string TestExpandingForm(int iDigits, bool bTesting)
         {
-            return iDigits < 1 || iDigits > 9 ? BadDigits : Sheet("Write in expanded form", bTesting,
-                rnd => (rnd.Next((int)Math.Pow(10, iDigits - 1), (int)Math.Pow(10, iDigits)) / (iDigits > 2 ? 100m : 1m)).ToString(CultureInfo.InvariantCulture),
-                s => cExpandedForm.Expand(decimal.Parse(s, CultureInfo.InvariantCulture)));
+            string sTable = "";
+            return Sheet("Write in expanded form", bTesting, rnd => (Digits(rnd, iDigits) / (iDigits > 2 ? 100m : 1)).ToString(CultureInfo.InvariantCulture),
+                s => cExpandedForm.Expand(s, ref sTable), iDigits);
         }
 
-        // iDigits digits followed by zeros, or after a point and zeros.
+        // iDigits digits followed by zeros, or behind a point and zeros.
         public static string TestStandardForm(int iDigits, bool bTesting)
         {
-            return iDigits < 1 || iDigits > 9 ? BadDigits : Sheet("Write in standard form", bTesting,
-                rnd => rnd.Next(2) == 0
-                    ? rnd.Next((int)Math.Pow(10, iDigits - 1), (int)Math.Pow(10, iDigits)) + new string('0', rnd.Next(1, 6))
-                    : "0." + new string('0', rnd.Next(0, 5)) + rnd.Next((int)Math.Pow(10, iDigits - 1), (int)Math.Pow(10, iDigits)),
-                s => cStandardForm.StandardNumber(s, true));
+            return Sheet("Write in standard form", bTesting, rnd => rnd.Next(2) == 0 ? Digits(rnd, iDigits) + new string('0', rnd.Next(1, 6))
+                : "0." + new string('0', rnd.Next(5)) + Digits(rnd, iDigits), s => cStandardForm.StandardNumber(s, true), iDigits);
         }
 
-        // Two or three numbers, each iFactor times a number from iLow to iHigh - 1, e.g. "12,18".
-        private static string Numbers(Random rnd, int iFactor, int iLow, int iHigh)
+        private static int Digits(Random rnd, int iDigits)
         {
-            return string.Join(",", Enumerable.Range(0, rnd.Next(2, 4)).Select(i => iFactor * rnd.Next(iLow, iHigh)));
+            return rnd.Next((int)Math.Pow(10, iDigits - 1), (int)Math.Pow(10, iDigits));
         }
 
-        // A worksheet of five questions made by fQuestion; fAnswer's answers are kept for Submit.
-        // bSameQuestions (or bForTesting) gives the same questions each time.
-        internal static string Sheet(string sTitle, bool bSameQuestions, Func<Random, string> fQuestion, Func<string, string> fAnswer)
+        // Two or three numbers, each iFactor times 2 to iHigh - 1: "12,18".
+        private static string Numbers(Random rnd, int iFactor, int iHigh)
         {
+            return string.Join(",", Enumerable.Range(0, rnd.Next(2, 4)).Select(i => iFactor * rnd.Next(2, iHigh)));
+        }
+
+        // Five questions from fQuestion; fAnswer's answers are kept for Submit.
+        internal static string Sheet(string sTitle, bool bSameQuestions, Func<Random, string> fQuestion, Func<string, string> fAnswer, int iDigits = 1)
+        {
+            if (iDigits < 1 || iDigits > 9)
+            {
+                return "<h3 id=\"Error\">Invalid Input: give a number of digits from 1 to 9</h3>";
+            }
             Random rnd = bSameQuestions ? new Random(1) : Rnd();
             My_Answers.Clear();
             My_Answers2.Clear();
-            StringBuilder sHtml = new StringBuilder("<h3>" + sTitle + "</h3><table>");
+            string sHtml = "<h3>" + sTitle + "</h3><table>";
             for (int i = 1; i <= 5; i++)
             {
                 string sQuestion = fQuestion(rnd);
                 My_Answers.Add(fAnswer(sQuestion));
-                sHtml.Append("<tr><td>" + i + ".</td><td>" + sQuestion + "</td><td><input type=\"text\" /></td></tr>");
+                sHtml += "<tr><td>" + i + ".</td><td>" + sQuestion + "</td><td><input type=\"text\" /></td></tr>";
             }
-            return sHtml.Append("</table>").ToString();
+            return sHtml + "</table>";
         }
     }
 }
