@@ -1,11 +1,7 @@
-<%@ Page Title="Decimal to fraction" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="ConvertDecimalToFraction.aspx.cs" Inherits="ConvertDecimalToFraction" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="ConvertDecimalToFraction.aspx.cs" Inherits="ConvertDecimalToFraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Decimal to fraction</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Name <input type="text" id="txtName" runat="server" /><br />
-    Decimal <input id="sDecimalNumber" />
-    <input type="button" value="Convert" onclick="PageMethods.GenerateMatrix(v('sDecimalNumber'), show, fail)" /><br />
-    <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" />
-    <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
-    <div id="Result"></div>
+<asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
+Decimal <input id="sDecimalNumber" /> <input type="button" value="Convert" onclick="PageMethods.GenerateMatrix(v('sDecimalNumber'), show, fail)" /><br />
+<input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" /> <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
+<div id="Result"></div>
 </asp:Content>

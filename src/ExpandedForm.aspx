@@ -1,11 +1,7 @@
-<%@ Page Title="Expanded form" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="ExpandedForm.aspx.cs" Inherits="ExpandedForm" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="ExpandedForm.aspx.cs" Inherits="ExpandedForm" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Expanded form</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Number <input id="dNumber" />
-    <input type="button" value="Expand" onclick="PageMethods.GenerateMatrix(v('dNumber'), 0, show, fail)" /><br />
-    Digits <input id="itxtDigits" />
-    <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix(v('itxtDigits'), show, fail)" />
-    <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
-    <div id="Result"></div>
+<asp:Label ID="LblDateTime" runat="server" /><br />
+Number <input id="dNumber" /> <input type="button" value="Expand" onclick="PageMethods.GenerateMatrix(v('dNumber'), 0, show, fail)" /><br />
+Digits <input id="itxtDigits" /> <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix(v('itxtDigits'), show, fail)" /> <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
+<div id="Result"></div>
 </asp:Content>

@@ -1,11 +1,7 @@
-<%@ Page Title="LCM" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="LCMSolution.aspx.cs" Inherits="LCMSolution" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="LCMSolution.aspx.cs" Inherits="LCMSolution" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>LCM</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Name <input type="text" id="txtName" runat="server" /><br />
-    Numbers <input id="sLCMNumbers" />
-    <input type="button" value="Find LCM" onclick="PageMethods.GenerateMatrix(v('sLCMNumbers'), 0, show, fail)" /><br />
-    <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" />
-    <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
-    <div id="Result"></div>
+<asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
+Numbers <input id="sLCMNumbers" /> <input type="button" value="Find LCM" onclick="PageMethods.GenerateMatrix(v('sLCMNumbers'), 0, show, fail)" /><br />
+<input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" /> <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
+<div id="Result"></div>
 </asp:Content>

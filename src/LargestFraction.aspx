@@ -1,11 +1,7 @@
-<%@ Page Title="Largest and smallest fraction" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="LargestFraction.aspx.cs" Inherits="LargestFraction" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="LargestFraction.aspx.cs" Inherits="LargestFraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Largest and smallest fraction</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Name <input type="text" id="txtName" runat="server" /><br />
-    Fractions <input id="sLCMNumbers" />
-    <input type="button" value="Find" onclick="PageMethods.GenerateMatrix(v('sLCMNumbers'), show, fail)" /><br />
-    <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" />
-    <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
-    <div id="Result"></div>
+<asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
+Fractions <input id="sLCMNumbers" /> <input type="button" value="Find" onclick="PageMethods.GenerateMatrix(v('sLCMNumbers'), show, fail)" /><br />
+<input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" /> <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
+<div id="Result"></div>
 </asp:Content>

@@ -1,12 +1,7 @@
-<%@ Page Title="Standard form" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="StandardForm.aspx.cs" Inherits="StandardForm" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="StandardForm.aspx.cs" Inherits="StandardForm" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Standard form</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Name <input type="text" id="txtName" runat="server" /><br />
-    Number <input id="sExpression" />
-    <input type="button" value="Standard form" onclick="PageMethods.GenerateMatrix(v('sExpression'), 0, show, fail)" /><br />
-    Digits <input id="itxtDigits" />
-    <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix(v('itxtDigits'), show, fail)" />
-    <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
-    <div id="Result"></div>
+<asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
+Number <input id="sExpression" /> <input type="button" value="Standard form" onclick="PageMethods.GenerateMatrix(v('sExpression'), 0, show, fail)" /><br />
+Digits <input id="itxtDigits" /> <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix(v('itxtDigits'), show, fail)" /> <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
+<div id="Result"></div>
 </asp:Content>

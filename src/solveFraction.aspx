@@ -1,11 +1,7 @@
-<%@ Page Title="Solve fractions" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="solveFraction.aspx.cs" Inherits="solveFraction" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="solveFraction.aspx.cs" Inherits="solveFraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Solve fractions</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    Name <input type="text" id="txtName" runat="server" /><br />
-    Expression (× as *, ÷ as :) <input id="sExpressionValue" />
-    <input type="button" value="Solve" onclick="PageMethods.CalculateCIS(v('sExpressionValue'), show, fail)" /><br />
-    <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" />
-    <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
-    <div id="Result"></div>
+<asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
+Expression (× as *, ÷ as :) <input id="sExpressionValue" /> <input type="button" value="Solve" onclick="PageMethods.CalculateCIS(v('sExpressionValue'), show, fail)" /><br />
+<input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" /> <input type="button" value="Submit" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" /><br />
+<div id="Result"></div>
 </asp:Content>

@@ -50,7 +50,7 @@ namespace ElementaryB
                 iRow = iRow.Select(n => n % iPrime == 0 ? n / iPrime : n).ToArray();
             }
             sHtml += bPrimeFactors ? "" : "</table>Multiply the divisors<br/>";
-            return bTesting ? iAnswer.ToString() : sHtml + "<h3>" + sName + " = " + string.Join(" × ", lUsed.DefaultIfEmpty(1)) + " = " + iAnswer + "</h3>";
+            return bTesting ? iAnswer.ToString() : sHtml + "<h3>" + sName + " = " + (lUsed.Count > 1 ? string.Join(" × ", lUsed) + " = " : "") + iAnswer + "</h3>";
         }
 
         private static List<long> Factorize(long iNumber)

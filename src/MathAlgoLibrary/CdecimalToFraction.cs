@@ -19,7 +19,7 @@ namespace MathAlgoLibrary
                 return "<h3 id=\"Error\">Invalid Input: give a decimal such as 0.75</h3>";
             }
             string sDecimal = ((decimal)dNumber).ToString(CultureInfo.InvariantCulture);
-            int iPlaces = (sDecimal + ".").Length - (sDecimal + ".").IndexOf('.') - 1;
+            int iPlaces = sDecimal.Contains(".") ? sDecimal.Length - sDecimal.IndexOf('.') - 1 : 0;
             BigInteger iBottom = BigInteger.Pow(10, iPlaces), iTop = BigInteger.Parse(sDecimal.Replace(".", ""), CultureInfo.InvariantCulture);
             BigInteger iHcf = bLowestTerms ? BigInteger.GreatestCommonDivisor(iTop, iBottom) : 1;
             string sAnswer = iTop / iHcf + (iBottom == iHcf ? "" : "/" + iBottom / iHcf);

@@ -23,7 +23,7 @@ namespace DesignAlgorithms.Tests
             Page("LargestFraction", new { sLCMNumbers = "1/2,3/4,5/6" }, "Largest 5/6 Smallest 1/2", new { sDecimalNumber = "" });
             Page("ExpandedForm", new { dNumber = 4523.25, iQuestionId = 0 }, "4000 + 500 + 20 + 3 + 0.2 + 0.05", new { itxtDigits = 4 });
             Page("StandardForm", new { sExpression = "45230000", iQuestionId = 0 }, "4.523 × 10<sup>7</sup>", new { itxtDigits = 3 });
-            Page("ConvertDecimalToFraction", new { sDecimalNumber = "0.75" }, "0.75 = 3/4", new { sDecimalNumber = "" });
+            Page("ConvertDecimalToFraction", new { sDecimalNumber = "0.75" }, "0.75 = 3/4<", new { sDecimalNumber = "" });
             Page("solveFraction", new { sExpressionValue = "1/2+3/4*2/3" }, "Answer = 1<", new { sDecimalNumber = "" });
             Page("Fraction", new { sInputs = "3/4,5/6", ioption = 4 }, "= 9/10", null);
         }
