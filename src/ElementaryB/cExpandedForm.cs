@@ -1,0 +1,36 @@
+using System;
+using System.Globalization;
+
+namespace ElementaryB
+{
+    /// <summary>
+    /// A number in expanded form with each digit's place value: 4523.25 = 4000 + 500 + 20 + 3 + 0.2 + 0.05.
+    /// </summary>
+    public class cExpandedForm
+    {
+        public string ExpandTheNumber(double dNumber, int iQuestionId)
+        {
+            if (double.IsNaN(dNumber) || dNumber < 0 || dNumber > 1e15)
+            {
+                return "<h3 id=\"Error\">Invalid Input: give a number from 0 to 1000000000000000</h3>";
+            }
+            string sTable = "<table border=\"1\"><tr><td>Digit</td><td>Place value</td><td>Value</td></tr>", sNumber = ((decimal)dNumber).ToString(CultureInfo.InvariantCulture);
+            string sTerms = Expand(sNumber, ref sTable);
+            return "<h3>Expanded form of " + sNumber + "</h3>" + sTable + "</table><h3>" + sNumber + " = " + sTerms + "</h3>";
+        }
+
+        // The terms joined by +, a 0 digit adding none; each digit's row is added to sTable.
+        internal static string Expand(string sNumber, ref string sTable)
+        {
+            int iPoint = (sNumber + ".").IndexOf('.');
+            string sDigits = sNumber.Replace(".", ""), sTerms = "";
+            for (int i = 0; i < sDigits.Length; i++)
+            {
+                decimal dPlace = (decimal)Math.Pow(10, iPoint - 1 - i), dValue = (sDigits[i] - '0') * dPlace;
+                sTable += "<tr><td>" + sDigits[i] + "</td><td>" + dPlace + "</td><td>" + dValue + "</td></tr>";
+                sTerms += dValue == 0 ? "" : " + " + dValue.ToString(CultureInfo.InvariantCulture);
+            }
+            return sTerms == "" ? "0" : sTerms.Substring(3);
+        }
+    }
+}
