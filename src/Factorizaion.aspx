@@ -1,8 +1,8 @@
-<%@ Page Title="Common factor" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Factorizaion.aspx.cs" Inherits="Factorizaion" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="Factorizaion" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Common factor</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />
-    <input id="sExpressions" /> (terms split by commas) <input type="button" value="Solve" onclick="PageMethods.GenerateMatrix(v('sExpressions'), show, fail)" /><br />
+    <input id="sExpressions" /> (terms, split by commas) <input type="button" value="Solve" onclick="PageMethods.GenerateMatrix(v('sExpressions'), show, fail)" /><br />
     <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix('', show, fail)" />
     <input type="button" value="Answers" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" />
     <div id="Result"></div>

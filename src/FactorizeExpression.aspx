@@ -1,4 +1,4 @@
-<%@ Page Title="Factorise a trinomial" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="FactorizeExpression.aspx.cs" Inherits="FactorizeExpression" %>
+<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="FactorizeExpression" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Factorise a trinomial</h1>
     <input id="sFactorExpression" /> <input type="button" value="Solve" onclick="PageMethods.GenerateMatrix(v('sFactorExpression'), show, fail)" />

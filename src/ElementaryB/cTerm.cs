@@ -6,8 +6,7 @@ using System.Text.RegularExpressions;
 namespace ElementaryB
 {
     /// <summary>
-    /// One term of a polynomial as a user types it (3x^2y): a whole coefficient and the power of each letter.
-    /// The factorisation classes read, take apart and write expressions with it.
+    /// A term as a user types it (3x^2y): a whole coefficient and the power of each letter.
     /// </summary>
     internal class cTerm
     {
@@ -20,22 +19,14 @@ namespace ElementaryB
         {
             string sValue = (sExpression ?? "").Replace(" ", "");
             List<cTerm> My_Terms = new List<cTerm>();
-            foreach (string sPart in Regex.Split(sValue, "(?=[+-])"))
+            foreach (string sPart in Regex.Split(sValue, "(?=[+-])").Skip(sValue.StartsWith("-") || sValue.StartsWith("+") ? 1 : 0))
             {
                 Match m = Regex.Match(sPart, @"^([+-]?)(\d{0,6})((?:[a-zA-Z](?:\^\d{1,2})?)*)$");
-                if (sPart == "" && My_Terms.Count == 0 && sValue != "")
-                {
-                    continue;
-                }
                 if (!m.Success || m.Groups[2].Value + m.Groups[3].Value == "")
                 {
                     return null;
                 }
-                cTerm My_Term = new cTerm { iCoeff = m.Groups[2].Value == "" ? 1 : long.Parse(m.Groups[2].Value) };
-                if (m.Groups[1].Value == "-")
-                {
-                    My_Term.iCoeff = -My_Term.iCoeff;
-                }
+                cTerm My_Term = new cTerm { iCoeff = (m.Groups[1].Value == "-" ? -1 : 1) * (m.Groups[2].Value == "" ? 1 : long.Parse(m.Groups[2].Value)) };
                 foreach (Match mLetter in Regex.Matches(m.Groups[3].Value, @"([a-zA-Z])\^?(\d*)"))
                 {
                     My_Term.Add(mLetter.Groups[1].Value[0], mLetter.Groups[2].Value == "" ? 1 : int.Parse(mLetter.Groups[2].Value));
@@ -47,9 +38,7 @@ namespace ElementaryB
 
         private void Add(char cLetter, int iPower)
         {
-            int iHave;
-            dPowers.TryGetValue(cLetter, out iHave);
-            dPowers[cLetter] = iHave + iPower;
+            dPowers[cLetter] = Power(cLetter) + iPower;
             if (dPowers[cLetter] == 0)
             {
                 dPowers.Remove(cLetter);
@@ -58,20 +47,14 @@ namespace ElementaryB
 
         public int Power(char cLetter)
         {
-            int iPower;
-            dPowers.TryGetValue(cLetter, out iPower);
+            dPowers.TryGetValue(cLetter, out int iPower);
             return iPower;
-        }
-
-        public string Letters()
-        {
-            return string.Concat(dPowers.Select(p => p.Key + (p.Value > 1 ? "^" + p.Value : "")));
         }
 
         public override string ToString()
         {
-            string sLetters = Letters();
-            return (sLetters != "" && iCoeff == 1 ? "" : sLetters != "" && iCoeff == -1 ? "-" : iCoeff.ToString()) + sLetters;
+            string sLetters = string.Concat(dPowers.Select(p => p.Key + (p.Value > 1 ? "^" + p.Value : "")));
+            return (sLetters == "" ? iCoeff.ToString() : iCoeff == 1 ? "" : iCoeff == -1 ? "-" : iCoeff.ToString()) + sLetters;
         }
 
         // Terms written as a sum: 3x - 2y + 1.
@@ -92,22 +75,13 @@ namespace ElementaryB
             return (sFactor == "1" ? "" : sFactor == "-1" ? "-" : sFactor) + "(" + Join(lTerms) + ")";
         }
 
+        // tA times tB times iTimes, or tA divided by tB where iTimes is 0.
         public static cTerm Multiply(cTerm tA, cTerm tB, int iTimes = 1)
         {
-            cTerm My_Term = new cTerm { iCoeff = tA.iCoeff * tB.iCoeff * iTimes };
-            foreach (var p in tA.dPowers.Concat(tB.dPowers))
+            cTerm My_Term = new cTerm { iCoeff = iTimes == 0 ? tA.iCoeff / tB.iCoeff : tA.iCoeff * tB.iCoeff * iTimes };
+            foreach (var p in tA.dPowers.Concat(tB.dPowers.Select(p => new KeyValuePair<char, int>(p.Key, iTimes == 0 ? -p.Value : p.Value))))
             {
                 My_Term.Add(p.Key, p.Value);
-            }
-            return My_Term;
-        }
-
-        public static cTerm Divide(cTerm tA, cTerm tB)
-        {
-            cTerm My_Term = new cTerm { iCoeff = tA.iCoeff / tB.iCoeff, dPowers = new SortedDictionary<char, int>(tA.dPowers) };
-            foreach (var p in tB.dPowers)
-            {
-                My_Term.Add(p.Key, -p.Value);
             }
             return My_Term;
         }
@@ -115,18 +89,10 @@ namespace ElementaryB
         // The highest common factor of the terms, with the sign of the first where bSignOfFirst.
         public static cTerm Hcf(List<cTerm> lTerms, bool bSignOfFirst)
         {
-            cTerm My_Hcf = new cTerm { iCoeff = lTerms.Aggregate(0L, (g, t) => Gcd(g, Math.Abs(t.iCoeff))) };
+            cTerm My_Hcf = new cTerm { iCoeff = Math.Max(1, lTerms.Aggregate(0L, (g, t) => Gcd(g, Math.Abs(t.iCoeff)))) * (bSignOfFirst && lTerms[0].iCoeff < 0 ? -1 : 1) };
             foreach (char cLetter in lTerms[0].dPowers.Keys)
             {
                 My_Hcf.Add(cLetter, lTerms.Min(t => t.Power(cLetter)));
-            }
-            if (My_Hcf.iCoeff == 0)
-            {
-                My_Hcf.iCoeff = 1;
-            }
-            if (bSignOfFirst && lTerms[0].iCoeff < 0)
-            {
-                My_Hcf.iCoeff = -My_Hcf.iCoeff;
             }
             return My_Hcf;
         }
@@ -139,45 +105,35 @@ namespace ElementaryB
         // The term whose square this is, or null.
         public static cTerm Sqrt(cTerm tA)
         {
-            long iRoot = (long)Math.Round(Math.Sqrt(tA.iCoeff));
+            long iRoot = (long)Math.Round(Math.Sqrt(Math.Abs(tA.iCoeff)));
             if (tA.iCoeff <= 0 || iRoot * iRoot != tA.iCoeff || tA.dPowers.Values.Any(p => p % 2 != 0))
             {
                 return null;
             }
             cTerm My_Root = new cTerm { iCoeff = iRoot };
-            foreach (var p in tA.dPowers)
-            {
-                My_Root.Add(p.Key, p.Value / 2);
-            }
+            tA.dPowers.ToList().ForEach(p => My_Root.Add(p.Key, p.Value / 2));
             return My_Root;
         }
 
-        // The factors of the term: its coefficient (or the coefficient's primes), then each letter as often as its power.
+        // The factors: the coefficient (or its primes), then each letter as often as its power.
         public List<string> Factors(bool bPrimes)
         {
             List<string> lFactors = new List<string>();
             long iRest = Math.Abs(iCoeff);
-            if (!bPrimes && (iCoeff != 1 || dPowers.Count == 0))
+            if (bPrimes && iCoeff < 0)
             {
-                lFactors.Add(iCoeff.ToString());
+                lFactors.Add("-1");
             }
-            else if (bPrimes)
+            for (long p = 2; bPrimes && p * p <= iRest; p++)
             {
-                if (iCoeff < 0)
+                for (; iRest % p == 0; iRest /= p)
                 {
-                    lFactors.Add("-1");
+                    lFactors.Add(p.ToString());
                 }
-                for (long p = 2; p * p <= iRest; p++)
-                {
-                    for (; iRest % p == 0; iRest /= p)
-                    {
-                        lFactors.Add(p.ToString());
-                    }
-                }
-                if (iRest > 1 || lFactors.Count + dPowers.Count == 0)
-                {
-                    lFactors.Add(iRest.ToString());
-                }
+            }
+            if (!bPrimes && (iCoeff != 1 || dPowers.Count == 0) || bPrimes && (iRest > 1 || lFactors.Count + dPowers.Count == 0))
+            {
+                lFactors.Add(bPrimes ? iRest.ToString() : iCoeff.ToString());
             }
             foreach (var p in dPowers)
             {

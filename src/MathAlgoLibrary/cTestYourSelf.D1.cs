@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using ElementaryB;
 using MathForEight;
@@ -7,28 +7,20 @@ using MathForEight;
 namespace MathAlgoLibrary
 {
     // Area D1: worksheets on terms, factors and factorisation; each answer is what the solver gives when testing.
+    // The questions are written as the parser writes terms: 1x^1 as x.
     public static partial class cTestYourSelf
     {
         public static string TestFindTermsAndFactor(EDifficultyLevel_ eLevel)
         {
-            bool bEasy = eLevel == EDifficultyLevel_.BEGINER;
-            return D1Sheet("Write the factors of each term", r => cTerm.Join(new[] { D1Term(r, bEasy ? "x" : "xy", !bEasy), D1Term(r, bEasy ? "x" : "xy", !bEasy), D1Term(r, bEasy ? "" : "y", !bEasy) }),
-                s => new cFactorizeExpress().FindTermandFactorsExpression(s, true));
+            string sForm = eLevel == EDifficultyLevel_.BEGINER ? "{0}x^2 - {2}x + {3}" : "{0}x^2y - {2}xy^2 + {4}y";
+            return D1Sheet("Write the factors of each term", r => D1Format(r, sForm), s => new cFactorizeExpress().FindTermandFactorsExpression(s, true));
         }
 
         public static string TestCommonFactor()
         {
-            return D1Sheet("Take out the common factor", r =>
-            {
-                cTerm My_Common = D1Term(r, "xy", false);
-                My_Common.iCoeff = r.Next(2, 6);
-                return cTerm.Multiply(My_Common, D1Term(r, "x", false)) + ", " + cTerm.Multiply(My_Common, D1Term(r, "y", false));
-            }, s =>
-            {
-                double iCommon;
-                string sExtracted;
-                return CFactorisationClass8.FindCommonFactor(s.Split(','), out iCommon, out sExtracted, true);
-            });
+            double iCommon;
+            string sExtracted;
+            return D1Sheet("Take out the common factor", r => D1Format(r, "{5}x^{3}y, {6}x^{4}y^{3}"), s => CFactorisationClass8.FindCommonFactor(s.Split(','), out iCommon, out sExtracted, true));
         }
 
         public static string TestFactorizeByGrouping(EDifficultyLevel_ eLevel)
@@ -48,48 +40,26 @@ namespace MathAlgoLibrary
         // iIdentity 1: a^2 - b^2, 2: a^2 + 2ab + b^2, 3: a^2 - 2ab + b^2.
         public static string TestFactorWithIdentity(int iIdentity, EDifficultyLevel_ eLevel)
         {
-            bool bEasy = eLevel == EDifficultyLevel_.BEGINER;
+            string sY = eLevel == EDifficultyLevel_.BEGINER ? "" : "y";
             return D1Sheet("Factorise with the identity", r =>
             {
-                cTerm tA = D1Term(r, "x", false), tB = D1Term(r, bEasy ? "" : "y", false);
-                tA.dPowers['x'] = 1;
-                tA.iCoeff = bEasy ? 1 : tA.iCoeff;
-                if (!bEasy)
-                {
-                    tB.dPowers['y'] = 1;
-                }
-                List<cTerm> My_Terms = new List<cTerm> { cTerm.Multiply(tA, tA), cTerm.Multiply(tB, tB, -1) };
-                if (iIdentity == 2 || iIdentity == 3)
-                {
-                    My_Terms.Insert(1, cTerm.Multiply(tA, tB, iIdentity == 2 ? 2 : -2));
-                    My_Terms[2].iCoeff = -My_Terms[2].iCoeff;
-                }
-                return cTerm.Join(My_Terms);
+                int a = eLevel == EDifficultyLevel_.BEGINER ? 1 : r.Next(1, 6), b = r.Next(1, 10);
+                string sMiddle = iIdentity == 2 ? " + " + 2 * a * b + "x" + sY : iIdentity == 3 ? " - " + 2 * a * b + "x" + sY : "";
+                return a * a + "x^2" + sMiddle + (sMiddle == "" ? " - " : " + ") + b * b + (sY == "" ? "" : "y^2");
             }, s => new cFactorizeExpress().SolveForFactorization(s, true, true));
         }
 
-        // (pa + qb)(rx + sy) multiplied out; at INTERMEDIATE with signs, and in an order that needs regrouping.
+        // (pa + qb)(rx + sy) multiplied out; at INTERMEDIATE with a sign, and in an order that needs regrouping.
         private static string D1Grouping(Random r, EDifficultyLevel_ eLevel)
         {
-            bool bEasy = eLevel == EDifficultyLevel_.BEGINER;
-            cTerm[] tFactors = { D1Term(r, "", !bEasy), D1Term(r, "", !bEasy), D1Term(r, "", !bEasy), D1Term(r, "", !bEasy) };
-            for (int i = 0; i < 4; i++)
-            {
-                tFactors[i].dPowers["abxy"[i]] = 1;
-            }
-            cTerm[] My_Terms = { cTerm.Multiply(tFactors[0], tFactors[2]), cTerm.Multiply(tFactors[0], tFactors[3]), cTerm.Multiply(tFactors[1], tFactors[2]), cTerm.Multiply(tFactors[1], tFactors[3]) };
-            return cTerm.Join(bEasy ? My_Terms : new[] { My_Terms[0], My_Terms[3], My_Terms[1], My_Terms[2] });
+            return D1Format(r, eLevel == EDifficultyLevel_.BEGINER ? "{6}ax + {7}ay + {8}bx + {9}by" : "{6}ax - {9}by - {7}ay + {8}bx");
         }
 
-        // A term with a coefficient up to 5 (a sign where bSigned) and each of the letters to a power up to 2.
-        private static cTerm D1Term(Random r, string sLetters, bool bSigned)
+        // The form with digits from 1 to 5 for {0} to {4}, and {5} to {9} the products 01, 02, 03, 12, 13 of them.
+        private static string D1Format(Random r, string sForm)
         {
-            cTerm My_Term = new cTerm { iCoeff = r.Next(1, 6) * (bSigned && r.Next(2) == 0 ? -1 : 1) };
-            foreach (char cLetter in sLetters)
-            {
-                My_Term.dPowers[cLetter] = r.Next(1, 3);
-            }
-            return My_Term;
+            int[] d = { r.Next(1, 6), r.Next(1, 6), r.Next(1, 6), r.Next(1, 6), r.Next(1, 6) };
+            return string.Format(sForm, d[0], d[1], d[2], d[3], d[4], d[0] * d[1], d[0] * d[2], d[0] * d[3], d[1] * d[2], d[1] * d[3]);
         }
 
         private static string D1Sheet(string sTitle, Func<Random, string> fQuestion, Func<string, string> fAnswer)
@@ -100,7 +70,7 @@ namespace MathAlgoLibrary
             StringBuilder sHtml = new StringBuilder("<h3>" + sTitle + "</h3><table>");
             for (int i = 1; i <= 5; i++)
             {
-                string sQuestion = fQuestion(My_Rnd);
+                string sQuestion = string.Join(", ", fQuestion(My_Rnd).Split(',').Select(sPart => cTerm.Join(cTerm.Parse(sPart))));
                 My_Answers.Add(fAnswer(sQuestion));
                 sHtml.Append("<tr><td>" + i + ". " + sQuestion + "</td><td><input id=\"Answer" + i + "\" /></td></tr>");
             }

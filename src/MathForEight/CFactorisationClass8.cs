@@ -23,7 +23,7 @@ namespace MathForEight
             cTerm My_Hcf = cTerm.Hcf(My_Terms, false);
             iCommon = My_Hcf.iCoeff;
             sExtracted = My_Hcf.ToString();
-            string sAnswer = cTerm.Product(My_Hcf, My_Terms.Select(t => cTerm.Divide(t, My_Hcf)));
+            string sAnswer = cTerm.Product(My_Hcf, My_Terms.Select(t => cTerm.Multiply(t, My_Hcf, 0)));
             if (bTesting)
             {
                 return sAnswer;
