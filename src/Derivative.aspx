@@ -1,0 +1,7 @@
+<%@ Page Title="Derivative" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Derivative.aspx.cs" Inherits="Derivative" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h1>Derivative</h1>
+    <input id="sExpression" value="3x^4 - 2x + sin(x)" />
+    <input type="button" value="Differentiate" onclick="PageMethods.SubmitAnswer(v('sExpression'), show, fail)" />
+    <div id="Result"></div>
+</asp:Content>

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using MathAlgoLibrary;
+
+namespace ElementaryB
+{
+    /// <summary>
+    /// Solves a quadratic equation in one letter such as "2x^2 - 5x + 3 = 0": a, b, c, the discriminant and
+    /// the roots, real or complex. Solution holds the worked HTML; with bForTesting (or SolveQuad's IsTesting)
+    /// the bare roots "r1,r2", with bOnlyTestVariableValue the bare "a,b,c".
+    /// </summary>
+    public class cQuadratic
+    {
+        public bool bForTesting;
+        public bool bOnlyTestVariableValue;
+        public string Solution = "";
+
+        public void SolveQuad(string sEquation, bool IsTesting)
+        {
+            string sF = cSolvePostFix.Difference(sEquation);
+            List<string> sNames = cSolvePostFix.Names(sF);
+            Solution = "<h3 id=\"Error\">Invalid Input: no quadratic equation like 2x^2 - 5x + 3 = 0</h3>";
+            if (sF == null || sNames.Count != 1)
+            {
+                return;
+            }
+            string x = sNames[0];
+            Func<double, double> f = t => cSolvePostFix.Value(sF, new Dictionary<string, double> { { x, t } });
+            double a = Math.Round((f(1) + f(-1)) / 2 - f(0), 10);
+            double[] dCB = cSolvePostFix.Linear(sF + "-(" + a + ")*" + x + "^2", x);
+            if (a == 0 || dCB == null)
+            {
+                return;
+            }
+            double b = dCB[1], c = dCB[0], dD = b * b - 4 * a * c, dRe = Math.Round(-b / (2 * a), 6), dIm = Math.Round(Math.Sqrt(Math.Abs(dD)) / Math.Abs(2 * a), 6);
+            string[] sRoots = dD < 0 ? new[] { dRe + " + " + dIm + "i", dRe + " - " + dIm + "i" } : new[] { "" + (dRe + dIm), "" + (dRe - dIm) };
+            Solution = bOnlyTestVariableValue ? a + "," + b + "," + c : bForTesting || IsTesting ? string.Join(",", sRoots)
+                : "a = " + a + ", b = " + b + ", c = " + c + "<br/>Discriminant D = b^2 - 4ac = (" + b + ")^2 - 4 &times; " + a + " &times; " + c + " = " + dD + "<br/>"
+                + (dD > 0 ? "D &gt; 0: two different real roots" : dD == 0 ? "D = 0: two equal real roots" : "D &lt; 0: no real roots, two complex roots")
+                + "<br/>" + x + " = (-b &plusmn; &radic;D) / 2a = (" + -b + " &plusmn; &radic;" + dD + ") / " + 2 * a + "<h3>" + x + " = " + sRoots[0] + ", " + x + " = " + sRoots[1] + "</h3>";
+        }
+    }
+}

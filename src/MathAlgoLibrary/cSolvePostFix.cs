@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+
+namespace MathAlgoLibrary
+{
+    /// <summary>
+    /// Evaluates a formula such as "a*(b+2)^2/c" with arguments "a=2,b=1,c=3": + - * / ^ (right-associative),
+    /// brackets, decimals, 2x for 2*x, and sin cos tan (radians) log (base 10) ln sqrt exp; ~ is a minus sign.
+    /// SolvePostFixS(expression, arguments, 1) gives the postfix form and the stack steps as HTML;
+    /// SolvePostFixS(expression, arguments, 0) gives the bare value, a double (NaN where the formula or an
+    /// argument cannot be read), for other library classes.
+    /// </summary>
+    public class cSolvePostFix
+    {
+        private static readonly Dictionary<string, Func<double, double>> dFunctions = new Dictionary<string, Func<double, double>>
+        {
+            { "sin", Math.Sin }, { "cos", Math.Cos }, { "tan", Math.Tan }, { "log", Math.Log10 }, { "ln", Math.Log }, { "sqrt", Math.Sqrt }, { "exp", Math.Exp }, { "~", d => -d }
+        };
+
+        public object SolvePostFixS(string sExpression, string sArguments, int iShowSteps)
+        {
+            Dictionary<string, double> dArgs = new Dictionary<string, double>();
+            string sError = null;
+            foreach (string sPair in (sArguments ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] sParts = sPair.Split('=');
+                double dValue = 0;
+                sError = sParts.Length == 2 && double.TryParse(sParts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue) ? sError : "argument " + sPair;
+                dArgs[sParts[0].Trim()] = dValue;
+            }
+            StringBuilder sSteps = new StringBuilder();
+            double dResult = sError == null ? Evaluate(sExpression, dArgs, sSteps, out sError) : double.NaN;
+            if (iShowSteps == 0)
+            {
+                return dResult;
+            }
+            return sError == null ? sSteps + "<h3>Result = " + dResult + "</h3>" : "<h3 id=\"Error\">Invalid Input: " + HttpUtility.HtmlEncode(sError) + "</h3>";
+        }
+
+        internal static double Value(string sExpression, Dictionary<string, double> dArgs)
+        {
+            string sError;
+            return Evaluate(sExpression, dArgs, null, out sError);
+        }
+
+        // "(left)-(right)" of an equation with one '=', else null.
+        internal static string Difference(string sEquation)
+        {
+            string[] sSides = (sEquation ?? "").Split('=');
+            return sSides.Length == 2 ? "(" + sSides[0] + ")-(" + sSides[1] + ")" : null;
+        }
+
+        // The letters (names that are no function) of an expression, sorted.
+        internal static List<string> Names(string sExpression)
+        {
+            return Regex.Matches(sExpression ?? "", "[A-Za-z]+").Cast<Match>().Select(m => m.Value).Where(s => !dFunctions.ContainsKey(s)).Distinct().OrderBy(s => s).ToList();
+        }
+
+        // { constant, coefficient of each name } of an expression linear in the names, else null.
+        internal static double[] Linear(string sExpression, params string[] sNames)
+        {
+            Func<double[], double> f = dPoint => Value(sExpression, Enumerable.Range(0, sNames.Length).ToDictionary(i => sNames[i], i => dPoint[i]));
+            double[] dCoefficients = new double[sNames.Length + 1];
+            dCoefficients[0] = f(new double[sNames.Length]);
+            double dAt = f(sNames.Select((s, i) => i + 1.5).ToArray()), dCheck = dCoefficients[0];
+            for (int i = 0; i < sNames.Length; i++)
+            {
+                double[] dPoint = new double[sNames.Length];
+                dPoint[i] = 1;
+                dCoefficients[i + 1] = Math.Round(f(dPoint) - dCoefficients[0], 10);
+                dCheck += dCoefficients[i + 1] * (i + 1.5);
+            }
+            dCoefficients[0] = Math.Round(dCoefficients[0], 10);
+            return Math.Abs(dAt - dCheck) <= 1e-9 * (1 + Math.Abs(dAt)) ? dCoefficients : null;
+        }
+
+        // ( 0, + - 1, * / 2, ~ ^ 3, functions 4.
+        private static int Precedence(string sOp)
+        {
+            return sOp.Length > 1 ? 4 : ("(+-*/~^".IndexOf(sOp[0]) + 1) / 2;
+        }
+
+        private static double Evaluate(string sExpression, Dictionary<string, double> dArgs, StringBuilder sSteps, out string sError)
+        {
+            List<string> sPostfix = new List<string>();
+            Stack<string> sOps = new Stack<string>();
+            bool bOperand = false;
+            sError = null;
+            foreach (Match m in Regex.Matches(Regex.Replace(sExpression ?? "", @"(?<=[\d)]\s*)(?=[A-Za-z(])|(?<=\)\s*)(?=[\d.])", "*"), @"\d*\.?\d+|[A-Za-z]+|\S"))
+            {
+                string sToken = m.Value;
+                if (!bOperand && (sToken.Length > 1 || char.IsLetterOrDigit(sToken[0])) && !dFunctions.ContainsKey(sToken))
+                {
+                    sPostfix.Add(sToken);
+                    bOperand = true;
+                }
+                else if (!bOperand && (sToken == "(" || sToken == "-" || dFunctions.ContainsKey(sToken)))
+                {
+                    sOps.Push(sToken == "-" ? "~" : sToken);
+                }
+                else if (bOperand && sToken == ")" && sOps.Contains("("))
+                {
+                    while (sOps.Peek() != "(")
+                    {
+                        sPostfix.Add(sOps.Pop());
+                    }
+                    sOps.Pop();
+                    if (sOps.Count > 0 && dFunctions.ContainsKey(sOps.Peek()))
+                    {
+                        sPostfix.Add(sOps.Pop());
+                    }
+                }
+                else if (bOperand && "+-*/^".Contains(sToken))
+                {
+                    while (sOps.Count > 0 && Precedence(sOps.Peek()) >= Precedence(sToken) + (sToken == "^" ? 1 : 0))
+                    {
+                        sPostfix.Add(sOps.Pop());
+                    }
+                    sOps.Push(sToken);
+                    bOperand = false;
+                }
+                else if (bOperand || sToken != "+")
+                {
+                    sError = "'" + sToken + "' is out of place";
+                    return double.NaN;
+                }
+            }
+            while (sOps.Count > 0 && sOps.Peek() != "(")
+            {
+                sPostfix.Add(sOps.Pop());
+            }
+            if (!bOperand || sOps.Count > 0)
+            {
+                sError = bOperand ? "a bracket is not closed" : "the expression is not complete";
+                return double.NaN;
+            }
+            sSteps?.Append("<h3>Postfix: " + string.Join(" ", sPostfix) + "</h3><table border=\"1\"><tr><th>Token</th><th>Stack</th></tr>");
+            Stack<double> dStack = new Stack<double>();
+            foreach (string sToken in sPostfix)
+            {
+                double x, y;
+                if (dFunctions.ContainsKey(sToken))
+                {
+                    x = dFunctions[sToken](dStack.Pop());
+                }
+                else if ("+-*/^".Contains(sToken))
+                {
+                    y = dStack.Pop();
+                    x = dStack.Pop();
+                    x = sToken == "+" ? x + y : sToken == "-" ? x - y : sToken == "*" ? x * y : sToken == "/" ? x / y : Math.Pow(x, y);
+                }
+                else if (!(char.IsLetter(sToken[0]) ? dArgs.TryGetValue(sToken, out x) : double.TryParse(sToken, NumberStyles.Float, CultureInfo.InvariantCulture, out x)))
+                {
+                    sError = "no value for " + sToken;
+                    return double.NaN;
+                }
+                dStack.Push(x);
+                sSteps?.Append("<tr><td>" + sToken + "</td><td>" + string.Join(" ", dStack.Reverse()) + "</td></tr>");
+            }
+            sSteps?.Append("</table>");
+            return dStack.Pop();
+        }
+    }
+}
