@@ -35,7 +35,7 @@ namespace ElementaryB
             double b = dCB[1], c = dCB[0], dD = b * b - 4 * a * c, dRe = Math.Round(-b / (2 * a), 6), dIm = Math.Round(Math.Sqrt(Math.Abs(dD)) / Math.Abs(2 * a), 6);
             string[] sRoots = dD < 0 ? new[] { dRe + " + " + dIm + "i", dRe + " - " + dIm + "i" } : new[] { "" + (dRe + dIm), "" + (dRe - dIm) };
             Solution = bOnlyTestVariableValue ? a + "," + b + "," + c : bForTesting || IsTesting ? string.Join(",", sRoots)
-                : "a = " + a + ", b = " + b + ", c = " + c + "<br/>Discriminant D = b^2 - 4ac = (" + b + ")^2 - 4 &times; " + a + " &times; " + c + " = " + dD + "<br/>"
+                : "a = " + a + ", b = " + b + ", c = " + c + "<br/>Discriminant D = b^2 - 4ac = (" + b + ")^2 - 4 &times; " + LinearEquationInOneVariable.Bracket(a) + " &times; " + LinearEquationInOneVariable.Bracket(c) + " = " + dD + "<br/>"
                 + (dD > 0 ? "D &gt; 0: two different real roots" : dD == 0 ? "D = 0: two equal real roots" : "D &lt; 0: no real roots, two complex roots")
                 + "<br/>" + x + " = (-b &plusmn; &radic;D) / 2a = (" + -b + " &plusmn; &radic;" + dD + ") / " + 2 * a + "<h3>" + x + " = " + sRoots[0] + ", " + x + " = " + sRoots[1] + "</h3>";
         }
