@@ -1,0 +1,14 @@
+namespace NumericalAnalysis.LinearAlgebra
+{
+    /// <summary>
+    /// Solves [A|b] by Gauss-Jordan elimination with partial pivoting: [A|b] becomes [I|x].
+    /// </summary>
+    public class cGaussJordan
+    {
+        // bShowSteps: each row operation's matrix before x.
+        public string SolveLinearEquation(double[,] dAugmented, int n, bool bShowSteps)
+        {
+            return cLinearSystem.Solve(dAugmented, n, bShowSteps, "x");
+        }
+    }
+}
