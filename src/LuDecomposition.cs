@@ -14,7 +14,7 @@ public class LuDecomposition : System.Web.UI.Page
        {
            // The query value is JavaScript-encoded before it is placed inside the quoted script
            // call.
-           var sJScript = "SolveForLUDecompose('" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["LUDecompose"]) + "')";
+           var sJScript = "SolveForLUDecompose('" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["LUDecompose"]) + "');";
            System.Web.UI.ScriptManager.RegisterStartupScript(Page, Page.GetType(), "text", sJScript, true);
        }
    }
