@@ -20,9 +20,8 @@ public partial class Mensuration : System.Web.UI.Page
         if (!IsPostBack == true)
         {
             string sPath = Server.MapPath("~") + "Data\\";
-            // This second path is a fixed drive path, not under the site root, so it must exist on
-            // the server.
-            string sPath2 = "g:\\Mensuration.csv";
+            // The CSV lies under the site root, as on the sibling pages.
+            string sPath2 = Server.MapPath("~") + "Data\\" + "CSV\\Mensuration.csv";
             Matrixstring= objMensuration.Initalize(sPath, sPath2,"Mensuration", "SubmitAnswerA(this.id);", 0);
         }
     }

@@ -15,3 +15,5 @@ function grid(id, r, c)
     for (var i = 0; i < r; i++) s += new Array(Number(c) + 1).join('<input/>') + '<br/>';
     document.getElementById(id).innerHTML = s;
 }
+// A worksheet box's callback: Right or Wrong beside box id, against the value that comes back.
+function mark(id) { return function (d) { document.getElementById(id).nextSibling.innerHTML = Number(v(id)) == d ? 'Right' : 'Wrong'; }; }
