@@ -1,4 +1,4 @@
-<%@ Page Title="Addition" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Addition.aspx.cs" Inherits="Addition" %>
+<%@ Page Inherits="Addition" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Addition</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

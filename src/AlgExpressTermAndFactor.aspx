@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="AlgExpressTermAndFactor" %>
+<%@ Page Inherits="AlgExpressTermAndFactor" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Terms and factors</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="AlgebraicDivision" %>
+<%@ Page Inherits="AlgebraicDivision" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Algebraic division</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Ascending and Descending Order" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="AscendingDescending.aspx.cs" Inherits="AscendingDescending" %>
+<%@ Page Inherits="AscendingDescending" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Ascending and Descending Order</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Bar chart of a number's digits" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Barchart.aspx.cs" Inherits="Barchart" %>
+<%@ Page Inherits="Barchart" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Bar chart of a number's digits</h1>
     Number <input id="sInputs" />

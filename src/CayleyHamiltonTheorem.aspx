@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="CayleyHamiltonTheorem" %>
+<%@ Page Inherits="CayleyHamiltonTheorem" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Cayley-Hamilton Theorem</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Order <input id="iMatrixOrder" value="3" oninput="grid('dMatrixA', v('iMatrixOrder'), v('iMatrixOrder'))" /><div id="dMatrixA"></div>

@@ -1,4 +1,4 @@
-<%@ Page Title="Settings" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="CommonForm.aspx.cs" Inherits="CommonForm" %>
+<%@ Page Inherits="CommonForm" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Settings</h1>
     <asp:Button ID="btnUpdateSession" runat="server" Text="Write all settings" OnClick="UpdateSession" />

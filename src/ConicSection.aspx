@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="ConicSection" %>
+<%@ Page Inherits="ConicSection" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Straight line</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><button type="button" onclick="PageMethods.GenerateMatrix('', show, fail)">Worksheet</button><div id="Result"></div>
 <script>function SubmitAnswerA(id) { PageMethods.GetSubmitAnswerA(id, mark(id), fail); }</script>

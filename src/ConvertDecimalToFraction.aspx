@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="ConvertDecimalToFraction.aspx.cs" Inherits="ConvertDecimalToFraction" %>
+<%@ Page Inherits="ConvertDecimalToFraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
 Decimal <input id="sDecimalNumber" /> <input type="button" value="Convert" onclick="PageMethods.GenerateMatrix(v('sDecimalNumber'), show, fail)" /><br />

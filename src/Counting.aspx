@@ -1,4 +1,4 @@
-<%@ Page Title="Counting" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Counting.aspx.cs" Inherits="Counting" %>
+<%@ Page Inherits="Counting" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Counting</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="CountingSort" %>
+<%@ Page Inherits="CountingSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Counting Sort</h1>
 <asp:Label ID="LblDateTime" runat="server" /><br />

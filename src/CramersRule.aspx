@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="CramersRule" %>
+<%@ Page Inherits="CramersRule" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Cramer's Rule</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Order <input id="iMatrixOrder" value="3" oninput="grid('dAugmentedMatrixA', v('iMatrixOrder'), Number(v('iMatrixOrder')) + 1)" /><div id="dAugmentedMatrixA"></div>

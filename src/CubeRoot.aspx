@@ -1,4 +1,4 @@
-<%@ Page Title="Cube root by prime factorisation" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="CubeRoot.aspx.cs" Inherits="CubeRoot" %>
+<%@ Page Inherits="CubeRoot" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Cube root by prime factorisation</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Order of operations (DMAS)" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="DMASPage.aspx.cs" Inherits="DMASPage" %>
+<%@ Page Inherits="DMASPage" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Order of operations (DMAS)</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

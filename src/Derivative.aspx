@@ -1,4 +1,4 @@
-<%@ Page Title="Derivative" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Derivative.aspx.cs" Inherits="Derivative" %>
+<%@ Page Inherits="Derivative" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Derivative</h1>
     <input id="sExpression" value="3x^4 - 2x + sin(x)" />

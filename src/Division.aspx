@@ -1,4 +1,4 @@
-<%@ Page Title="Division" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Division.aspx.cs" Inherits="Division" %>
+<%@ Page Inherits="Division" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Division</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

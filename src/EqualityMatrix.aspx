@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="EqualityMatrix" %>
+<%@ Page Inherits="EqualityMatrix" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Equality of Matrices</h1>
 Rows <input id="iMatrixOrderRow" value="2" oninput="g()" /> Columns <input id="iMatrixOrderCol" value="2" oninput="g()" />

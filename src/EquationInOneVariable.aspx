@@ -1,4 +1,4 @@
-<%@ Page Title="Linear Equation in One Variable" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="EquationInOneVariable.aspx.cs" Inherits="EquationInOneVariable" %>
+<%@ Page Inherits="EquationInOneVariable" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Linear Equation in One Variable</h1>
     <script>

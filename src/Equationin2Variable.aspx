@@ -1,4 +1,4 @@
-<%@ Page Title="Linear Equations in Two Variables" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Equationin2Variable.aspx.cs" Inherits="Equationin2Variable" %>
+<%@ Page Inherits="Equationin2Variable" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Linear Equations in Two Variables</h1>
     <input id="sEquationA" value="2x + 3y = 7" /> <input id="sEquationB" value="x - y = 1" /><br />

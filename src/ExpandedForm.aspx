@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="ExpandedForm.aspx.cs" Inherits="ExpandedForm" %>
+<%@ Page Inherits="ExpandedForm" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /><br />
 Number <input id="dNumber" /> <input type="button" value="Expand" onclick="PageMethods.GenerateMatrix(v('dNumber'), 0, show, fail)" /><br />

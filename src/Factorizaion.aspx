@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="Factorizaion" %>
+<%@ Page Inherits="Factorizaion" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Common factor</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

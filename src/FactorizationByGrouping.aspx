@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="FactorizationByGrouping" %>
+<%@ Page Inherits="FactorizationByGrouping" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Factorisation by grouping</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="FactorizationWithIdentity" %>
+<%@ Page Inherits="FactorizationWithIdentity" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Factorisation with identities</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

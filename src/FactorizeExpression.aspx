@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="FactorizeExpression" %>
+<%@ Page Inherits="FactorizeExpression" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Factorise a trinomial</h1>
     <input id="sFactorExpression" /> <input type="button" value="Solve" onclick="PageMethods.GenerateMatrix(v('sFactorExpression'), show, fail)" />

@@ -1,4 +1,4 @@
-<%@ Page Title="Factors of a number" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="FindFactors.aspx.cs" Inherits="FindFactors" %>
+<%@ Page Inherits="FindFactors" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Factors of a number</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="HCFSolution.aspx.cs" Inherits="HCFSolution" %>
+<%@ Page Inherits="HCFSolution" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
 Numbers <input id="sHCFNumbers" /> <input type="button" value="Find HCF" onclick="PageMethods.GenerateMatrix(v('sHCFNumbers'), show, fail)" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="HeapAddDeleteModifyElement" %>
+<%@ Page Inherits="HeapAddDeleteModifyElement" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Heap: Add, Delete, Modify</h1>
 <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="HeapExtractMaxMin" %>
+<%@ Page Inherits="HeapExtractMaxMin" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Heap: Extract the Root</h1>
 <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="HeapSort" %>
+<%@ Page Inherits="HeapSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Heap Sort</h1>
 <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="InsertionSort" %>
+<%@ Page Inherits="InsertionSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Insertion Sort</h1>
 <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="LCMSolution.aspx.cs" Inherits="LCMSolution" %>
+<%@ Page Inherits="LCMSolution" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
 Numbers <input id="sLCMNumbers" /> <input type="button" value="Find LCM" onclick="PageMethods.GenerateMatrix(v('sLCMNumbers'), 0, show, fail)" /><br />

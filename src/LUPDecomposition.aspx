@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="LUPDecomposition" %>
+<%@ Page Inherits="LUPDecomposition" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>LUP decomposition</h1>
     <asp:Label ID="LblDateTime" runat="server" /> <input id="txtName" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="LargestFraction.aspx.cs" Inherits="LargestFraction" %>
+<%@ Page Inherits="LargestFraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
 Fractions <input id="sLCMNumbers" /> <input type="button" value="Find" onclick="PageMethods.GenerateMatrix(v('sLCMNumbers'), show, fail)" /><br />

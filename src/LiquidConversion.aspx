@@ -1,4 +1,4 @@
-<%@ Page Title="Liquid Conversion" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="LiquidConversion.aspx.cs" Inherits="LiquidConversion" %>
+<%@ Page Inherits="LiquidConversion" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Liquid Conversion</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Mass Conversion" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="MassConversion.aspx.cs" Inherits="MassConversion" %>
+<%@ Page Inherits="MassConversion" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Mass Conversion</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MatrixAdditionSubtraction" %>
+<%@ Page Inherits="MatrixAdditionSubtraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Matrix Addition and Subtraction</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Rows <input id="iMatrixOrderRow" value="2" oninput="g()" /> Columns <input id="iMatrixOrderCol" value="2" oninput="g()" />

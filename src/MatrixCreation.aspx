@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MatrixCreation" %>
+<%@ Page Inherits="MatrixCreation" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Matrix Creation</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Rows <input id="iMatrixOrderRow" value="3" /> Columns <input id="iMatrixOrderCol" value="3" /> Caption <input id="sMatrixCaption" value="A" /><br/>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MatrixMultiply" %>
+<%@ Page Inherits="MatrixMultiply" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Matrix Multiplication</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 A: rows <input id="iMatrixOrderRowA" value="2" oninput="g()" /> columns <input id="iMatrixOrderColA" value="2" oninput="g()" /><div id="dMatrixA"></div>

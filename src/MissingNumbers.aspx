@@ -1,4 +1,4 @@
-<%@ Page Title="Missing Numbers" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="MissingNumbers.aspx.cs" Inherits="MissingNumbers" %>
+<%@ Page Inherits="MissingNumbers" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Missing Numbers</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

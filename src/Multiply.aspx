@@ -1,4 +1,4 @@
-<%@ Page Title="Multiplication" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Multiply.aspx.cs" Inherits="Multiply" %>
+<%@ Page Inherits="Multiply" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Multiplication</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

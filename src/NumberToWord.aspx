@@ -1,4 +1,4 @@
-<%@ Page Title="Numbers in Words" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="NumberToWord.aspx.cs" Inherits="NumberToWord" %>
+<%@ Page Inherits="NumberToWord" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Numbers in Words</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

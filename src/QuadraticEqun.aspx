@@ -1,4 +1,4 @@
-<%@ Page Title="Quadratic Equation" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="QuadraticEqun.aspx.cs" Inherits="QuadraticEqun" %>
+<%@ Page Inherits="QuadraticEqun" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Quadratic Equation</h1>
     <asp:Label ID="LblDateTime" runat="server" /> <input id="txtName" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Random Numbers in Words" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="RandomNumberToWord.aspx.cs" Inherits="RandomNumberToWord" %>
+<%@ Page Inherits="RandomNumberToWord" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Random Numbers in Words</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Smallest and Largest" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="SmallestLargest.aspx.cs" Inherits="SmallestLargest" %>
+<%@ Page Inherits="SmallestLargest" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Smallest and Largest</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

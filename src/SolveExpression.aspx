@@ -1,4 +1,4 @@
-<%@ Page Title="Solve an Expression" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="SolveExpression.aspx.cs" Inherits="SolveExpression" %>
+<%@ Page Inherits="SolveExpression" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Solve an Expression</h1>
     <asp:Label ID="LblDateTime" runat="server" /> <input id="txtName" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="SolvingIllConditionSystem" %>
+<%@ Page Inherits="SolvingIllConditionSystem" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Ill-conditioned systems</h1>
     <asp:Label ID="LblDateTime" runat="server" /> <input id="txtName" runat="server" /><br />

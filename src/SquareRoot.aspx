@@ -1,4 +1,4 @@
-<%@ Page Title="Square Root" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="SquareRoot.aspx.cs" Inherits="SquareRoot" %>
+<%@ Page Inherits="SquareRoot" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Square Root</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

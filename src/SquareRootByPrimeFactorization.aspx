@@ -1,4 +1,4 @@
-<%@ Page Title="Square root by prime factorisation" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="SquareRootByPrimeFactorization.aspx.cs" Inherits="SquareRootByPrimeFactorization" %>
+<%@ Page Inherits="SquareRootByPrimeFactorization" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Square root by prime factorisation</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Square root through subtraction" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="SquareThroughSubtraction.aspx.cs" Inherits="SquareThroughSubtraction" %>
+<%@ Page Inherits="SquareThroughSubtraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Square root through subtraction</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="StandardForm.aspx.cs" Inherits="StandardForm" %>
+<%@ Page Inherits="StandardForm" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
 Number <input id="sExpression" /> <input type="button" value="Standard form" onclick="PageMethods.GenerateMatrix(v('sExpression'), 0, show, fail)" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Subtraction" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="Subtraction.aspx.cs" Inherits="Subtraction" %>
+<%@ Page Inherits="Subtraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Subtraction</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Title="Write Random Tables" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="WriteRandomTable.aspx.cs" Inherits="WriteRandomTable" %>
+<%@ Page Inherits="WriteRandomTable" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Write Random Tables</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

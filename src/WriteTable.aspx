@@ -1,4 +1,4 @@
-<%@ Page Title="Write the Table" Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="WriteTable.aspx.cs" Inherits="WriteTable" %>
+<%@ Page Inherits="WriteTable" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Write the Table</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="bucketSort" %>
+<%@ Page Inherits="bucketSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Bucket Sort</h1>
 <asp:Label ID="LblDateTime" runat="server" /><br />

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="cFactorizeExpression" %>
+<%@ Page Inherits="cFactorizeExpression" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h1>Common expression</h1>
     <asp:Label ID="LblDateTime" runat="server" /><br />

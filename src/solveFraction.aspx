@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" AutoEventWireup="true" CodeBehind="solveFraction.aspx.cs" Inherits="solveFraction" %>
+<%@ Page Inherits="solveFraction" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /> Name <input id="txtName" runat="server" /><br />
 Expression (× as *, ÷ as :) <input id="sExpressionValue" /> <input type="button" value="Solve" onclick="PageMethods.CalculateCIS(v('sExpressionValue'), show, fail)" /><br />
