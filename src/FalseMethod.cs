@@ -9,7 +9,7 @@ using NumericalAnalysis.RootOfEquation;
 public class FalseMethod : System.Web.UI.Page
 {
     /// <summary>
-    /// Page for false-position root finding; it reads its last equation from the shared
+    /// Page for false-position root finding; it keeps its last equation in the shared
     /// EQUATIONROOT cookie.
     /// </summary>
     protected System.Web.UI.HtmlControls.HtmlInputText txtName;
@@ -31,9 +31,13 @@ public class FalseMethod : System.Web.UI.Page
     [System.Web.Services.WebMethod]
     public static string GenerateMatrix(string sEquation, string sFirstV, string sSecondV)
     {
+        HttpCookie makeCookie = new HttpCookie("EQUATIONROOT");
+        makeCookie["FalsePositionEquation"] = sEquation;
+        makeCookie.Expires = DateTime.Now.AddDays(120);
+        HttpContext.Current.Response.Cookies.Add(makeCookie);
         string sMatrix = "Done";
-        var obj = new cGraeffeMethod();
-        sMatrix = obj.Solver("HI", true);
+        var obj = new clsBisectionMethod();
+        sMatrix = obj.Solver(sEquation, sFirstV, sSecondV, true);
         return sMatrix;
     }
 }
