@@ -35,7 +35,7 @@ namespace NumericalAnalysis.RootOfEquation
             return sTable + "</table><h3>Root x = " + R(c) + "</h3>";
         }
 
-        // f(x) - (g(x)) of "f(x) = g(x)"; "= 0" dropped.
+        // "f = g" as f-(g); "= 0" dropped.
         internal static string Expression(string sEquation) => Regex.Replace(Regex.Replace(sEquation ?? "", @"=\s*0\s*$", ""), "=(.*)", "-($1)");
 
         internal static double F(string sF, double x) => cSolvePostFix.Value(sF, new Dictionary<string, double> { { "x", x } });
