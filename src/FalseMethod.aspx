@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="FalseMethod" %>
+<%@ Page Inherits="FalseMethod" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>False position</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 f(x) = 0 <input id="sEquation"/> a <input id="sFirstV"/> b <input id="sSecondV"/>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="GraeffeMethod" %>
+<%@ Page Inherits="GraeffeMethod" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Graeffe</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 P(x) = 0 <input id="sEquation"/>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="NewtonRaphson" %>
+<%@ Page Inherits="NewtonRaphson" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Newton-Raphson</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 f(x) = 0 <input id="sExpression"/> x0, accuracy <input id="sArguments"/>

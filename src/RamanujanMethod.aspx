@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="RamanujanMethod" %>
+<%@ Page Inherits="RamanujanMethod" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Ramanujan</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 P(x) = 0 <input id="sEquation"/>
