@@ -4,11 +4,10 @@ using static AlgoDesign.Cormen.cDijkstraAndBellmanFord;
 
 namespace AlgoDesign.Cormen
 {
-    // Ford-Fulkerson with breadth-first augmenting paths on a network drawn by clicks, kept here between calls.
     public static class cMaxFlowFordFulkerson
     {
-        private static List<int[]> lPoints = new List<int[]>(), lEdges = new List<int[]>();
-        private static int iSource = -1, iSink = -1;
+        static List<int[]> lPoints = new List<int[]>(), lEdges = new List<int[]>();
+        static int iSource = -1, iSink = -1;
 
         public static string AddGraph(int sx, int sy, int solType)
         {
@@ -16,10 +15,7 @@ namespace AlgoDesign.Cormen
             return AddSourceSink(iSource, iSink);
         }
 
-        public static string AddFlowRate(int ip1, int ip2, int iFR)
-        {
-            return Edge(lPoints, lEdges, ip1, ip2, iFR, false, iSource, iSink);
-        }
+        public static string AddFlowRate(int ip1, int ip2, int iFR) => Edge(lPoints, lEdges, ip1, ip2, iFR, false, iSource, iSink);
 
         public static string AddSourceSink(int ip1, int ip2)
         {
@@ -38,25 +34,23 @@ namespace AlgoDesign.Cormen
         public static string Solver()
         {
             int n = lPoints.Count, s = iSource, t = iSink, iFlow = 0;
-            if (s < 0 || t < 0 || s >= n || t >= n || s == t) return "<h3 id=\"Error\">Invalid Input: set a source and a sink</h3>";
+            if (s < 0 || t < 0 || s >= n || t >= n || s == t) return "<h3 id=\"Error\">Invalid Input: no source, sink</h3>";
             int[,] r = new int[n, n];
             foreach (int[] e in lEdges) r[e[0], e[1]] += e[3];
-            string sHtml = "<table border=\"1\"><tr><th>Augmenting path</th><th>Bottleneck</th></tr>";
+            string sHtml = "<table border=1><tr><th>Augmenting path</th><th>Bottleneck</th></tr>";
             int[] p;
             while (true)
             {
                 p = Enumerable.Repeat(-1, n).ToArray();
                 p[s] = s;
-                Queue<int> qNext = new Queue<int>(new[] { s });
-                while (qNext.Count > 0)
+                for (List<int> lQueue = new List<int> { s }; lQueue.Count > 0; lQueue.RemoveAt(0))
                 {
-                    int u = qNext.Dequeue();
                     for (int v = 0; v < n; v++)
                     {
-                        if (p[v] < 0 && r[u, v] > 0)
+                        if (p[v] < 0 && r[lQueue[0], v] > 0)
                         {
-                            p[v] = u;
-                            qNext.Enqueue(v);
+                            p[v] = lQueue[0];
+                            lQueue.Add(v);
                         }
                     }
                 }
@@ -72,7 +66,7 @@ namespace AlgoDesign.Cormen
                 iFlow += b;
                 sHtml += "<tr><td>" + string.Join(" &rarr; ", lPath) + "</td><td>" + b + "</td></tr>";
             }
-            return sHtml + "</table><h3>Maximum flow = " + iFlow + "</h3>Minimum cut: S = {" + string.Join(", ", Enumerable.Range(0, n).Where(v => p[v] >= 0)) + "}<h3>Residual graph</h3>" + Svg(lPoints, from i in Enumerable.Range(0, n) from j in Enumerable.Range(0, n) where r[i, j] > 0 select new[] { i, j, 0, r[i, j] }, false, s, t);
+            return sHtml + "</table><h3>Maximum flow = " + iFlow + "</h3>Minimum cut: S = {" + string.Join(", ", Enumerable.Range(0, n).Where(v => p[v] >= 0)) + "}";
         }
     }
 }

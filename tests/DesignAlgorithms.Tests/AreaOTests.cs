@@ -1,0 +1,57 @@
+using Xunit;
+
+namespace DesignAlgorithms.Tests
+{
+    public class AreaOTests
+    {
+        // Six clicked vertices, then the edges given as from, to, weight.
+        private static string Graph(string sPage, params object[] o)
+        {
+            Site.Call(sPage, "ResetGraph", new { sSolve = "" });
+            for (int i = 0; i < 6; i++) Site.Call(sPage, "GenerateGraphCircle", new { sx = 80 * i, sy = 50, solType = 0 });
+            for (int i = 0; i < o.Length; i += 3) Site.Call(sPage, "AddNetworkFlow", new { ip1 = o[i], ip2 = o[i + 1], iFR = o[i + 2] });
+            Site.Call(sPage, "AddSourceSinkElement", sPage[0] == 'M' ? (object)new { ip1 = 0, ip2 = 5 } : new { ip1 = 0 });
+            return Site.Call(sPage, "GenerateFlowDigaram", new { sSolve = "" });
+        }
+
+        [Fact]
+        public void ShortestPaths()
+        {
+            Assert.Contains("<td>3, C</td>", Graph("Dijkstra", "A", "B", 4, "A", "C", 1, "C", "B", 2));
+            Assert.Contains("&infin;</td></table>", Graph("BellmanFordalgorithm", "A", "B", 4, "A", "C", 1, "C", "B", -2));
+            Assert.Contains("id=\"Error\"", Graph("Dijkstra", "A", "B", -1));
+            Assert.Contains("Negative cycle", Graph("BellmanFordalgorithm", "A", "B", 1, "B", "A", -2));
+        }
+
+        [Fact]
+        public void MaxFlowTakesABackEdge()
+        {
+            string s = Graph("MaxFlowNetwork", 0, 1, 1, 0, 2, 1, 1, 3, 1, 1, 4, 1, 3, 5, 1, 4, 5, 1, 2, 3, 1);
+            Assert.Contains("3 &rarr; 1 &rarr; 4", s);
+            Assert.Contains("flow = 2</h3>Minimum cut: S = {0}", s);
+        }
+
+        private static string Knapsack(string s, int iType)
+        {
+            return Site.Call("KnapsackProblem", "SolveKnapSack", new { sMatrixValue = s, MaxWeight = 50, iProlemType = iType });
+        }
+
+        [Fact]
+        public void KnapsackBothKinds()
+        {
+            Assert.Contains("Items 3 2, value 220", Knapsack("10:60:20:100:30:120", 0));
+            Assert.Contains("value 240", Knapsack("10:60:20:100:30:120", 1));
+            Assert.Contains("Items, value 0", Knapsack("60:100", 0));
+            Assert.Contains("value=''", Site.Call("KnapsackProblem", "GenerateMatrix", new { sArraySizes = 1 }));
+            Assert.DoesNotContain("''", Site.Call("KnapsackProblem", "GenerateMatrixValues", new { RightLeftId = 2 }));
+        }
+
+        [Fact]
+        public void Lcs()
+        {
+            Assert.Contains("LCS BCBA, length 4", Site.Call("LCSDP", "GenerateMatrix", new { stxtFirst = "ABCBDAB", stxtSecond = "BDCABA" }));
+            Assert.Contains("id=\"Error\"", Site.Call("LCSDP", "GenerateMatrix", new { stxtFirst = "", stxtSecond = "A" }));
+            Assert.Contains("SetStrings('AB','C')", Site.Get("LCSDP.aspx", "LCSDP=txtFirst=AB&txtSecond=C"));
+        }
+    }
+}
