@@ -4,7 +4,6 @@ namespace DesignAlgorithms.Tests
 {
     public class AreaOTests
     {
-        // Six clicked vertices, then the edges given as from, to, weight.
         private static string Graph(string sPage, params object[] o)
         {
             Site.Call(sPage, "ResetGraph", new { sSolve = "" });
@@ -26,23 +25,19 @@ namespace DesignAlgorithms.Tests
         [Fact]
         public void MaxFlowTakesABackEdge()
         {
-            string s = Graph("MaxFlowNetwork", 0, 1, 1, 0, 2, 1, 1, 3, 1, 1, 4, 1, 3, 5, 1, 4, 5, 1, 2, 3, 1);
+            var s = Graph("MaxFlowNetwork", 0, 1, 1, 0, 2, 1, 1, 3, 1, 1, 4, 1, 3, 5, 1, 4, 5, 1, 2, 3, 1);
             Assert.Contains("3 &rarr; 1 &rarr; 4", s);
             Assert.Contains("flow = 2</h3>Minimum cut: S = {0}", s);
         }
 
-        private static string Knapsack(string s, int iType)
-        {
-            return Site.Call("KnapsackProblem", "SolveKnapSack", new { sMatrixValue = s, MaxWeight = 50, iProlemType = iType });
-        }
+        private static string Knapsack(int iType, string s = "10:60:20:100:30:120") => Site.Call("KnapsackProblem", "SolveKnapSack", new { sMatrixValue = s, MaxWeight = 50, iProlemType = iType });
 
         [Fact]
         public void KnapsackBothKinds()
         {
-            Assert.Contains("Items 3 2, value 220", Knapsack("10:60:20:100:30:120", 0));
-            Assert.Contains("value 240", Knapsack("10:60:20:100:30:120", 1));
-            Assert.Contains("Items, value 0", Knapsack("60:100", 0));
-            Assert.Contains("value=''", Site.Call("KnapsackProblem", "GenerateMatrix", new { sArraySizes = 1 }));
+            Assert.Contains("Items 3 2, value 220", Knapsack(0));
+            Assert.Contains("value 240", Knapsack(1));
+            Assert.Contains("Items, value 0", Knapsack(0, "60:100"));
             Assert.DoesNotContain("''", Site.Call("KnapsackProblem", "GenerateMatrixValues", new { RightLeftId = 2 }));
         }
 

@@ -17,7 +17,7 @@ namespace Cormen.Greedy
             return sHtml + "</table>";
         }
 
-        // iProlemType 0: whole items, by dynamic programming; 1: parts of items, best value per weight first.
+        // iProlemType 0: 0/1 by DP, 1: fractional, greedy
         public static string Solver(string sMatrixValue, int MaxWeight, int iProlemType)
         {
             int[] a = (sMatrixValue ?? "").Split(':').Select(s => int.TryParse(s, out int x) && x > 0 ? x : 0).ToArray();

@@ -15,6 +15,6 @@ function grid(id, r, c)
     for (var i = 0; i < r; i++) s += new Array(Number(c) + 1).join('<input/>') + '<br/>';
     document.getElementById(id).innerHTML = s;
 }
-// A graph page: its box G starts empty; a click sends its point.
+// Graph pages: box G
 onload = function () { if (window.G) PageMethods.ResetGraph('', to('G'), fail); };
 function pt(e, t) { var r = G.firstChild.getBoundingClientRect(); PageMethods.GenerateGraphCircle(Math.round(e.clientX - r.left), Math.round(e.clientY - r.top), t, to('G'), fail); }
