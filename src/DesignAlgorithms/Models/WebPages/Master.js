@@ -17,3 +17,6 @@ function grid(id, r, c)
 }
 // A worksheet box's callback: Right or Wrong beside box id, against the value that comes back.
 function mark(id) { return function (d) { document.getElementById(id).nextSibling.innerHTML = Number(v(id)) == d ? 'Right' : 'Wrong'; }; }
+// Graph pages: the drawing box G starts empty; pt sends a click's point in it.
+onload = function () { if (window.G) PageMethods.ResetGraph('', to('G'), fail); };
+function pt(e, t) { var r = G.firstChild.getBoundingClientRect(); PageMethods.GenerateGraphCircle(Math.round(e.clientX - r.left), Math.round(e.clientY - r.top), t, to('G'), fail); }
