@@ -1,15 +1,15 @@
 namespace NumericalAnalysis.Interpolation
 {
     /// <summary>
-    /// Hermite interpolation; sInputs is the number of points, a row (x, y, y') each.
+    /// Hermite interpolation: divided differences, each x twice (y' where they meet); a row (x, y, y') a point.
     /// </summary>
-    public class CHermiteInterpolation : cInterpolationTable
+    public class CHermiteInterpolation : cDividedDifference
     {
         protected override string[] Heads => new[] { "x", "y", "y'" };
 
         public string HermiteInterpolation(string sMatrixValue, string sValueToFind)
         {
-            return Read(sMatrixValue, sValueToFind) ?? Table(0) + Terms("Hermite terms at x = " + dX, 0, dX);
+            return GenerrateDividedFormula(sMatrixValue, sValueToFind);
         }
     }
 }

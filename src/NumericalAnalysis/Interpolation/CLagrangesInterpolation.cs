@@ -12,7 +12,7 @@ namespace NumericalAnalysis.Interpolation
             string sHtml = Read(sMatrixValue, sValueToFind);
             if (sHtml != null) return sHtml;
             double dSum = 0;
-            sHtml = Head("Lagrange's terms at x = " + dX, "x<sub>i</sub>", "y<sub>i</sub>", "L<sub>i</sub>(x)", "term");
+            sHtml = Head("Lagrange's terms at x = " + dX, "x", "y", "L<sub>i</sub>(x)", "term");
             for (int i = 0; i < dZ.Length; i++)
             {
                 double dL = dZ.Where((d, j) => j != i).Aggregate(1.0, (dP, d) => dP * (dX - d) / (dZ[i] - d));

@@ -7,7 +7,7 @@ namespace NumericalAnalysis.Interpolation
     {
         public string GenerrateDividedFormula(string sMatrixValue, string sValueToFind)
         {
-            return Read(sMatrixValue, sValueToFind) ?? Table(0) + Terms("Newton's formula at x = " + dX, 0, dX);
+            return Read(sMatrixValue, sValueToFind) ?? Table(0) + Terms("Newton's terms at x = " + dX, 0, dX);
         }
     }
 }

@@ -5,7 +5,7 @@ using MathAlgoLibrary;
 namespace NumericalAnalysis.Interpolation
 {
     /// <summary>
-    /// The interpolation pages' input table (sInputs: n, or "n,x0,h" filling in x), differences and terms.
+    /// The input table (sInputs: n points, or "n,x0,h"), differences and terms.
     /// </summary>
     public class cInterpolationTable
     {
@@ -29,7 +29,7 @@ namespace NumericalAnalysis.Interpolation
             return sHtml + "</table>";
         }
 
-        // The table (cells joined with ':'), dZ its x (twice each for y') and x (none if null).
+        // Reads the table and x (none if null); dZ: the x, twice each for y'.
         protected string Read(string sValues, string sX)
         {
             int r = Heads.Length - 1, n = 0;

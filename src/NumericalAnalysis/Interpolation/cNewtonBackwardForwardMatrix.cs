@@ -4,8 +4,7 @@ using System.Linq;
 namespace NumericalAnalysis.Interpolation
 {
     /// <summary>
-    /// Newton's forward and backward differences: sInputs "n,x0,h", a row (x, y) a point; sTableType "0" is
-    /// forward, "1" backward.
+    /// Newton's forward ("0") and backward ("1") differences and formulas; sInputs "n,x0,h".
     /// </summary>
     public class cNewtonBackwardForwardMatrix : cInterpolationTable
     {
@@ -14,11 +13,10 @@ namespace NumericalAnalysis.Interpolation
             return FindTheValueOf(sMatrixValue, sTableType, null);
         }
 
-        // The table, then (x given) the terms with p = (x - x0)/h, backward (x - xn)/h.
         public string FindTheValueOf(string sMatrixValue, string sTableType, string sValueToFind)
         {
             int iType = Array.IndexOf(new[] { "0", "1" }, sTableType) + 1;
-            string sHtml = iType == 0 ? Error + "type 0 is forward, 1 backward</h3>" : Read(sMatrixValue, sValueToFind);
+            string sHtml = iType == 0 ? Error + "type is 0 or 1</h3>" : Read(sMatrixValue, sValueToFind);
             if (sHtml != null) return sHtml;
             double dH = dZ[1] - dZ[0];
             if (dZ.Where((d, i) => Math.Abs(d - dZ[0] - i * dH) > 1e-9 * Math.Abs(dH) * i).Any()) return Error + "x is not equally spaced</h3>";
