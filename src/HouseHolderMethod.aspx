@@ -1,6 +1,6 @@
 <%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="HouseHolderMethod" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Householder Method</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" />
-Rows <input id="iRow" /> Columns <input id="iCol" /> Entries a:b:... by rows <input id="dMatrixA" />
+<h1>Householder</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" />
+Rows <input id="iRow" /> Columns <input id="iCol" /> a:b:... <input id="dMatrixA" />
 <button type="button" onclick="PageMethods.CalculateHouseHolder(v('iRow'), v('iCol'), v('dMatrixA'), show, fail)">Solve</button><div id="Result"></div>
 </asp:Content>

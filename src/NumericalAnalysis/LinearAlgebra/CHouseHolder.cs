@@ -5,19 +5,17 @@ using static NumericalAnalysis.LinearAlgebra.cQRFactorization;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
-    /// <summary>
-    /// Householder reflections H = I - 2vv^T / v^Tv: A to R = Q^T A, a symmetric A to the tridiagonal Q^T AQ.
-    /// </summary>
+    // Householder: H = I - 2vv^T / v^Tv, R = Q^T A, or for a symmetric A a tridiagonal Q^T AQ.
     public class CHouseHolder
     {
         public string SolveHouseHolder<T>(T[,] tMatrix, int m, int n, bool bShowSteps)
         {
-            double[,] dA = ToDouble(tMatrix), dQ;
-            if (dA == null) return Invalid;
+            double[,] dA = (double[,])tMatrix.Clone(), dQ;
+            if (dA.Length == 0) return Invalid;
             bool bSymmetric = m == n && m > 2 && Enumerable.Range(0, m * m).All(i => dA[i / m, i % m] == dA[i % m, i / m]);
             string sSteps;
             double[,] dR = Reflect(dA, bSymmetric, out dQ, out sSteps);
-            return MatrixToHtml(dA, "A") + (bShowSteps ? sSteps : "") + MatrixToHtml(dQ, "Q = H<sub>1</sub>H<sub>2</sub>...") + MatrixToHtml(dR, bSymmetric ? "Q<sup>T</sup>AQ" : "R = Q<sup>T</sup>A");
+            return MatrixToHtml(dA, "A") + (bShowSteps ? sSteps : "") + MatrixToHtml(dQ, "Q = H<sub>1</sub>H<sub>2</sub>..") + MatrixToHtml(dR, bSymmetric ? "Q<sup>T</sup>AQ" : "R = Q<sup>T</sup>A");
         }
 
         // Zeroes column k below row k (k + 1, and from both sides, when bSimilar).
@@ -36,7 +34,7 @@ namespace NumericalAnalysis.LinearAlgebra
                 for (int i = 0; i < m * m; i++) dH[i / m, i % m] -= 2 * dV[i / m] * dV[i % m] / dV.Sum(x => x * x);
                 dA = Multiply(dH, bSimilar ? Multiply(dA, dH) : dA);
                 dQ = Multiply(dQ, dH);
-                sSteps += MatrixToHtml(dH, "H, v = (" + string.Join(", ", dV.Select(x => Math.Round(x, 4))) + ")") + MatrixToHtml(dA, "HA" + (bSimilar ? "H" : ""));
+                sSteps += MatrixToHtml(dH, "H") + MatrixToHtml(dA, "HA" + (bSimilar ? "H" : ""));
             }
             return dA;
         }

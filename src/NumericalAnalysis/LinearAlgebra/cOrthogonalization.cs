@@ -4,9 +4,7 @@ using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
-    /// <summary>
-    /// Gram-Schmidt: u_j = a_j less its projections on u_1 ... u_(j-1), then q_j = u_j / |u_j|.
-    /// </summary>
+    // Gram-Schmidt: u_j = a_j less its projections (q_k . a_j)q_k, q_j = u_j / |u_j|.
     public class cOrthogonalization
     {
         public string GetOrthoNormalMatrix(double[,] dMatrix, int m, int n, bool bShowSteps)
@@ -18,16 +16,16 @@ namespace NumericalAnalysis.LinearAlgebra
                 sHtml += "u" + (j + 1) + " = a" + (j + 1);
                 for (int k = 0; k < j; k++)
                 {
-                    double dDot = Enumerable.Range(0, m).Sum(i => dU[i, k] * dMatrix[i, j]), dUU = Enumerable.Range(0, m).Sum(i => dU[i, k] * dU[i, k]);
-                    for (int i = 0; i < m; i++) dU[i, j] -= dDot / dUU * dU[i, k];
-                    sHtml += " - (" + Math.Round(dDot, 4) + " / " + Math.Round(dUU, 4) + ")u" + (k + 1);
+                    double dDot = Enumerable.Range(0, m).Sum(i => dQ[i, k] * dMatrix[i, j]);
+                    for (int i = 0; i < m; i++) dU[i, j] -= dDot * dQ[i, k];
+                    sHtml += " - (" + Math.Round(dDot, 4) + ")q" + (k + 1);
                 }
                 double dNorm = Math.Sqrt(Enumerable.Range(0, m).Sum(i => dU[i, j] * dU[i, j]));
                 if (!(dNorm > 1e-9)) return sHtml + " = 0<h3>The columns are dependent</h3>";
                 for (int i = 0; i < m; i++) dQ[i, j] = dU[i, j] / dNorm;
-                sHtml += ", |u" + (j + 1) + "| = " + Math.Round(dNorm, 4) + "<br/>";
+                sHtml += ", q" + (j + 1) + " = u" + (j + 1) + " / " + Math.Round(dNorm, 4) + "<br/>";
             }
-            return m * n == 0 ? cQRFactorization.Invalid : sHtml + MatrixToHtml(dU, "U") + MatrixToHtml(dQ, "Q = U / |u|");
+            return m * n == 0 ? cQRFactorization.Invalid : sHtml + MatrixToHtml(dU, "U") + MatrixToHtml(dQ, "Q");
         }
     }
 }

@@ -4,24 +4,21 @@ using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
-    /// <summary>
-    /// Rank: the rows not zero once row operations give the row echelon form.
-    /// </summary>
+    // Rank: the rows not zero once row operations give the row echelon form.
     public class cRankOfMatrix
     {
-        // The columns searched for pivots.
         public int MaxColumn;
 
         public string GenerateRankMatrix<T>(T[,] tMatrix, int m, int n, bool bShowSteps, bool bShowTables)
         {
-            double[,] d = cQRFactorization.ToDouble(tMatrix);
-            if (d == null) return cQRFactorization.Invalid;
+            double[,] d = (double[,])tMatrix.Clone();
+            if (d.Length == 0) return cQRFactorization.Invalid;
             string sHtml = MatrixToHtml(d, "A");
             int r = 0;
             for (int c = 0; c < Math.Min(MaxColumn, n) && r < m; c++)
             {
                 int p = r;
-                while (p < m && !(Math.Abs(d[p, c]) > 1e-9)) p++;
+                while (p < m && Math.Abs(d[p, c]) < 1e-9) p++;
                 if (p == m) continue;
                 for (int j = 0; j < n; j++) (d[r, j], d[p, j]) = (d[p, j], d[r, j]);
                 sHtml += bShowSteps && p > r ? "R" + (r + 1) + " &harr; R" + (p + 1) + "<br/>" : "";
