@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="GramSchmidtorthogonalization" %>
+<%@ Page Inherits="GramSchmidtorthogonalization" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Gram-Schmidt</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" />
 Rows <input id="iRow" /> Columns <input id="iCol" /> a:b:... <input id="dMatrixA" />

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="LagrangesInterpolation" %>
+<%@ Page Inherits="LagrangesInterpolation" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Lagrange's interpolation</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 Points <input id="sInputs" value="3"/><button type="button" onclick="PageMethods.GenerateMatrix(v('sInputs'),to('T'),fail)">Table</button><div id="T"></div>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="NewtonForwardBackward" %>
+<%@ Page Inherits="NewtonForwardBackward" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Newton's differences</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 n,x0,h <input id="sInputs" value="4,0,1"/><button type="button" onclick="PageMethods.GenerateMatrix(v('sInputs'),to('T'),fail)">Table</button><div id="T"></div>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="QRDecomposition" %>
+<%@ Page Inherits="QRDecomposition" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>QR Algorithm</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" />
 Rows <input id="iRow" /> Iterations <input id="iIteration" /> a:b:... <input id="dMatrixA" />
