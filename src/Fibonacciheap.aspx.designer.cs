@@ -1,0 +1,4 @@
+public partial class Fibonacciheap
+{
+    protected global::System.Web.UI.WebControls.Label LblDateTime;
+}
