@@ -3,8 +3,5 @@
 <h1>Binomial heap</h1><asp:Label ID="LblDateTime" runat="server" /><br/>
 Numbers <input id="sSortingNumbers" /> <button type="button" onclick="GenerateHeapSolution(v('sSortingNumbers'))">Solve</button>
 <div id="Result"></div>
-<script>
-function SetLastNumber(s) { sSortingNumbers.value = s; }
-function GenerateHeapSolution(s) { SetLastNumber(s); PageMethods.GenerateMatrix(s, show, fail); }
-</script>
+<script>function SetLastNumber(s) { sSortingNumbers.value = s; } function GenerateHeapSolution(s) { SetLastNumber(s); PageMethods.GenerateMatrix(s, show, fail); }</script>
 </asp:Content>

@@ -1,7 +1,7 @@
 <%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MergBinomialHeap" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Merging binomial heaps</h1>
+<h1>Binomial heaps merged</h1>
 Numbers <input id="sSortingNumbers" /> <button type="button" onclick="M(0)">Heap 1</button> <button type="button" onclick="M(1)">Heap 2</button> <button type="button" onclick="M(2)">Merge</button>
-<div id="H0"></div><div id="H1"></div><div id="Result"></div>
-<script>function M(i) { PageMethods.GenerateMatrix(v('sSortingNumbers'), i, to(i < 2 ? 'H' + i : 'Result'), fail); }</script>
+<div id="Result"></div>
+<script>function M(i) { PageMethods.GenerateMatrix(v('sSortingNumbers'), i, show, fail); }</script>
 </asp:Content>

@@ -3,17 +3,15 @@ using System.Linq;
 
 namespace DesignAndAlgorithms
 {
-    // The binomial heap the binomial heap pages build and BinomialHeapModifyElement changes.
+    // The binomial heap BinomialHeapModifyElement changes.
     public static class CBinomialHeapA
     {
         internal static List<cHeapTree> My_Heap = new List<cHeapTree>();
 
-        // bShowSteps: each insert is shown with the trees it links (else only the heap built);
-        // bKeep: the heap is kept for the calls below.
+        // bShowSteps: each insert is shown (else the heap built); bKeep: the heap is kept.
         public static string BinomialHeap(string sSortingNumbers, bool bShowSteps, bool bKeep)
         {
-            List<cHeapTree> lRoots;
-            string sAnswer = cHeapTree.Solve(sSortingNumbers, false, bShowSteps, 0, false, out lRoots);
+            string sAnswer = cHeapTree.Solve(sSortingNumbers, false, bShowSteps, 0, false, out List<cHeapTree> lRoots);
             My_Heap = bKeep && lRoots != null ? lRoots : My_Heap;
             return sAnswer;
         }
@@ -28,48 +26,48 @@ namespace DesignAndAlgorithms
             return My_Heap.Select(t => new sHeapInfo_ { MyHeap = t }).ToArray();
         }
 
-        // Lowers key iOldValue, swapping it up past larger parents; bForDelete: to below all, to delete it.
+        // Lowers a key, swapping it up past larger parents; bForDelete: below all, to delete it.
         public static string ModifiyElement(int iOldValue, int iNewValue, bool bForDelete)
         {
-            List<cHeapTree> lPath = Find(My_Heap, iOldValue);
-            if (lPath == null || iNewValue > iOldValue)
+            string sSteps = "";
+            if (iNewValue > iOldValue || !My_Heap.Any(t => Lower(t, iOldValue, iNewValue, ref sSteps)))
             {
                 return "<h3 id=\"Error\">Invalid Input: no key " + iOldValue + " to lower to " + iNewValue + "</h3>";
-            }
-            string sSteps = "";
-            lPath.Last().ivalue = iNewValue;
-            for (int i = lPath.Count - 1; i > 0 && iNewValue < lPath[i - 1].ivalue; i--)
-            {
-                sSteps += "Swap " + iNewValue + " with its parent " + lPath[i - 1].ivalue + "<br/>";
-                lPath[i].ivalue = lPath[i - 1].ivalue;
-                lPath[i - 1].ivalue = iNewValue;
             }
             return ClsDrawTreeGraph.Draw((bForDelete ? "Delete " + iOldValue + ": its key becomes " : "Lower " + iOldValue + " to ") + iNewValue, sSteps, My_Heap);
         }
 
-        // Takes the root keyed iValue out: the other roots and its children are the heaps to merge.
+        // The other roots and the children of root iValue are the heaps to merge.
         public static string DeleteElemet(int iValue)
         {
-            cHeapTree My_Root = My_Heap.FirstOrDefault(t => t.ivalue == iValue);
-            My_Heap.Remove(My_Root);
-            List<cHeapTree> lChildren = My_Root == null ? new List<cHeapTree>() : My_Root.Children;
-            CBinomialHeapMerge.My_Heaps = new[] { cHeapTree.Numbers(My_Heap).ToArray(), cHeapTree.Numbers(lChildren).ToArray() };
-            return My_Root == null ? "" : ClsDrawTreeGraph.Draw("Its children, the second heap", "", lChildren);
+            cHeapTree My_Root = My_Heap.FirstOrDefault(t => t.ivalue == iValue) ?? new cHeapTree();
+            string sAnswer = My_Heap.Remove(My_Root) ? "<h4>Root " + iValue + " goes, its children are merged back</h4>" : "";
+            CBinomialHeapMerge.My_Heaps = new[] { cHeapTree.Numbers(My_Heap), cHeapTree.Numbers(My_Root.Children) };
+            return sAnswer;
         }
 
-        // The path from a root to the first node keyed iValue, or null.
-        private static List<cHeapTree> Find(List<cHeapTree> lTrees, int iValue)
+        // Whether key iOldValue is under t; if so it is lowered and swapped up.
+        private static bool Lower(cHeapTree t, int iOldValue, int iNewValue, ref string sSteps)
         {
-            foreach (cHeapTree t in lTrees)
+            if (t.ivalue == iOldValue)
             {
-                List<cHeapTree> lPath = t.ivalue == iValue ? new List<cHeapTree>() : Find(t.Children, iValue);
-                if (lPath != null)
+                t.ivalue = iNewValue;
+                return true;
+            }
+            foreach (cHeapTree c in t.Children)
+            {
+                if (Lower(c, iOldValue, iNewValue, ref sSteps))
                 {
-                    lPath.Insert(0, t);
-                    return lPath;
+                    if (c.ivalue < t.ivalue)
+                    {
+                        sSteps += "Swap " + iNewValue + " with its parent " + t.ivalue + "<br/>";
+                        c.ivalue = t.ivalue;
+                        t.ivalue = iNewValue;
+                    }
+                    return true;
                 }
             }
-            return null;
+            return false;
         }
     }
 }

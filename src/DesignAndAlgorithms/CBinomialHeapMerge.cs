@@ -4,12 +4,12 @@ using MathAlgoLibrary;
 
 namespace DesignAndAlgorithms
 {
-    // Two binomial heaps, kept as the numbers that build them, and their union.
+    // Two binomial heaps, kept as the numbers that build them.
     public static class CBinomialHeapMerge
     {
         internal static int[][] My_Heaps = { new int[0], new int[0] };
 
-        // iArrayId 0 and 1 set the two heaps, 2 merges them; bToHeapA: CBinomialHeapA keeps the result.
+        // iArrayId 0 and 1 set the heaps, 2 merges them; bToHeapA: CBinomialHeapA keeps the result.
         public static string BinomialHeapMerge(string sSortingNumbers, int iArrayId, bool bToHeapA)
         {
             string sSteps = "";

@@ -3,10 +3,10 @@ using System.Linq;
 
 namespace DesignAndAlgorithms
 {
-    // Draws a heap's step: its heading, the links made, the roots in order and the trees as nested lists.
+    // A heap step: links made, roots, trees as nested lists.
     public static class ClsDrawTreeGraph
     {
-        // While set, the node keyed iDeleteValue is shown in bold as the one being deleted.
+        // While set, the node iDeleteValue is shown as being deleted.
         public static bool IsDeletingElement;
         public static int iDeleteValue;
 
@@ -17,7 +17,7 @@ namespace DesignAndAlgorithms
 
         private static string Tree(List<cHeapTree> lTrees)
         {
-            return lTrees.Count == 0 ? "" : "<ul>" + string.Concat(lTrees.Select(t => "<li>" + (IsDeletingElement && t.ivalue == iDeleteValue ? "<b>" + t.ivalue + " (deleting)</b>" : t.ivalue.ToString()) + Tree(t.Children) + "</li>")) + "</ul>";
+            return "<ul>" + string.Concat(lTrees.Select(t => "<li>" + (IsDeletingElement && t.ivalue == iDeleteValue ? "<b>" + t.ivalue + " (deleting)</b>" : t.ivalue.ToString()) + Tree(t.Children) + "</li>")) + "</ul>";
         }
     }
 }

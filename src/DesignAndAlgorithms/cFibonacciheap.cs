@@ -2,8 +2,7 @@ namespace DesignAndAlgorithms
 {
     public static class cFibonacciheap
     {
-        // Inserts the numbers into the root list (bShowSteps: each insert shown), then bExtractMin
-        // takes out the minimum and consolidates the roots.
+        // bShowSteps: each insert is shown; bExtractMin: then the minimum is taken out.
         public static string FibonacciHeap(string sSortingNumbers, bool bShowSteps, bool bExtractMin)
         {
             return cHeapTree.Solve(sSortingNumbers, true, bShowSteps, bExtractMin ? 1 : 0, false, out _);

@@ -4,16 +4,16 @@ using MathAlgoLibrary;
 
 namespace DesignAndAlgorithms
 {
-    // A tree of a binomial or Fibonacci heap, and the steps the two heaps share.
+    // A tree of a binomial or Fibonacci heap, and the steps both heaps take.
     public class cHeapTree
     {
         public int ivalue;
         internal List<cHeapTree> Children = new List<cHeapTree>();
 
-        // Trees in turn go to a table by degree; two of a degree are linked, the larger root (the newer on a tie) under the other.
+        // Two trees of a degree are linked, the larger root (the newer on a tie) under the other.
         internal static List<cHeapTree> Union(IEnumerable<cHeapTree> lTrees, ref string sSteps)
         {
-            SortedDictionary<int, cHeapTree> dTable = new SortedDictionary<int, cHeapTree>();
+            var dTable = new SortedDictionary<int, cHeapTree>();
             foreach (cHeapTree t in lTrees)
             {
                 cHeapTree x = t, y;
@@ -33,10 +33,10 @@ namespace DesignAndAlgorithms
             return dTable.Values.ToList();
         }
 
-        // Inserts one by one: a binomial heap unites each, a Fibonacci heap adds it to the roots.
+        // Fibonacci: each number joins the roots; binomial: it is united with them.
         internal static List<cHeapTree> Build(int[] iNumbers, bool bFibonacci, ref string sSteps, bool bShow)
         {
-            List<cHeapTree> lRoots = new List<cHeapTree>();
+            var lRoots = new List<cHeapTree>();
             foreach (int i in iNumbers)
             {
                 string sLinks = "";
@@ -47,7 +47,7 @@ namespace DesignAndAlgorithms
             return lRoots;
         }
 
-        // Builds, then up to iExtracts times the smallest root goes, its children joining the roots to be linked.
+        // Builds, then takes out the minimum iExtracts times at most.
         internal static string Solve(string sSortingNumbers, bool bFibonacci, bool bShow, int iExtracts, bool bTesting, out List<cHeapTree> lRoots)
         {
             int[] iNumbers = CommonClass.ParseNumbers(sSortingNumbers);
@@ -59,31 +59,30 @@ namespace DesignAndAlgorithms
             string sSteps = (bFibonacci ? "<h3>Fibonacci" : "<h3>Binomial") + " heap</h3>";
             lRoots = Build(iNumbers, bFibonacci, ref sSteps, bShow);
             sSteps += bShow ? "" : ClsDrawTreeGraph.Draw("Heap", "", lRoots);
-            List<int> lOrder = new List<int>();
+            var lOrder = new List<int>();
             for (; iExtracts > 0 && lRoots.Count > 0; iExtracts--)
             {
-                int iMin = lRoots.Min(t => t.ivalue);
-                cHeapTree My_Min = lRoots.First(t => t.ivalue == iMin);
+                cHeapTree My_Min = lRoots.OrderBy(t => t.ivalue).First();
                 string sLinks = "";
                 lRoots = Union(lRoots.Where(t => t != My_Min).Concat(My_Min.Children), ref sLinks);
-                sSteps += ClsDrawTreeGraph.Draw("Extract the minimum " + iMin, sLinks, lRoots);
-                lOrder.Add(iMin);
+                sSteps += ClsDrawTreeGraph.Draw("Extract the minimum " + My_Min.ivalue, sLinks, lRoots);
+                lOrder.Add(My_Min.ivalue);
             }
             string sOrder = string.Join(",", lOrder);
             return bTesting ? sOrder : sSteps + (lOrder.Count > 1 ? "<h3>Order of extraction: " + sOrder : "<h3>Minimum: " + iNumbers.Min()) + "</h3>";
         }
 
-        // Keys before their children's, trees by falling degree: inserted so they build the same binomial heap.
-        internal static List<int> Numbers(IEnumerable<cHeapTree> lTrees)
+        // Inserted in this order the keys build the same binomial heap.
+        internal static int[] Numbers(IEnumerable<cHeapTree> lTrees)
         {
-            List<int> lNumbers = new List<int>();
+            var lNumbers = new List<int>();
             void Walk(cHeapTree t)
             {
                 lNumbers.Add(t.ivalue);
                 t.Children.ForEach(Walk);
             }
             lTrees.OrderByDescending(t => t.Children.Count).ToList().ForEach(Walk);
-            return lNumbers;
+            return lNumbers.ToArray();
         }
     }
 }
