@@ -1,0 +1,4 @@
+public partial class BinomialHeapModifyElement
+{
+    protected System.Web.UI.WebControls.Label LblDateTime;
+}

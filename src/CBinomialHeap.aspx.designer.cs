@@ -1,0 +1,4 @@
+public partial class CBinomialHeap
+{
+    protected System.Web.UI.WebControls.Label LblDateTime;
+}
