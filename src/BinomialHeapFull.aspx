@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="BinomialHeapFull" %>
+<%@ Page Inherits="BinomialHeapFull" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Binomial heap</h1>
 Numbers <input id="sSortingNumbers" /> <button type="button" onclick="GenerateHeapSolution(v('sSortingNumbers'))">Solve</button>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="BinomialHeapModifyElement" %>
+<%@ Page Inherits="BinomialHeapModifyElement" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Binomial heap</h1><asp:Label ID="LblDateTime" runat="server" /><br/>
 Numbers <input id="sSortingNumbers" /> <button type="button" onclick="GenrateModifyElement(v('sSortingNumbers'))">Build</button><br/>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="MergBinomialHeap" %>
+<%@ Page Inherits="MergBinomialHeap" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Binomial heaps merged</h1>
 Numbers <input id="sSortingNumbers" /> <button type="button" onclick="M(0)">Heap 1</button> <button type="button" onclick="M(1)">Heap 2</button> <button type="button" onclick="M(2)">Merge</button>
