@@ -48,5 +48,21 @@ namespace DesignAlgorithms.Tests
             Assert.Contains("id=\"Error\"", Site.Call("LCSDP", "GenerateMatrix", new { stxtFirst = "", stxtSecond = "A" }));
             Assert.Contains("SetStrings('AB','C')", Site.Get("LCSDP.aspx", "LCSDP=txtFirst=AB&txtSecond=C"));
         }
+
+        [Fact]
+        public void HamiltonianCycleOfASquareAndNoneOfAPath()
+        {
+            const string sPage = "HamiltonianCycle";
+            Site.Call(sPage, "ResetGraph", new { sSolve = "" });
+            int[] iX = { 20, 120, 120, 20 }, iY = { 20, 20, 120, 120 };
+            for (int i = 0; i < 4; i++) Site.Call(sPage, "GenerateGraphCircle", new { sx = iX[i], sy = iY[i], solType = 0 });
+            for (int i = 0; i < 3; i++)
+                foreach (int j in new[] { i, i + 1 }) Site.Call(sPage, "GenerateGraphCircle", new { sx = iX[j], sy = iY[j], solType = 1 });
+            Assert.Contains("No Hamiltonian cycle", Site.Call(sPage, "FindHamiltonianCycle", new { sSolve = "" }));
+            foreach (int j in new[] { 3, 0 }) Site.Call(sPage, "GenerateGraphCircle", new { sx = iX[j], sy = iY[j], solType = 1 });
+            Assert.Contains("A Hamiltonian cycle", Site.Call(sPage, "FindHamiltonianCycle", new { sSolve = "" }));
+            for (int i = 0; i < 4; i++) Site.Call(sPage, "NextPrevMatrix", new { sNextPrevSolve = 1 });
+            Assert.Contains("A &rarr; B &rarr; C &rarr; D &rarr; A", Site.Call(sPage, "NextPrevMatrix", new { sNextPrevSolve = 1 }));
+        }
     }
 }
