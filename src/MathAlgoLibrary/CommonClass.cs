@@ -55,22 +55,21 @@ namespace MathAlgoLibrary
             return dMatrix;
         }
 
-        internal const string sInvalid = "<h3 id=\"Error\">Invalid Input: ";
+        internal const string sInvalid = "<h3 id=\"Error\">Invalid Input</h3>";
 
-        // Rows named by sHeads (comma-separated): the numbers of dRows, or inputs for cells() when none is given.
+        // Rows named by sHeads: dRows, or inputs when none.
         internal static string RowTable(string sHeads, int iCols, params double[][] dRows)
         {
             return "<table border=\"1\">" + string.Concat(sHeads.Split(',').Select((s, i) => "<tr><th>" + s + "</th>" + string.Concat(Enumerable.Range(0, iCols).Select(j => "<td>" + (dRows.Length == 0 ? "<input/>" : Math.Round(dRows[i][j], 4) + "") + "</td>")) + "</tr>")) + "</table>";
         }
 
-        // An input table of sCount (1 to 100) columns.
         internal static string InputTable(string sCount, string sHeads)
         {
             int iCount;
-            return int.TryParse(sCount, out iCount) && iCount > 0 && iCount <= 100 ? RowTable(sHeads, iCount) : sInvalid + "give 1 to 100 points</h3>";
+            return int.TryParse(sCount, out iCount) && iCount > 0 && iCount <= 100 ? RowTable(sHeads, iCount) : sInvalid;
         }
 
-        // An input table sent back by cells(): iRows rows; null unless all are numbers.
+        // An input table's cells(); null unless all are numbers.
         internal static double[][] ReadRows(string sValues, int iRows)
         {
             int iCols = (sValues ?? "").Split(':').Length / iRows;

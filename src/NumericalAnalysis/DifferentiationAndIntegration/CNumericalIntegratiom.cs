@@ -6,7 +6,6 @@ namespace NumericalAnalysis.DifferentiationAndIntegration
     // iRule: 1 the trapezoidal rule, 2 Simpson's 1/3 rule (intervals even), 3 Simpson's 3/8 rule (intervals a multiple of 3).
     public static class CNumericalIntegratiom
     {
-        // sInputs: the number of points.
         public static string GenerateInputMatrix(string sInputs)
         {
             return InputTable(sInputs, "x,y");
@@ -16,7 +15,7 @@ namespace NumericalAnalysis.DifferentiationAndIntegration
         {
             double[][] d = ReadRows(sMatrixValue, 2);
             int n = d == null ? 0 : d[0].Length - 1;
-            if (n < 1 || iRule < 1 || iRule > 3 || n % iRule > 0) return sInvalid + n + " intervals do not suit rule " + iRule + "</h3>";
+            if (n < 1 || iRule < 1 || iRule > 3 || n % iRule > 0) return "<h3 id=\"Error\">Invalid Input: " + n + " intervals do not suit rule " + iRule + "</h3>";
             double dSum = 0;
             string sSum = "";
             for (int i = 0; i <= n; i++)
