@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="LeastSquareNonLinearLaw" %>
+<%@ Page Inherits="LeastSquareNonLinearLaw" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server"><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 Points <input id=sInputs>
 <button type=button onclick="PageMethods.GenerateMatrix(v('sInputs'),to('T'),fail)">Table</button><div id=T></div>
