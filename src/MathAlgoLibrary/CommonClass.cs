@@ -53,5 +53,11 @@ namespace MathAlgoLibrary
             }
             return dMatrix;
         }
+
+        // Drops the ':' that ends a list a view sends.
+        internal static void RemoveLastChar(ref string sText)
+        {
+            sText = sText.Substring(0, Math.Max(0, sText.Length - 1));
+        }
     }
 }
