@@ -54,7 +54,7 @@ namespace MathAlgoLibrary
             return dMatrix;
         }
 
-        // Drops the ':' that ends a list a view sends.
+        // Drops the ':' that ends a view's list.
         internal static void RemoveLastChar(ref string sText)
         {
             sText = sText.Substring(0, Math.Max(0, sText.Length - 1));
