@@ -76,5 +76,11 @@ namespace MathAlgoLibrary
             double[,] d = ParseMatrix(sValues, iRows, iCols);
             return d == null ? null : Enumerable.Range(0, iRows).Select(i => Enumerable.Range(0, iCols).Select(j => d[i, j]).ToArray()).ToArray();
         }
+
+        // Drops the ':' that ends a view's list.
+        public static void RemoveLastChar(ref string sText)
+        {
+            sText = sText.Substring(0, Math.Max(0, sText.Length - 1));
+        }
     }
 }
