@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="AssignmentProblem" %>
+<%@ Page Inherits="AssignmentProblem" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Assignment problem</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 Size <input id="iJobs" value="3" oninput="grid('sCosts',v('iJobs'),v('iJobs'))" /><div id="sCosts"></div>

@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="Transportation" %>
+<%@ Page Inherits="Transportation" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <h1>Transportation problem</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
 <span oninput="grid('sCosts',v('iresultS'),v('iresultD'))">Sources <input id="iresultS" value="3" /> destinations <input id="iresultD" value="4" /></span>
