@@ -1,8 +1,7 @@
 <%@ Page Inherits="QuadraticEqun" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Quadratic Equation</h1>
-    <asp:Label ID="LblDateTime" runat="server" /> <input id="txtName" runat="server" /><br />
-    <input id="QuadExpression" value="2x^2 - 5x + 3 = 0" />
-    <input type="button" value="Solve" onclick="PageMethods.GetSubmitAnswer(v('QuadExpression'), show, fail)" />
-    <div id="Result"></div>
+<asp:Label ID="LblDateTime" runat="server"/> <input id="txtName" runat="server"/><br/>
+<input id="QuadExpression" value="2x^2 - 5x + 3 = 0"/>
+<input type="button" value="Solve" onclick="PageMethods.GetSubmitAnswer(v('QuadExpression'), show, fail)"/>
+<div id="Result"></div>
 </asp:Content>

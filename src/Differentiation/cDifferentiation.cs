@@ -2,13 +2,12 @@ using System;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
+using MathAlgoLibrary;
 
 namespace Differentiation
 {
     /// <summary>
-    /// Differentiates a sum of terms in x term by term: constants, c x^n, c sin(x), c cos(x), c tan(x),
-    /// c e^x and c ln(x), showing the rule used on each term.
+    /// Differentiates a sum of terms in x term by term, showing the rule used on each term.
     /// </summary>
     public class cDifferentiation
     {
@@ -21,13 +20,13 @@ namespace Differentiation
             string sResult = "";
             foreach (string sTerm in Regex.Split(Regex.Replace(sExpression ?? "", @"\s|\*", ""), @"(?<=[^\^(])(?=[+-])"))
             {
-                Match m = Regex.Match(sTerm, @"^([+-]?)(\d*\.?\d+)?(x\^\(?(-?\d*\.?\d+)\)?|x|sin\(x\)|cos\(x\)|tan\(x\)|e\^x|exp\(x\)|ln\(x\))?$");
+                Match m = Regex.Match(sTerm, @"^([+-]?)(\d*\.?\d+)?(x\^\(?(-?\d*\.?\d+)\)?|x|(sin|cos|tan|exp|ln)\(x\)|e\^x)?$");
                 if (!m.Success || m.Groups[2].Value + m.Groups[3].Value == "")
                 {
-                    return "<h3 id=\"Error\">Invalid Input: '" + HttpUtility.HtmlEncode(sTerm) + "' is no term like 3x^4, -2x, 5, sin(x), e^x or ln(x)</h3>";
+                    return CommonClass.sInvalid;
                 }
                 double c = (m.Groups[1].Value == "-" ? -1 : 1) * (m.Groups[2].Value == "" ? 1 : double.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture));
-                string sF = m.Groups[3].Value, sRule = "Constant rule: d/dx(c) = 0", sDerivative = "0";
+                string sF = m.Groups[3].Value, sRule = "d/dx(c) = 0", sDerivative = "0";
                 int i = Array.IndexOf(sFunctions, sF);
                 if (i >= 0)
                 {
@@ -37,10 +36,10 @@ namespace Differentiation
                 else if (sF != "")
                 {
                     double n = sF == "x" ? 1 : double.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture);
-                    sRule = "Power rule: d/dx(x^n) = n x^(n-1)";
+                    sRule = "d/dx(x^n) = n x^(n-1)";
                     sDerivative = Term(c * n, n == 2 ? "x" : n == 1 ? "" : "x^" + (n - 1));
                 }
-                sRule += c != 1 && sF != "" ? ", times the constant " + c : "";
+                sRule += c != 1 && sF != "" ? ", times " + c : "";
                 sResult += sDerivative == "0" ? "" : " + " + sDerivative;
                 sSteps.Append("<tr><td>" + sTerm + "</td><td>" + sRule + "</td><td>" + sDerivative + "</td></tr>");
             }

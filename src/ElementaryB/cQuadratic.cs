@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using MathAlgoLibrary;
+using static MathAlgoLibrary.LinearEquationInOneVariable;
 
 namespace ElementaryB
 {
     /// <summary>
-    /// Solves a quadratic equation in one letter such as "2x^2 - 5x + 3 = 0": a, b, c, the discriminant and
-    /// the roots, real or complex. Solution holds the worked HTML; with bForTesting (or SolveQuad's IsTesting)
-    /// the bare roots "r1,r2", with bOnlyTestVariableValue the bare "a,b,c".
+    /// Solves a quadratic equation in one letter, such as "2x^2 - 5x + 3 = 0": a, b, c, the discriminant and
+    /// the roots, real or complex, into Solution; testing gives the bare roots "r1,r2".
     /// </summary>
     public class cQuadratic
     {
@@ -19,8 +19,8 @@ namespace ElementaryB
         {
             string sF = cSolvePostFix.Difference(sEquation);
             List<string> sNames = cSolvePostFix.Names(sF);
-            Solution = "<h3 id=\"Error\">Invalid Input: no quadratic equation like 2x^2 - 5x + 3 = 0</h3>";
-            if (sF == null || sNames.Count != 1)
+            Solution = CommonClass.sInvalid;
+            if (sNames.Count != 1)
             {
                 return;
             }
@@ -34,9 +34,9 @@ namespace ElementaryB
             }
             double b = dCB[1], c = dCB[0], dD = b * b - 4 * a * c, dRe = Math.Round(-b / (2 * a), 6), dIm = Math.Round(Math.Sqrt(Math.Abs(dD)) / Math.Abs(2 * a), 6);
             string[] sRoots = dD < 0 ? new[] { dRe + " + " + dIm + "i", dRe + " - " + dIm + "i" } : new[] { "" + (dRe + dIm), "" + (dRe - dIm) };
-            Solution = bOnlyTestVariableValue ? a + "," + b + "," + c : bForTesting || IsTesting ? string.Join(",", sRoots)
-                : "a = " + a + ", b = " + b + ", c = " + c + "<br/>Discriminant D = b^2 - 4ac = (" + b + ")^2 - 4 &times; " + LinearEquationInOneVariable.Bracket(a) + " &times; " + LinearEquationInOneVariable.Bracket(c) + " = " + dD + "<br/>"
-                + (dD > 0 ? "D &gt; 0: two different real roots" : dD == 0 ? "D = 0: two equal real roots" : "D &lt; 0: no real roots, two complex roots")
+            Solution = bForTesting || IsTesting ? string.Join(",", sRoots)
+                : "a = " + a + ", b = " + b + ", c = " + c + "<br/>D = b^2 - 4ac = (" + b + ")^2 - 4 &times; " + Bracket(a) + " &times; " + Bracket(c) + " = " + dD + "<br/>"
+                + (dD > 0 ? "D &gt; 0: two real roots" : dD == 0 ? "D = 0: two equal real roots" : "D &lt; 0: two complex roots")
                 + "<br/>" + x + " = (-b &plusmn; &radic;D) / 2a = (" + -b + " &plusmn; &radic;" + dD + ") / " + 2 * a + "<h3>" + x + " = " + sRoots[0] + ", " + x + " = " + sRoots[1] + "</h3>";
         }
     }

@@ -5,9 +5,8 @@ using static MathAlgoLibrary.LinearEquationInOneVariable;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Solves two linear equations in two letters (x and y) by the method iSolverType picks:
-    /// 1 = substitution, 2 = elimination, 3 = cross-multiplication; says when there is no single solution
-    /// (parallel lines, or one line twice). IsTesting gives the bare "x,y".
+    /// Solves two linear equations in two letters by the method iSolverType picks: 1 = substitution,
+    /// 2 = elimination, 3 = cross-multiplication; says when there is no single solution.
     /// </summary>
     public class EquationInTwoVariable
     {
@@ -18,7 +17,7 @@ namespace MathAlgoLibrary
             double[] dB = dA != null ? cSolvePostFix.Linear(cSolvePostFix.Difference(sEquationB), sNames[0], sNames[1]) : null;
             if (dB == null || iSolverType < 1 || iSolverType > 3)
             {
-                return "<h3 id=\"Error\">Invalid Input: give two linear equations in two letters, like 2x + 3y = 7, and method 1, 2 or 3</h3>";
+                return CommonClass.sInvalid;
             }
             // Each equation as a x + b y = c.
             double a1 = dA[1], b1 = dA[2], c1 = -dA[0], a2 = dB[1], b2 = dB[2], c2 = -dB[0];
@@ -26,20 +25,20 @@ namespace MathAlgoLibrary
             string x = sNames[0], y = sNames[1], sSolution = "(1) " + Equation(a1, b1, c1, x, y) + "<br/>(2) " + Equation(a2, b2, c2, x, y) + "<br/>";
             if (dD == 0)
             {
-                return IsTesting ? "" : sSolution + (Math.Round(dDx, 10) == 0 && Math.Round(dDy, 10) == 0 ? "<h3>Infinitely many solutions: one line twice</h3>" : "<h3>No solution: the lines are parallel</h3>");
+                return sSolution + (Math.Round(dDx, 10) == 0 && Math.Round(dDy, 10) == 0 ? "<h3>Infinitely many solutions</h3>" : "<h3>No solution: the lines are parallel</h3>");
             }
             double dX = Math.Round(dDx / dD, 10), dY = Math.Round(dDy / dD, 10);
             if (iSolverType == 1)
             {
                 bool bFirst = b1 != 0;
                 double af = bFirst ? a1 : a2, bf = bFirst ? b1 : b2, cf = bFirst ? c1 : c2, s = bFirst ? -1 : 1;
-                sSolution += "From (" + (bFirst ? 1 : 2) + "): " + y + " = (" + cf + " - " + Bracket(af) + x + ") / " + Bracket(bf) + "<br/>Put it into the other, times " + Bracket(bf) + ": "
+                sSolution += "From (" + (bFirst ? 1 : 2) + "): " + y + " = (" + cf + " - " + Bracket(af) + x + ") / " + Bracket(bf) + "<br/>Into the other, times " + Bracket(bf) + ": "
                     + s * dD + x + " = " + s * dDx + "<br/>" + x + " = " + dX + ", " + y + " = (" + cf + " - " + Bracket(af) + " &times; " + Bracket(dX) + ") / " + Bracket(bf) + "<br/>";
             }
             else if (iSolverType == 2)
             {
                 sSolution += "(1) &times; " + Bracket(b2) + ": " + Equation(a1 * b2, b1 * b2, c1 * b2, x, y) + "<br/>(2) &times; " + Bracket(b1) + ": " + Equation(a2 * b1, b1 * b2, c2 * b1, x, y)
-                    + "<br/>Subtract to eliminate " + y + ": " + dD + x + " = " + dDx + ", so " + x + " = " + dX + "; put it back to find " + y + "<br/>";
+                    + "<br/>Subtract: " + dD + x + " = " + dDx + "<br/>";
             }
             else
             {

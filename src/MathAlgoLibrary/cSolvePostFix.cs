@@ -9,14 +9,12 @@ using System.Web;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Evaluates a formula such as "a*(b+2)^2/c" with arguments "a=2,b=1,c=3": + - * / ^ (right-associative),
-    /// brackets, decimals, 2x for 2*x, and sin cos tan (radians) log (base 10) ln sqrt exp; ~ is a minus sign.
-    /// SolvePostFixS(expression, arguments, 1) gives the postfix form and the stack steps as HTML;
-    /// SolvePostFixS(expression, arguments, 0) gives the bare value, a double (NaN where the formula or an
-    /// argument cannot be read), for other library classes.
+    /// Evaluates a formula such as "a*(b+2)^2/c" with arguments "a=2,b=1,c=3" through its postfix form:
+    /// iShowSteps 1 gives that form and the stack steps as HTML, 0 the bare value (NaN if unreadable).
     /// </summary>
     public class cSolvePostFix
     {
+        // ~ is the minus sign.
         private static readonly Dictionary<string, Func<double, double>> dFunctions = new Dictionary<string, Func<double, double>>
         {
             { "sin", Math.Sin }, { "cos", Math.Cos }, { "tan", Math.Tan }, { "log", Math.Log10 }, { "ln", Math.Log }, { "sqrt", Math.Sqrt }, { "exp", Math.Exp }, { "~", d => -d }
@@ -25,21 +23,17 @@ namespace MathAlgoLibrary
         public object SolvePostFixS(string sExpression, string sArguments, int iShowSteps)
         {
             Dictionary<string, double> dArgs = new Dictionary<string, double>();
-            string sError = null;
-            foreach (string sPair in (sArguments ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string sPair in (sArguments ?? "").Split(','))
             {
                 string[] sParts = sPair.Split('=');
-                double dValue = 0;
-                sError = sParts.Length == 2 && double.TryParse(sParts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue) ? sError : "argument " + sPair;
-                dArgs[sParts[0].Trim()] = dValue;
+                double dValue;
+                dArgs[sParts[0].Trim()] = sParts.Length == 2 && double.TryParse(sParts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue) ? dValue : double.NaN;
             }
             StringBuilder sSteps = new StringBuilder();
-            double dResult = sError == null ? Evaluate(sExpression, dArgs, sSteps, out sError) : double.NaN;
-            if (iShowSteps == 0)
-            {
-                return dResult;
-            }
-            return sError == null ? sSteps + "<h3>Result = " + dResult + "</h3>" : "<h3 id=\"Error\">Invalid Input: " + HttpUtility.HtmlEncode(sError) + "</h3>";
+            string sError;
+            double dResult = Evaluate(sExpression, dArgs, sSteps, out sError);
+            return iShowSteps == 0 ? (object)dResult
+                : sError == null ? sSteps + "<h3>Result = " + dResult + "</h3>" : "<h3 id=\"Error\">Invalid Input: " + HttpUtility.HtmlEncode(sError) + "</h3>";
         }
 
         internal static double Value(string sExpression, Dictionary<string, double> dArgs)
@@ -48,20 +42,20 @@ namespace MathAlgoLibrary
             return Evaluate(sExpression, dArgs, null, out sError);
         }
 
-        // "(left)-(right)" of an equation with one '=', else null.
+        // "(left)-(right)", or null.
         internal static string Difference(string sEquation)
         {
             string[] sSides = (sEquation ?? "").Split('=');
             return sSides.Length == 2 ? "(" + sSides[0] + ")-(" + sSides[1] + ")" : null;
         }
 
-        // The letters (names that are no function) of an expression, sorted.
+        // The names that are no function, sorted.
         internal static List<string> Names(string sExpression)
         {
             return Regex.Matches(sExpression ?? "", "[A-Za-z]+").Cast<Match>().Select(m => m.Value).Where(s => !dFunctions.ContainsKey(s)).Distinct().OrderBy(s => s).ToList();
         }
 
-        // { constant, coefficient of each name } of an expression linear in the names, else null.
+        // { constant, coefficient of each name } if linear in the names, else null.
         internal static double[] Linear(string sExpression, params string[] sNames)
         {
             Func<double[], double> f = dPoint => Value(sExpression, Enumerable.Range(0, sNames.Length).ToDictionary(i => sNames[i], i => dPoint[i]));
@@ -110,10 +104,6 @@ namespace MathAlgoLibrary
                         sPostfix.Add(sOps.Pop());
                     }
                     sOps.Pop();
-                    if (sOps.Count > 0 && dFunctions.ContainsKey(sOps.Peek()))
-                    {
-                        sPostfix.Add(sOps.Pop());
-                    }
                 }
                 else if (bOperand && "+-*/^".Contains(sToken))
                 {
@@ -136,7 +126,7 @@ namespace MathAlgoLibrary
             }
             if (!bOperand || sOps.Count > 0)
             {
-                sError = bOperand ? "a bracket is not closed" : "the expression is not complete";
+                sError = "not complete";
                 return double.NaN;
             }
             sSteps?.Append("<h3>Postfix: " + string.Join(" ", sPostfix) + "</h3><table border=\"1\"><tr><th>Token</th><th>Stack</th></tr>");
@@ -154,7 +144,7 @@ namespace MathAlgoLibrary
                     x = dStack.Pop();
                     x = sToken == "+" ? x + y : sToken == "-" ? x - y : sToken == "*" ? x * y : sToken == "/" ? x / y : Math.Pow(x, y);
                 }
-                else if (!(char.IsLetter(sToken[0]) ? dArgs.TryGetValue(sToken, out x) : double.TryParse(sToken, NumberStyles.Float, CultureInfo.InvariantCulture, out x)))
+                else if (!(char.IsLetter(sToken[0]) ? dArgs.TryGetValue(sToken, out x) && !double.IsNaN(x) : double.TryParse(sToken, NumberStyles.Float, CultureInfo.InvariantCulture, out x)))
                 {
                     sError = "no value for " + sToken;
                     return double.NaN;

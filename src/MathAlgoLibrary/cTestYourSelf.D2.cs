@@ -5,7 +5,7 @@ namespace MathAlgoLibrary
 {
     public static partial class cTestYourSelf
     {
-        // Equations ax + b = cx + d with a whole-number answer, one input each (Ans0, Ans1, ...).
+        // Equations ax + b = cx + d with whole-number answers.
         public static string TestYourSolveEqninOneVar()
         {
             Random rnd = Rnd();
