@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Text;
 using System.Text.RegularExpressions;
 using MathAlgoLibrary;
 
@@ -16,7 +15,7 @@ namespace Differentiation
 
         public string Solver(string sExpression)
         {
-            StringBuilder sSteps = new StringBuilder("<table border=\"1\"><tr><th>Term</th><th>Rule</th><th>Derivative</th></tr>");
+            string sSteps = "<table border=\"1\"><tr><th>Term</th><th>Rule</th><th>Derivative</th></tr>";
             string sResult = "";
             foreach (string sTerm in Regex.Split(Regex.Replace(sExpression ?? "", @"\s|\*", ""), @"(?<=[^\^(])(?=[+-])"))
             {
@@ -41,7 +40,7 @@ namespace Differentiation
                 }
                 sRule += c != 1 && sF != "" ? ", times " + c : "";
                 sResult += sDerivative == "0" ? "" : " + " + sDerivative;
-                sSteps.Append("<tr><td>" + sTerm + "</td><td>" + sRule + "</td><td>" + sDerivative + "</td></tr>");
+                sSteps += "<tr><td>" + sTerm + "</td><td>" + sRule + "</td><td>" + sDerivative + "</td></tr>";
             }
             return sSteps + "</table><h3>d/dx = " + (sResult == "" ? "0" : sResult.Substring(3).Replace("+ -", "- ")) + "</h3>";
         }

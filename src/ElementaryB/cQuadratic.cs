@@ -19,15 +19,11 @@ namespace ElementaryB
         {
             string sF = cSolvePostFix.Difference(sEquation);
             List<string> sNames = cSolvePostFix.Names(sF);
-            Solution = CommonClass.sInvalid;
-            if (sNames.Count != 1)
-            {
-                return;
-            }
-            string x = sNames[0];
+            string x = sNames.Count == 1 ? sNames[0] : "";
             Func<double, double> f = t => cSolvePostFix.Value(sF, new Dictionary<string, double> { { x, t } });
             double a = Math.Round((f(1) + f(-1)) / 2 - f(0), 10);
             double[] dCB = cSolvePostFix.Linear(sF + "-(" + a + ")*" + x + "^2", x);
+            Solution = CommonClass.sInvalid;
             if (a == 0 || dCB == null)
             {
                 return;

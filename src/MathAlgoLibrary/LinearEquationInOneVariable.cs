@@ -29,14 +29,8 @@ namespace MathAlgoLibrary
                 + dA + sVariable + " = " + dB + "<br/>" + (dA != 0 ? "Divide by " + dA : "") + sAnswer;
         }
 
-        public string GetTestString()
-        {
-            return My_Result;
-        }
+        public string GetTestString() => My_Result;
 
-        internal static string Bracket(double d)
-        {
-            return d < 0 ? "(" + d + ")" : "" + d;
-        }
+        internal static string Bracket(double d) => d < 0 ? "(" + d + ")" : "" + d;
     }
 }

@@ -26,21 +26,15 @@ namespace MathAlgoLibrary
             foreach (string sPair in (sArguments ?? "").Split(','))
             {
                 string[] sParts = sPair.Split('=');
-                double dValue;
-                dArgs[sParts[0].Trim()] = sParts.Length == 2 && double.TryParse(sParts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dValue) ? dValue : double.NaN;
+                dArgs[sParts[0].Trim()] = sParts.Length == 2 && double.TryParse(sParts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out double dValue) ? dValue : double.NaN;
             }
             StringBuilder sSteps = new StringBuilder();
-            string sError;
-            double dResult = Evaluate(sExpression, dArgs, sSteps, out sError);
+            double dResult = Evaluate(sExpression, dArgs, sSteps, out string sError);
             return iShowSteps == 0 ? (object)dResult
-                : sError == null ? sSteps + "<h3>Result = " + dResult + "</h3>" : "<h3 id=\"Error\">Invalid Input: " + HttpUtility.HtmlEncode(sError) + "</h3>";
+                : sError == null ? sSteps + "</table><h3>Result = " + dResult + "</h3>" : "<h3 id=\"Error\">Invalid Input: " + HttpUtility.HtmlEncode(sError) + "</h3>";
         }
 
-        internal static double Value(string sExpression, Dictionary<string, double> dArgs)
-        {
-            string sError;
-            return Evaluate(sExpression, dArgs, null, out sError);
-        }
+        internal static double Value(string sExpression, Dictionary<string, double> dArgs) => Evaluate(sExpression, dArgs, null, out _);
 
         // "(left)-(right)", or null.
         internal static string Difference(string sEquation)
@@ -58,26 +52,20 @@ namespace MathAlgoLibrary
         // { constant, coefficient of each name } if linear in the names, else null.
         internal static double[] Linear(string sExpression, params string[] sNames)
         {
-            Func<double[], double> f = dPoint => Value(sExpression, Enumerable.Range(0, sNames.Length).ToDictionary(i => sNames[i], i => dPoint[i]));
+            Func<Func<int, double>, double> f = g => Value(sExpression, Enumerable.Range(0, sNames.Length).ToDictionary(i => sNames[i], g));
+            double dConstant = f(i => 0), dAt = f(i => i + 1.5), dCheck = dConstant;
             double[] dCoefficients = new double[sNames.Length + 1];
-            dCoefficients[0] = f(new double[sNames.Length]);
-            double dAt = f(sNames.Select((s, i) => i + 1.5).ToArray()), dCheck = dCoefficients[0];
             for (int i = 0; i < sNames.Length; i++)
             {
-                double[] dPoint = new double[sNames.Length];
-                dPoint[i] = 1;
-                dCoefficients[i + 1] = Math.Round(f(dPoint) - dCoefficients[0], 10);
+                dCoefficients[i + 1] = Math.Round(f(j => i == j ? 1 : 0) - dConstant, 10);
                 dCheck += dCoefficients[i + 1] * (i + 1.5);
             }
-            dCoefficients[0] = Math.Round(dCoefficients[0], 10);
+            dCoefficients[0] = Math.Round(dConstant, 10);
             return Math.Abs(dAt - dCheck) <= 1e-9 * (1 + Math.Abs(dAt)) ? dCoefficients : null;
         }
 
         // ( 0, + - 1, * / 2, ~ ^ 3, functions 4.
-        private static int Precedence(string sOp)
-        {
-            return sOp.Length > 1 ? 4 : ("(+-*/~^".IndexOf(sOp[0]) + 1) / 2;
-        }
+        private static int Precedence(string sOp) => sOp.Length > 1 ? 4 : ("(+-*/~^".IndexOf(sOp[0]) + 1) / 2;
 
         private static double Evaluate(string sExpression, Dictionary<string, double> dArgs, StringBuilder sSteps, out string sError)
         {
@@ -88,14 +76,14 @@ namespace MathAlgoLibrary
             foreach (Match m in Regex.Matches(Regex.Replace(sExpression ?? "", @"(?<=[\d)]\s*)(?=[A-Za-z(])|(?<=\)\s*)(?=[\d.])", "*"), @"\d*\.?\d+|[A-Za-z]+|\S"))
             {
                 string sToken = m.Value;
-                if (!bOperand && (sToken.Length > 1 || char.IsLetterOrDigit(sToken[0])) && !dFunctions.ContainsKey(sToken))
+                if (!bOperand && (sToken == "(" || sToken == "-" || dFunctions.ContainsKey(sToken)))
+                {
+                    sOps.Push(sToken == "-" ? "~" : sToken);
+                }
+                else if (!bOperand && (sToken.Length > 1 || char.IsLetterOrDigit(sToken[0])))
                 {
                     sPostfix.Add(sToken);
                     bOperand = true;
-                }
-                else if (!bOperand && (sToken == "(" || sToken == "-" || dFunctions.ContainsKey(sToken)))
-                {
-                    sOps.Push(sToken == "-" ? "~" : sToken);
                 }
                 else if (bOperand && sToken == ")" && sOps.Contains("("))
                 {
@@ -152,7 +140,6 @@ namespace MathAlgoLibrary
                 dStack.Push(x);
                 sSteps?.Append("<tr><td>" + sToken + "</td><td>" + string.Join(" ", dStack.Reverse()) + "</td></tr>");
             }
-            sSteps?.Append("</table>");
             return dStack.Pop();
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace MathAlgoLibrary
 {
@@ -10,19 +9,16 @@ namespace MathAlgoLibrary
         {
             Random rnd = Rnd();
             My_Answers.Clear();
-            StringBuilder sHtml = new StringBuilder("<h3>Solve for x</h3>");
+            string sHtml = "";
             for (int i = 0; i < CMaths.MyQuestionCounts; i++)
             {
                 int x = rnd.Next(-9, 10), a = rnd.Next(2, 10), c = rnd.Next(1, a), b = rnd.Next(-9, 10);
                 My_Answers.Add("" + x);
-                sHtml.Append((i + 1) + ". " + a + "x " + Signed(b) + " = " + c + "x " + Signed((a - c) * x + b) + " &nbsp; x = <input id=\"Ans" + i + "\"/><br/>");
+                sHtml += (i + 1) + ". " + a + "x " + Signed(b) + " = " + c + "x " + Signed((a - c) * x + b) + " &nbsp; x = <input id=\"Ans" + i + "\"/><br/>";
             }
-            return sHtml.ToString();
+            return sHtml;
         }
 
-        private static string Signed(int i)
-        {
-            return (i < 0 ? "- " : "+ ") + Math.Abs(i);
-        }
+        private static string Signed(int i) => (i < 0 ? "- " : "+ ") + Math.Abs(i);
     }
 }
