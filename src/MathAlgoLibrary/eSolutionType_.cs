@@ -1,7 +1,7 @@
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// What a solver gives: Solution, the factors and the solution of the system.
+    /// What a solver gives.
     /// </summary>
     public enum eSolutionType_
     {

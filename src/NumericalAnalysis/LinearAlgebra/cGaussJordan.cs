@@ -5,7 +5,6 @@ namespace NumericalAnalysis.LinearAlgebra
     /// </summary>
     public class cGaussJordan
     {
-        // bShowSteps: each row operation's matrix before x.
         public string SolveLinearEquation(double[,] dAugmented, int n, bool bShowSteps)
         {
             return cLinearSystem.Solve(dAugmented, n, bShowSteps, "x");

@@ -7,8 +7,7 @@ namespace NumericalAnalysis.LinearAlgebra
     {
         public string LUSolver(double[,] dMatrixA, double[] dVectorB, int n)
         {
-            double[,] a = cLinearSystem.Read(dMatrixA);
-            return a == null || cLinearSystem.Read(cLinearSystem.Column(dVectorB)) == null ? cLinearSystem.sInvalid : cLinearSystem.LU(a, n, null, false, dVectorB, 4);
+            return cLinearSystem.LU(dMatrixA, n, false, false, dVectorB, 4);
         }
     }
 }

@@ -10,55 +10,42 @@ namespace NumericalAnalysis.LinearAlgebra
     /// </summary>
     internal static class cLinearSystem
     {
-        internal const string sInvalid = "<h3 id=\"Error\">Invalid Input: give the order and a number in every cell</h3>";
-
-        // The entries as doubles; null when there are none or one is not a finite number.
-        internal static double[,] Read<T>(T[,] tMatrix)
+        // The r by c matrix whose entry (i, j) is f(i, j).
+        internal static double[,] Matrix(int r, int c, Func<int, int, double> f)
         {
-            double[,] d = new double[tMatrix.GetLength(0), tMatrix.GetLength(1)];
-            int iIndex = 0;
-            foreach (T tValue in tMatrix)
+            double[,] d = new double[r, c];
+            for (int i = 0; i < d.Length; i++)
             {
-                d[iIndex / d.GetLength(1), iIndex++ % d.GetLength(1)] = Convert.ToDouble(tValue);
+                d[i / c, i % c] = f(i / c, i % c);
             }
-            return d.Length > 0 && d.Cast<double>().All(dValue => !double.IsNaN(dValue) && !double.IsInfinity(dValue)) ? d : null;
-        }
-
-        internal static double[,] Column<T>(T[] tVector)
-        {
-            double[,] d = new double[tVector.Length, 1];
-            for (int i = 0; i < tVector.Length; i++) d[i, 0] = Convert.ToDouble(tVector[i]);
             return d;
         }
 
-        // The matrix rounded to iPlaces, under its caption.
+        // [A|b] (b when given) as doubles; null when there are no entries or one is not a finite number.
+        internal static double[,] Read<T>(T[,] tMatrix, T[] tVector = null)
+        {
+            int iCols = tMatrix.GetLength(1);
+            double[,] d = Matrix(tMatrix.GetLength(0), iCols + (tVector == null ? 0 : 1), (i, j) => Convert.ToDouble(j < iCols ? tMatrix[i, j] : tVector[i]));
+            return d.Length > 0 && d.Cast<double>().All(dValue => !double.IsNaN(dValue) && !double.IsInfinity(dValue)) ? d : null;
+        }
+
         internal static string Show(double[,] d, string sCaption, int iPlaces = 4)
         {
-            double[,] dRounded = (double[,])d.Clone();
-            for (int i = 0; i < d.Length; i++) dRounded[i / d.GetLength(1), i % d.GetLength(1)] = Math.Round(d[i / d.GetLength(1), i % d.GetLength(1)], iPlaces);
-            return CommonClass.MatrixToHtml(dRounded, sCaption) + "<br/>";
+            return CommonClass.MatrixToHtml(Matrix(d.GetLength(0), d.GetLength(1), (i, j) => Math.Round(d[i, j], iPlaces)), sCaption) + "<br/>";
         }
 
         internal static string Show(double[] d, string sCaption, int iPlaces = 4)
         {
-            return Show(Column(d), sCaption, iPlaces);
+            return Show(Matrix(d.Length, 1, (i, j) => d[i]), sCaption, iPlaces);
         }
 
         // Swaps row k with the row from k down holding the largest |entry| of column k; returns that row.
-        private static int Pivot(double[,] d, int k, int n, int[] iRow = null)
+        private static int Pivot(double[,] d, int k, int n)
         {
-            int iPivot = k;
-            for (int i = k + 1; i < n; i++)
-            {
-                if (Math.Abs(d[i, k]) > Math.Abs(d[iPivot, k])) iPivot = i;
-            }
+            int iPivot = Enumerable.Range(k, n - k).Aggregate((p, i) => Math.Abs(d[i, k]) > Math.Abs(d[p, k]) ? i : p);
             for (int j = 0; j < d.GetLength(1); j++)
             {
                 double dTemp = d[k, j]; d[k, j] = d[iPivot, j]; d[iPivot, j] = dTemp;
-            }
-            if (iRow != null)
-            {
-                int iTemp = iRow[k]; iRow[k] = iRow[iPivot]; iRow[iPivot] = iTemp;
             }
             return iPivot;
         }
@@ -71,102 +58,82 @@ namespace NumericalAnalysis.LinearAlgebra
             {
                 int iPivot = Pivot(d, k, n);
                 double dPivot = d[k, k];
+                string sRow = "R" + (k + 1);
                 if (Math.Abs(dPivot) < 1e-12) return false;
-                if (iPivot != k) Step(sSteps, d, "R" + (k + 1) + " &harr; R" + (iPivot + 1));
+                if (iPivot != k) sSteps?.Append(Show(d, sRow + " &harr; R" + (iPivot + 1)));
                 if (dPivot != 1)
                 {
                     for (int j = 0; j < d.GetLength(1); j++) d[k, j] /= dPivot;
-                    Step(sSteps, d, "R" + (k + 1) + " = R" + (k + 1) + " / " + Math.Round(dPivot, 4));
+                    sSteps?.Append(Show(d, sRow + " = " + sRow + " / " + Math.Round(dPivot, 4)));
                 }
                 for (int i = 0; i < n; i++)
                 {
                     double dFactor = d[i, k];
                     if (i == k || dFactor == 0) continue;
                     for (int j = 0; j < d.GetLength(1); j++) d[i, j] -= dFactor * d[k, j];
-                    Step(sSteps, d, "R" + (i + 1) + " = R" + (i + 1) + " - (" + Math.Round(dFactor, 4) + ") R" + (k + 1));
+                    sSteps?.Append(Show(d, "R" + (i + 1) + " = R" + (i + 1) + " - (" + Math.Round(dFactor, 4) + ") " + sRow));
                 }
             }
             return true;
-        }
-
-        private static void Step(StringBuilder sSteps, double[,] d, string sCaption)
-        {
-            if (sSteps != null) sSteps.Append(Show(d, sCaption));
         }
 
         // [A|B] reduced to [I|A^-1 B], the right block shown under sCaption.
         internal static string Solve(double[,] dAugmented, int n, bool bShowSteps, string sCaption)
         {
             double[,] d = Read(dAugmented);
-            if (d == null) return sInvalid;
             StringBuilder sSteps = new StringBuilder();
-            if (!Reduce(d, n, bShowSteps ? sSteps : null))
-            {
-                return sSteps + "<h3>A column has only zeros to pivot on: A is singular</h3>";
-            }
-            int iWidth = d.GetLength(1) - n;
-            double[,] dRight = new double[n, iWidth];
-            for (int i = 0; i < dRight.Length; i++) dRight[i / iWidth, i % iWidth] = d[i / iWidth, n + i % iWidth];
-            return sSteps + Show(dRight, sCaption);
+            if (d == null) return CommonClass.sInvalid;
+            if (!Reduce(d, n, bShowSteps ? sSteps : null)) return sSteps + "<h3>A is singular</h3>";
+            return sSteps + Show(Matrix(n, d.GetLength(1) - n, (i, j) => d[i, n + j]), sCaption);
         }
 
         // A = LU by elimination, L with a unit diagonal (Doolittle), how each entry is found when
-        // bShowSteps; with iRow, pivoting gives PA = LU. With b, Ly = Pb forward and Ux = y back.
-        internal static string LU(double[,] a, int n, int[] iRow, bool bShowSteps, double[] b, int iPlaces)
+        // bShowSteps; bPivot swaps rows for PA = LU. With b, Ly = Pb forward and Ux = y back.
+        internal static string LU(double[,] dMatrix, int n, bool bPivot, bool bShowSteps, double[] b, int iPlaces)
         {
-            double[,] A = (double[,])a.Clone(), L = new double[n, n], U = new double[n, n], P = new double[n, n];
+            double[,] A = Read(dMatrix, b);
+            if (A == null) return CommonClass.sInvalid;
+            // [A | I | b]: the row swaps carry I into P and b into Pb.
+            double[,] a = Matrix(n, 2 * n + 1, (i, j) => j < n ? A[i, j] : j - n == i ? 1 : j == 2 * n && b != null ? A[i, n] : 0);
             for (int k = 0; k < n; k++)
             {
-                if (iRow != null) Pivot(a, k, n, iRow);
-                if (Math.Abs(a[k, k]) < 1e-12)
-                {
-                    return "<h3>Pivot " + (k + 1) + " is 0: " + (iRow != null ? "A is singular</h3>" : "no LU decomposition without row exchanges</h3>");
-                }
+                if (bPivot) Pivot(a, k, n);
+                if (Math.Abs(a[k, k]) < 1e-12) return "<h3>Pivot " + (k + 1) + " is 0</h3>";
                 for (int i = k + 1; i < n; i++)
                 {
                     a[i, k] /= a[k, k];
                     for (int j = k + 1; j < n; j++) a[i, j] -= a[i, k] * a[k, j];
                 }
             }
-            StringBuilder sResult = new StringBuilder();
-            for (int i = 0; i < n * n; i++)
+            StringBuilder sResult = new StringBuilder(bShowSteps ? "<h3>u = a - &Sigma;lu, l = (a - &Sigma;lu) / u</h3>" : "");
+            for (int i = 0; bShowSteps && i < n * n; i++)
             {
                 int r = i / n, c = i % n;
-                L[r, c] = r > c ? a[r, c] : r == c ? 1 : 0;
-                U[r, c] = r <= c ? a[r, c] : 0;
-                if (bShowSteps)
-                {
-                    double dSum = Enumerable.Range(0, Math.Min(r, c)).Sum(k => a[r, k] * a[k, c]);
-                    sResult.Append((r <= c ? "u" : "l") + "<sub>" + (r + 1) + (c + 1) + "</sub> = " + (r <= c ? A[r, c] + " - " + Math.Round(dSum, 4) : "(" + A[r, c] + " - " + Math.Round(dSum, 4) + ") / " + Math.Round(a[c, c], 4)) + " = " + Math.Round(a[r, c], 4) + "<br/>");
-                }
+                string sValue = A[r, c] + " - " + Math.Round(Enumerable.Range(0, Math.Min(r, c)).Sum(k => a[r, k] * a[k, c]), 4);
+                sResult.Append((r <= c ? "u" : "l") + "<sub>" + (r + 1) + (c + 1) + "</sub> = " + (r <= c ? sValue : "(" + sValue + ") / " + Math.Round(a[c, c], 4)) + " = " + Math.Round(a[r, c], 4) + "<br/>");
             }
-            if (iRow != null)
-            {
-                for (int i = 0; i < n; i++) P[i, iRow[i]] = 1;
-                sResult.Append(Show(P, "P", iPlaces));
-            }
-            sResult.Append(Show(L, "L", iPlaces) + Show(U, "U", iPlaces));
+            if (bPivot) sResult.Append(Show(Matrix(n, n, (r, c) => a[r, n + c]), "P: PA = LU", iPlaces));
+            sResult.Append(Show(Matrix(n, n, (r, c) => r > c ? a[r, c] : r == c ? 1 : 0), "L", iPlaces) + Show(Matrix(n, n, (r, c) => r <= c ? a[r, c] : 0), "U", iPlaces));
             if (b == null) return sResult.ToString();
-            double[] y = iRow == null ? (double[])b.Clone() : iRow.Select(i => b[i]).ToArray(), x = new double[n];
-            for (int i = 0; i < n; i++) y[i] -= Enumerable.Range(0, i).Sum(k => L[i, k] * y[k]);
-            for (int i = n - 1; i >= 0; i--) x[i] = (y[i] - Enumerable.Range(i + 1, n - i - 1).Sum(k => U[i, k] * x[k])) / U[i, i];
-            return sResult + Show(y, "Ly = " + (iRow != null ? "Pb" : "b") + " forward: y", iPlaces) + Show(x, "Ux = y back: x", iPlaces);
+            double[] y = Enumerable.Range(0, n).Select(i => a[i, 2 * n]).ToArray(), x = new double[n];
+            for (int i = 0; i < n; i++) y[i] -= Enumerable.Range(0, i).Sum(k => a[i, k] * y[k]);
+            for (int i = n - 1; i >= 0; i--) x[i] = (y[i] - Enumerable.Range(i + 1, n - i - 1).Sum(k => a[i, k] * x[k])) / a[i, i];
+            return sResult + Show(y, "Ly = " + (bPivot ? "Pb" : "b") + ": y", iPlaces) + Show(x, "Ux = y: x", iPlaces);
         }
 
-        // Jacobi (each x_i from the last iterate) or Gauss-Seidel (from the newest values), from x = 0,
-        // a table row an iteration.
+        // Jacobi, or Gauss-Seidel when bSeidel, from x = 0; a table row an iteration.
         internal static string Iterate<T>(T[,] tAugmented, int n, int iIteration, bool bSeidel)
         {
             double[,] a = Read(tAugmented);
-            if (a == null || iIteration < 1 || iIteration > 100) return sInvalid;
+            if (a == null || iIteration < 1 || iIteration > 100) return CommonClass.sInvalid;
             double[,] dTable = new double[iIteration + 1, n + 1];
             double[] x = new double[n];
             double dFirst = 0, dChange = 0;
             string sResult = "";
             for (int i = 0; i < n; i++)
             {
-                if (a[i, i] == 0) return "<h3>a<sub>" + (i + 1) + (i + 1) + "</sub> is 0: the iteration cannot divide by it</h3>";
-                if (2 * Math.Abs(a[i, i]) <= Enumerable.Range(0, n).Sum(j => Math.Abs(a[i, j]))) sResult = "A is not diagonally dominant: the iteration need not converge.<br/>";
+                if (a[i, i] == 0) return "<h3>a<sub>" + (i + 1) + (i + 1) + "</sub> is 0</h3>";
+                if (2 * Math.Abs(a[i, i]) <= Enumerable.Range(0, n).Sum(j => Math.Abs(a[i, j]))) sResult = "A is not diagonally dominant<br/>";
             }
             for (int k = 1; k <= iIteration; k++)
             {
@@ -179,7 +146,7 @@ namespace NumericalAnalysis.LinearAlgebra
                 dChange = Enumerable.Range(0, n).Max(i => Math.Abs(x[i] - xLast[i]));
                 dFirst = k == 1 ? dChange : dFirst;
             }
-            return sResult + Show(dTable, "k, x<sub>1</sub> .. x<sub>" + n + "</sub>") + (dChange <= dFirst ? Show(x, "x") : "<h3>The steps grow: the iteration diverges</h3>");
+            return sResult + Show(dTable, "k, x") + (dChange <= dFirst ? Show(x, "x") : "<h3>It diverges</h3>");
         }
     }
 }
