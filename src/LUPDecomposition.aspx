@@ -1,6 +1,6 @@
 <%@ Page Inherits="LUPDecomposition" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>LUP decomposition</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
+<h1>PA = LU</h1><asp:Label ID="LblDateTime" runat="server"/><input id="txtName" runat="server"/>
 Order <input id="iMatrixOrder"/> [A|b] a:b:... <input id="dAugmentedMatrixA"/>
 <input type="button" value="Solve" onclick="PageMethods.SolveSystemofEquation(+v('iMatrixOrder') || 0, v('dAugmentedMatrixA'), show, fail)"/>
 <div id="Result"></div>

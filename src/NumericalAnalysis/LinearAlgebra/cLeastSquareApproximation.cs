@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using static NumericalAnalysis.LinearAlgebra.cLinearSystem;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
@@ -10,14 +11,14 @@ namespace NumericalAnalysis.LinearAlgebra
     {
         public string SolveLeastSqaureApproximation<T>(T[,] tMatrixA, T[] tVectorB, int m, int n)
         {
-            double[,] a = cLinearSystem.Read(tMatrixA, tVectorB);
+            double[,] a = Read(tMatrixA, tVectorB);
             if (a == null || n < 1) return MathAlgoLibrary.CommonClass.sInvalid;
-            double[,] dNormal = cLinearSystem.Matrix(n, n + 1, (i, j) => Enumerable.Range(0, m).Sum(k => a[k, i] * a[k, j]));
-            string sResult = cLinearSystem.Show(dNormal, "[A<sup>T</sup>A | A<sup>T</sup>b]");
-            if (!cLinearSystem.Reduce(dNormal, n, null)) return sResult + "<h3>A<sup>T</sup>A is singular</h3>";
+            double[,] dNormal = Matrix(n, n + 1, (i, j) => Enumerable.Range(0, m).Sum(k => a[k, i] * a[k, j]));
+            string sResult = Show(dNormal, "[A<sup>T</sup>A | A<sup>T</sup>b]");
+            if (!Reduce(dNormal, n, null)) return sResult + "<h3>A<sup>T</sup>A is singular</h3>";
             double[] x = Enumerable.Range(0, n).Select(i => dNormal[i, n]).ToArray();
             double[] r = Enumerable.Range(0, m).Select(k => a[k, n] - Enumerable.Range(0, n).Sum(j => a[k, j] * x[j])).ToArray();
-            return sResult + cLinearSystem.Show(x, "x") + cLinearSystem.Show(r, "r = b - Ax") + "||r|| = " + Math.Round(Math.Sqrt(r.Sum(dR => dR * dR)), 4);
+            return sResult + Show(x, "x") + Show(r, "r = b - Ax") + "||r|| = " + Math.Round(Math.Sqrt(r.Sum(dR => dR * dR)), 4);
         }
     }
 }

@@ -14,10 +14,7 @@ namespace NumericalAnalysis.LinearAlgebra
         internal static double[,] Matrix(int r, int c, Func<int, int, double> f)
         {
             double[,] d = new double[r, c];
-            for (int i = 0; i < d.Length; i++)
-            {
-                d[i / c, i % c] = f(i / c, i % c);
-            }
+            for (int i = 0; i < d.Length; i++) d[i / c, i % c] = f(i / c, i % c);
             return d;
         }
 
@@ -26,12 +23,12 @@ namespace NumericalAnalysis.LinearAlgebra
         {
             int iCols = tMatrix.GetLength(1);
             double[,] d = Matrix(tMatrix.GetLength(0), iCols + (tVector == null ? 0 : 1), (i, j) => Convert.ToDouble(j < iCols ? tMatrix[i, j] : tVector[i]));
-            return d.Length > 0 && d.Cast<double>().All(dValue => !double.IsNaN(dValue) && !double.IsInfinity(dValue)) ? d : null;
+            return d.Length > 0 && d.Cast<double>().All(dValue => Math.Abs(dValue) <= double.MaxValue) ? d : null;
         }
 
         internal static string Show(double[,] d, string sCaption, int iPlaces = 4)
         {
-            return CommonClass.MatrixToHtml(Matrix(d.GetLength(0), d.GetLength(1), (i, j) => Math.Round(d[i, j], iPlaces)), sCaption) + "<br/>";
+            return CommonClass.MatrixToHtml(Matrix(d.GetLength(0), d.GetLength(1), (i, j) => Math.Round(d[i, j], iPlaces)), sCaption);
         }
 
         internal static string Show(double[] d, string sCaption, int iPlaces = 4)
@@ -43,15 +40,12 @@ namespace NumericalAnalysis.LinearAlgebra
         private static int Pivot(double[,] d, int k, int n)
         {
             int iPivot = Enumerable.Range(k, n - k).Aggregate((p, i) => Math.Abs(d[i, k]) > Math.Abs(d[p, k]) ? i : p);
-            for (int j = 0; j < d.GetLength(1); j++)
-            {
-                double dTemp = d[k, j]; d[k, j] = d[iPivot, j]; d[iPivot, j] = dTemp;
-            }
+            for (int j = 0; j < d.GetLength(1); j++) (d[k, j], d[iPivot, j]) = (d[iPivot, j], d[k, j]);
             return iPivot;
         }
 
         // Gauss-Jordan with partial pivoting: the first n columns become I, each row operation shown
-        // in sSteps when given; false when a column has only zeros to pivot on (A singular).
+        // in sSteps when given; false when A is singular.
         internal static bool Reduce(double[,] d, int n, StringBuilder sSteps)
         {
             for (int k = 0; k < n; k++)
@@ -98,7 +92,7 @@ namespace NumericalAnalysis.LinearAlgebra
             for (int k = 0; k < n; k++)
             {
                 if (bPivot) Pivot(a, k, n);
-                if (Math.Abs(a[k, k]) < 1e-12) return "<h3>Pivot " + (k + 1) + " is 0</h3>";
+                if (Math.Abs(a[k, k]) < 1e-12) return "<h3>Pivot " + (k + 1) + " is 0" + (bPivot ? ": A is singular" : "") + "</h3>";
                 for (int i = k + 1; i < n; i++)
                 {
                     a[i, k] /= a[k, k];
@@ -133,7 +127,7 @@ namespace NumericalAnalysis.LinearAlgebra
             for (int i = 0; i < n; i++)
             {
                 if (a[i, i] == 0) return "<h3>a<sub>" + (i + 1) + (i + 1) + "</sub> is 0</h3>";
-                if (2 * Math.Abs(a[i, i]) <= Enumerable.Range(0, n).Sum(j => Math.Abs(a[i, j]))) sResult = "A is not diagonally dominant<br/>";
+                if (2 * Math.Abs(a[i, i]) <= Enumerable.Range(0, n).Sum(j => Math.Abs(a[i, j]))) sResult = "A is not diagonally dominant";
             }
             for (int k = 1; k <= iIteration; k++)
             {
