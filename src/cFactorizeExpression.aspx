@@ -1,9 +1,3 @@
 <%@ Page Inherits="cFactorizeExpression" %>
-<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h1>Common expression</h1>
-    <asp:Label ID="LblDateTime" runat="server" /><br />
-    <input id="sExpressions" /> <input type="button" value="Solve" onclick="PageMethods.GenerateMatrix(v('sExpressions'), show, fail)" /><br />
-    Level 1 or 2 <input id="iDifficultyType" value="1" /> <input type="button" value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix(v('iDifficultyType'), show, fail)" />
-    <input type="button" value="Answers" onclick="PageMethods.GetSubmitAnswer(0, show, fail)" />
-    <div id="Result"></div>
-</asp:Content>
+<asp:Content ContentPlaceHolderID=ContentPlaceHolder1 runat=server><asp:Label ID=LblDateTime runat=server /><input id=sExpressions><input type=button value=Solve onclick="PageMethods.GenerateMatrix(v('sExpressions'),show,fail)">
+<input id=iDifficultyType value=1><input type=button value="Test yourself" onclick="PageMethods.GenerateTestYourselfMatrix(v('iDifficultyType'),show,fail)"><input type=button value=Answers onclick="PageMethods.GetSubmitAnswer(0,show,fail)"><div id=Result></div></asp:Content>
