@@ -1,8 +1,7 @@
 <%@ Page Inherits="CramersRule" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Cramer's Rule</h1><asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
-Order <input id="iMatrixOrder" value="3" oninput="grid('dAugmentedMatrixA', v('iMatrixOrder'), Number(v('iMatrixOrder')) + 1)" /><div id="dAugmentedMatrixA"></div>
+<asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" /><br/>
+Order <input id="iMatrixOrder" oninput="grid('dAugmentedMatrixA', value, +value + 1)" /><div id="dAugmentedMatrixA"></div>
 <button type="button" onclick="PageMethods.SolveSystemofEquation(v('iMatrixOrder'), cells('dAugmentedMatrixA'), show, fail)">Solve</button>
 <div id="Result"></div>
-<script>grid('dAugmentedMatrixA', 3, 3 + 1);</script>
 </asp:Content>

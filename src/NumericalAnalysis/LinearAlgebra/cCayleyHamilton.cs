@@ -1,5 +1,5 @@
 using System;
-using MathAlgoLibrary;
+using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
@@ -12,11 +12,11 @@ namespace NumericalAnalysis.LinearAlgebra
         public string SolveCalyeHamilton(double[,] dMatrix, int iMatrixOrder, int iFindValue)
         {
             int n = iMatrixOrder;
-            if (!cDeterminant.IsSquare(dMatrix, n) || iFindValue < -1 || iFindValue > 1000) return "<h3 id=\"Error\">Invalid Input: A must be n x n; find -1 (the inverse) or a power 0 to 1000</h3>";
+            if (!cDeterminant.IsSquare(dMatrix, n) || iFindValue < -1 || iFindValue > 1000) return sInvalid;
             double[] dCoeff = CharPoly(dMatrix, n), dFound = new double[n];
-            string sHtml = CommonClass.MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + PolyToString(dCoeff, "&lambda;") + "</h3>"
-                + CommonClass.MatrixToHtml(Horner(dMatrix, dCoeff), "p(A) = " + PolyToString(dCoeff, "A") + " = 0");
-            if (iFindValue == -1 && Math.Abs(dCoeff[n]) < 1e-10) return sHtml + "<h3>-1 asks for the inverse, but p(0) = 0: A is singular</h3>";
+            string sHtml = MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + PolyToString(dCoeff, "&lambda;") + "</h3>"
+                + MatrixToHtml(Horner(dMatrix, dCoeff), "p(A) = " + PolyToString(dCoeff, "A") + " = 0");
+            if (iFindValue == -1 && Math.Abs(dCoeff[n]) < 1e-10) return sHtml + "<h3>p(0) = 0: A is singular, no inverse</h3>";
             // The inverse: A^-1 = -(A^(n-1) + c1 A^(n-2) + ... + c(n-1) I) / cn; the power: lambda^k modulo p(lambda).
             dFound[n - 1] = 1;
             for (int k = 0; k < n && iFindValue == -1; k++) dFound[k] = -dCoeff[k] / dCoeff[n];
@@ -25,7 +25,7 @@ namespace NumericalAnalysis.LinearAlgebra
                 double dTop = dFound[0];
                 for (int k = 0; k < n; k++) dFound[k] = (k + 1 < n ? dFound[k + 1] : 0) - dTop * dCoeff[k + 1];
             }
-            return sHtml + CommonClass.MatrixToHtml(Horner(dMatrix, dFound), (iFindValue == -1 ? "-1 asks for the inverse A<sup>-1</sup>" : iFindValue + " asks for the power A<sup>" + iFindValue + "</sup>") + " = " + PolyToString(dFound, "A"));
+            return sHtml + MatrixToHtml(Horner(dMatrix, dFound), (iFindValue == -1 ? "The inverse" : "The power") + " A<sup>" + iFindValue + "</sup> = " + PolyToString(dFound, "A"));
         }
 
         // The coefficients of |lambda I - A|, highest power first (Faddeev-LeVerrier).

@@ -1,5 +1,5 @@
 using System;
-using MathAlgoLibrary;
+using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
@@ -10,16 +10,16 @@ namespace NumericalAnalysis.LinearAlgebra
     {
         public string SolveLinearEquation(double[,] dMatrixA, double[] dColumnB, int iMatrixOrder)
         {
-            if (!cDeterminant.IsSquare(dMatrixA, iMatrixOrder) || dColumnB.Length != iMatrixOrder) return "<h3 id=\"Error\">Invalid Input: A must be n x n and b have n entries</h3>";
+            if (!cDeterminant.IsSquare(dMatrixA, iMatrixOrder) || dColumnB.Length != iMatrixOrder) return sInvalid;
             double dD = cDeterminant.Det(dMatrixA);
-            string sHtml = CommonClass.MatrixToHtml(dMatrixA, "D = |A| = " + Math.Round(dD, 4)), sAnswer = "<h3>Solution</h3>";
-            if (Math.Abs(dD) < 1e-10) return sHtml + "<h3>D = 0: no unique solution, Cramer's rule does not apply</h3>";
+            string sHtml = MatrixToHtml(dMatrixA, "D = |A| = " + Math.Round(dD, 4)), sAnswer = "<h3>Solution</h3>";
+            if (Math.Abs(dD) < 1e-10) return sHtml + "<h3>D = 0: no unique solution</h3>";
             for (int i = 0; i < iMatrixOrder; i++)
             {
                 double[,] dMatrixI = (double[,])dMatrixA.Clone();
                 for (int r = 0; r < iMatrixOrder; r++) dMatrixI[r, i] = dColumnB[r];
                 double dDi = Math.Round(cDeterminant.Det(dMatrixI), 4);
-                sHtml += CommonClass.MatrixToHtml(dMatrixI, "D" + (i + 1) + " (column " + (i + 1) + " replaced by b) = " + dDi);
+                sHtml += MatrixToHtml(dMatrixI, "D" + (i + 1) + " (column " + (i + 1) + " replaced by b) = " + dDi);
                 sAnswer += "x" + (i + 1) + " = D" + (i + 1) + " / D = " + dDi + " / " + Math.Round(dD, 4) + " = " + Math.Round(dDi / dD, 4) + "<br/>";
             }
             return sHtml + sAnswer;

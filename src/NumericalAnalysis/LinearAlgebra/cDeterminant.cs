@@ -1,5 +1,6 @@
 using System;
-using MathAlgoLibrary;
+using System.Linq;
+using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
@@ -10,12 +11,12 @@ namespace NumericalAnalysis.LinearAlgebra
     {
         public string FindDeterminant(double[,] dMatrix, int iMatrixOrder)
         {
-            if (!IsSquare(dMatrix, iMatrixOrder)) return "<h3 id=\"Error\">Invalid Input: the determinant needs a square matrix</h3>";
-            string sHtml = CommonClass.MatrixToHtml(dMatrix, "A") + "<h3>|A| = a<sub>11</sub>|M<sub>11</sub>| - a<sub>12</sub>|M<sub>12</sub>| + ...</h3>", sSum = "";
-            for (int j = 0; j < iMatrixOrder && iMatrixOrder > 1; j++)
+            if (!IsSquare(dMatrix, iMatrixOrder)) return sInvalid;
+            string sHtml = MatrixToHtml(dMatrix, "A") + "<h3>|A| = a<sub>11</sub>|M<sub>11</sub>| - a<sub>12</sub>|M<sub>12</sub>| + ...</h3>", sSum = "";
+            for (int j = 0; j < iMatrixOrder; j++)
             {
                 double dMinor = Math.Round(Det(Minor(dMatrix, 0, j)), 4);
-                sHtml += CommonClass.MatrixToHtml(Minor(dMatrix, 0, j), "M<sub>1" + (j + 1) + "</sub>, |M<sub>1" + (j + 1) + "</sub>| = " + dMinor);
+                sHtml += MatrixToHtml(Minor(dMatrix, 0, j), "|M<sub>1" + (j + 1) + "</sub>| = " + dMinor);
                 sSum += (j == 0 ? "" : j % 2 == 0 ? "+ " : "- ") + "(" + dMatrix[0, j] + ")(" + dMinor + ") ";
             }
             return sHtml + "<h3>|A| = " + sSum + "= " + Math.Round(Det(dMatrix), 4) + "</h3>";
@@ -26,17 +27,15 @@ namespace NumericalAnalysis.LinearAlgebra
             return iMatrixOrder > 0 && dMatrix.GetLength(0) == iMatrixOrder && dMatrix.GetLength(1) == iMatrixOrder;
         }
 
-        // By elimination with row swaps, each of which turns the sign.
+        // By elimination, the largest pivot swapped up; each swap turns the sign.
         internal static double Det(double[,] dMatrix)
         {
             int n = dMatrix.GetLength(0);
             double[,] d = (double[,])dMatrix.Clone();
             double dDet = 1;
-            for (int k = 0; k < n; k++)
+            for (int k = 0; k < n && dDet != 0; k++)
             {
-                int p = k;
-                for (int i = k + 1; i < n; i++) p = Math.Abs(d[i, k]) > Math.Abs(d[p, k]) ? i : p;
-                if (d[p, k] == 0) return 0;
+                int p = Enumerable.Range(k, n - k).OrderBy(i => -Math.Abs(d[i, k])).First();
                 dDet *= p == k ? d[p, k] : -d[p, k];
                 for (int j = k; j < n; j++)
                 {
@@ -44,7 +43,7 @@ namespace NumericalAnalysis.LinearAlgebra
                     d[k, j] = d[p, j];
                     d[p, j] = dSwap;
                 }
-                for (int i = k + 1; i < n; i++)
+                for (int i = k + 1; i < n && dDet != 0; i++)
                 {
                     for (int j = n - 1; j >= k; j--) d[i, j] -= d[i, k] / d[k, k] * d[k, j];
                 }

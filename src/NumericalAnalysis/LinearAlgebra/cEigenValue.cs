@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MathAlgoLibrary;
+using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
@@ -13,24 +13,20 @@ namespace NumericalAnalysis.LinearAlgebra
         public string FindEigenValues(double[,] dMatrix, int iMatrixOrder)
         {
             int n = iMatrixOrder;
-            if (!cDeterminant.IsSquare(dMatrix, n)) return "<h3 id=\"Error\">Invalid Input: eigenvalues need a square matrix</h3>";
+            if (!cDeterminant.IsSquare(dMatrix, n)) return sInvalid;
             double[] dCoeff = cCayleyHamilton.CharPoly(dMatrix, n);
             List<double> lRoots = RealRoots(dCoeff);
-            string sHtml = CommonClass.MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + cCayleyHamilton.PolyToString(dCoeff, "&lambda;")
-                + "</h3><h3>Real roots of p(&lambda;) = 0 by bisection to 10<sup>-12</sup>, shown to 6 places; eigenvector x: (A - &lambda;I)x = 0</h3>";
+            string sHtml = MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + cCayleyHamilton.PolyToString(dCoeff, "&lambda;")
+                + "</h3><h3>Real roots by bisection to 10<sup>-12</sup>; eigenvector x: (A - &lambda;I)x = 0</h3>";
             foreach (double dLambda in lRoots)
             {
-                // A column of adj(A - lambda I) that is not zero: (A - lambda I) adj(A - lambda I) = |A - lambda I| I = 0.
+                // The largest column of adj(A - lambda I): (A - lambda I) adj(A - lambda I) = |A - lambda I| I = 0.
                 double[,] d = (double[,])dMatrix.Clone();
                 for (int i = 0; i < n; i++) d[i, i] -= dLambda;
-                double[] dBest = new double[n];
-                for (int r = 0; r < n; r++)
-                {
-                    double[] dVector = Enumerable.Range(0, n).Select(i => n == 1 ? 1 : ((i + r) % 2 == 0 ? 1 : -1) * cDeterminant.Det(cDeterminant.Minor(d, r, i))).ToArray();
-                    dBest = dVector.Max(x => Math.Abs(x)) > dBest.Max(x => Math.Abs(x)) ? dVector : dBest;
-                }
+                Func<int, double[]> Column = r => Enumerable.Range(0, n).Select(i => ((i + r) % 2 == 0 ? 1 : -1) * cDeterminant.Det(cDeterminant.Minor(d, r, i))).ToArray();
+                double[] dBest = Enumerable.Range(0, n).Select(Column).OrderBy(x => -x.Max(y => Math.Abs(y))).First();
                 double dScale = dBest.OrderBy(x => -Math.Abs(x)).First();
-                sHtml += "&lambda; = " + Math.Round(dLambda, 6) + ", x = " + (Math.Abs(dScale) < 1e-9 ? "any vector of a space of dimension 2 or more" : "(" + string.Join(", ", dBest.Select(x => Math.Round(x / dScale, 4))) + ")") + "<br/>";
+                sHtml += "&lambda; = " + Math.Round(dLambda, 6) + ", x = " + (Math.Abs(dScale) < 1e-9 ? "a space of dimension 2 or more" : "(" + string.Join(", ", dBest.Select(x => Math.Round(x / dScale, 4))) + ")") + "<br/>";
             }
             return sHtml + (lRoots.Count < n ? "Roots not shown are repeated or complex." : "");
         }

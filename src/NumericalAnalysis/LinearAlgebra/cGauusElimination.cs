@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using MathAlgoLibrary;
+using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
 {
@@ -9,19 +9,19 @@ namespace NumericalAnalysis.LinearAlgebra
     /// </summary>
     public class cGauusElimination
     {
-        // bShowSteps false gives the solution alone; the unknowns are sUnknown1, sUnknown2, ...
+        // The page asks for the steps (bShowSteps); the unknowns are sUnknown1, sUnknown2, ...
         public string SolveLinearEquation(double[,] dMatrix, int iMatrixOrder, bool bShowSteps, string sUnknown)
         {
             int n = iMatrixOrder;
-            if (n < 1 || dMatrix.GetLength(0) != n || dMatrix.GetLength(1) != n + 1) return "<h3 id=\"Error\">Invalid Input: [A | b] must be n x (n + 1)</h3>";
+            if (n < 1 || dMatrix.GetLength(0) != n || dMatrix.GetLength(1) != n + 1) return sInvalid;
             double[,] d = (double[,])dMatrix.Clone();
             double[] dX = new double[n];
-            string sHtml = CommonClass.MatrixToHtml(d, "[A | b]") + "<h3>Forward elimination</h3>";
+            string sHtml = MatrixToHtml(d, "[A | b]") + "<h3>Forward elimination</h3>";
             for (int k = 0; k < n; k++)
             {
                 int p = k;
                 while (p < n && Math.Abs(d[p, k]) < 1e-10) p++;
-                if (p == n) return sHtml + "<h3>Column " + (k + 1) + " has no non-zero pivot: A is singular, no unique solution</h3>";
+                if (p == n) return sHtml + "<h3>Column " + (k + 1) + " has no pivot: A is singular</h3>";
                 sHtml += p == k ? "" : "Pivot 0: swap R" + (k + 1) + " and R" + (p + 1) + "<br/>";
                 for (int j = 0; j <= n; j++)
                 {
@@ -35,7 +35,7 @@ namespace NumericalAnalysis.LinearAlgebra
                     for (int j = k; j <= n; j++) d[i, j] -= dFactor * d[k, j];
                     sHtml += "R" + (i + 1) + " = R" + (i + 1) + " - (" + Math.Round(dFactor, 4) + ") R" + (k + 1) + "<br/>";
                 }
-                sHtml += CommonClass.MatrixToHtml(d, "After column " + (k + 1));
+                sHtml += MatrixToHtml(d, "After column " + (k + 1));
             }
             sHtml += "<h3>Back substitution</h3>";
             for (int i = n - 1; i >= 0; i--)
@@ -50,8 +50,7 @@ namespace NumericalAnalysis.LinearAlgebra
                 dX[i] /= d[i, i];
                 sHtml += sUnknown + (i + 1) + " = (" + sTerms + ") / " + Math.Round(d[i, i], 4) + " = " + Math.Round(dX[i], 4) + "<br/>";
             }
-            string sAnswer = "<h3>Solution: " + string.Join(", ", dX.Select((dValue, i) => sUnknown + (i + 1) + " = " + Math.Round(dValue, 4))) + "</h3>";
-            return bShowSteps ? sHtml + sAnswer : sAnswer;
+            return sHtml + "<h3>Solution: " + string.Join(", ", dX.Select((dValue, i) => sUnknown + (i + 1) + " = " + Math.Round(dValue, 4))) + "</h3>";
         }
     }
 }
