@@ -33,13 +33,12 @@ namespace MathAlgoLibrary
         {
             dMatrixA = ParseMatrix(sMatrixA, iRows, iCols);
             dMatrixB = ParseMatrix(sMatrixB, iRows, iCols);
-            return dMatrixB == null ? sInvalid : MatrixToHtml(dMatrixA, "A") + MatrixToHtml(dMatrixB, "B") + UpdateMatrixC(sType);
+            return UpdateMatrixC(sType);
         }
 
         public string UpdateMatrixC(string sType)
         {
-            if (dMatrixA == null || dMatrixB == null || (sType != "Addition" && sType != "Subtraction")) return sInvalid;
-            return Combine(sType == "Addition" ? " + " : " - ");
+            return sType == "Addition" ? Combine(" + ") : sType == "Subtraction" ? Combine(" - ") : sInvalid;
         }
 
         public string MultiplyMatrix(int iRowA, int iColA, int iRowB, int iColB, string sMatrixA, string sMatrixB)
@@ -48,14 +47,15 @@ namespace MathAlgoLibrary
             if (iColA != iRowB) return "<h3 id=\"Error\">Invalid Input: A has " + iColA + " columns but B has " + iRowB + " rows</h3>";
             dMatrixA = ParseMatrix(sMatrixA, iRowA, iColA);
             dMatrixB = ParseMatrix(sMatrixB, iRowB, iColB);
-            return dMatrixA == null || dMatrixB == null ? sInvalid : MatrixToHtml(dMatrixA, "A") + MatrixToHtml(dMatrixB, "B") + Combine(" x ");
+            return Combine(" x ");
         }
 
-        // C = A + B, A - B (entry by entry) or A x B (row by column), each entry with its working.
+        // A and B, then C = A + B, A - B (entry by entry) or A x B (row by column), each entry with its working.
         private string Combine(string sSign)
         {
+            if (dMatrixA == null || dMatrixB == null) return sInvalid;
             int iCols = dMatrixB.GetLength(1);
-            string sWork = "";
+            string sWork = MatrixToHtml(dMatrixA, "A") + MatrixToHtml(dMatrixB, "B");
             dMatrixC = new double[dMatrixA.GetLength(0), iCols];
             for (int k = 0; k < dMatrixC.Length; k++)
             {

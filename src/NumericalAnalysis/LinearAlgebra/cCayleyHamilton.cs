@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
@@ -8,14 +9,14 @@ namespace NumericalAnalysis.LinearAlgebra
     /// </summary>
     public class cCayleyHamilton
     {
-        // iFindValue -1 asks for the inverse of A, k from 0 to 1000 for the power A^k.
+        // iFindValue -1 asks for A^-1, k from 0 to 1000 for A^k.
         public string SolveCalyeHamilton(double[,] dMatrix, int iMatrixOrder, int iFindValue)
         {
             int n = iMatrixOrder;
             if (!cDeterminant.IsSquare(dMatrix, n) || iFindValue < -1 || iFindValue > 1000) return sInvalid;
-            double[] dCoeff = CharPoly(dMatrix, n), dFound = new double[n];
-            string sHtml = MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + PolyToString(dCoeff, "&lambda;") + "</h3>"
-                + MatrixToHtml(Horner(dMatrix, dCoeff), "p(A) = " + PolyToString(dCoeff, "A") + " = 0");
+            string sHtml;
+            double[] dCoeff = CharPoly(dMatrix, n, out sHtml), dFound = new double[n];
+            sHtml += MatrixToHtml(Horner(dMatrix, dCoeff), "p(A) = " + PolyToString(dCoeff, "A") + " = 0");
             if (iFindValue == -1 && Math.Abs(dCoeff[n]) < 1e-10) return sHtml + "<h3>p(0) = 0: A is singular, no inverse</h3>";
             // The inverse: A^-1 = -(A^(n-1) + c1 A^(n-2) + ... + c(n-1) I) / cn; the power: lambda^k modulo p(lambda).
             dFound[n - 1] = 1;
@@ -28,24 +29,22 @@ namespace NumericalAnalysis.LinearAlgebra
             return sHtml + MatrixToHtml(Horner(dMatrix, dFound), (iFindValue == -1 ? "The inverse" : "The power") + " A<sup>" + iFindValue + "</sup> = " + PolyToString(dFound, "A"));
         }
 
-        // The coefficients of |lambda I - A|, highest power first (Faddeev-LeVerrier).
-        internal static double[] CharPoly(double[,] dMatrix, int n)
+        // p = |lambda I - A| (Faddeev-LeVerrier: ck = -trace(A Mk) / k, Mk = A M(k-1) + c(k-1) I); sHtml shows A and p.
+        internal static double[] CharPoly(double[,] dMatrix, int n, out string sHtml)
         {
             double[] dCoeff = new double[n + 1];
-            double[,] dM = new double[n, n];
             dCoeff[0] = 1;
             for (int k = 1; k <= n; k++)
             {
-                dM = Multiply(dMatrix, dM);
-                for (int i = 0; i < n; i++) dM[i, i] += dCoeff[k - 1];
-                double[,] dAM = Multiply(dMatrix, dM);
-                for (int i = 0; i < n; i++) dCoeff[k] -= dAM[i, i] / k;
+                double[,] dAM = Horner(dMatrix, dCoeff.Take(k + 1).ToArray());
+                dCoeff[k] = -Enumerable.Range(0, n).Sum(i => dAM[i, i]) / k;
             }
+            sHtml = MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + PolyToString(dCoeff, "&lambda;") + "</h3>";
             return dCoeff;
         }
 
         // The polynomial in sVar, highest power first; in A the constant term carries I.
-        internal static string PolyToString(double[] dCoeff, string sVar)
+        private static string PolyToString(double[] dCoeff, string sVar)
         {
             string sPoly = "";
             for (int k = 0; k < dCoeff.Length; k++)
@@ -58,24 +57,19 @@ namespace NumericalAnalysis.LinearAlgebra
             return sPoly == "" ? "0" : sPoly.Substring(3).Insert(0, sPoly[1] == '-' ? "-" : "");
         }
 
+        // The polynomial dCoeff (highest power first) in the matrix.
         private static double[,] Horner(double[,] dMatrix, double[] dCoeff)
         {
             int n = dMatrix.GetLength(0);
             double[,] dResult = new double[n, n];
             foreach (double dValue in dCoeff)
             {
-                dResult = Multiply(dResult, dMatrix);
+                double[,] dLast = dResult;
+                dResult = new double[n, n];
+                for (int k = 0; k < n * n * n; k++) dResult[k / n / n, k / n % n] += dLast[k / n / n, k % n] * dMatrix[k % n, k / n % n];
                 for (int i = 0; i < n; i++) dResult[i, i] += dValue;
             }
             return dResult;
-        }
-
-        private static double[,] Multiply(double[,] dLeft, double[,] dRight)
-        {
-            int n = dLeft.GetLength(0);
-            double[,] dProduct = new double[n, n];
-            for (int k = 0; k < n * n * n; k++) dProduct[k / n / n, k / n % n] += dLeft[k / n / n, k % n] * dRight[k % n, k / n % n];
-            return dProduct;
         }
     }
 }

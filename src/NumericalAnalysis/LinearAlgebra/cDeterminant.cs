@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using static MathAlgoLibrary.CommonClass;
 
 namespace NumericalAnalysis.LinearAlgebra
@@ -27,28 +26,11 @@ namespace NumericalAnalysis.LinearAlgebra
             return iMatrixOrder > 0 && dMatrix.GetLength(0) == iMatrixOrder && dMatrix.GetLength(1) == iMatrixOrder;
         }
 
-        // By elimination, the largest pivot swapped up; each swap turns the sign.
+        // By Gauss elimination; each row swap turns the sign.
         internal static double Det(double[,] dMatrix)
         {
-            int n = dMatrix.GetLength(0);
-            double[,] d = (double[,])dMatrix.Clone();
-            double dDet = 1;
-            for (int k = 0; k < n && dDet != 0; k++)
-            {
-                int p = Enumerable.Range(k, n - k).OrderBy(i => -Math.Abs(d[i, k])).First();
-                dDet *= p == k ? d[p, k] : -d[p, k];
-                for (int j = k; j < n; j++)
-                {
-                    double dSwap = d[k, j];
-                    d[k, j] = d[p, j];
-                    d[p, j] = dSwap;
-                }
-                for (int i = k + 1; i < n && dDet != 0; i++)
-                {
-                    for (int j = n - 1; j >= k; j--) d[i, j] -= d[i, k] / d[k, k] * d[k, j];
-                }
-            }
-            return dDet;
+            string sSteps = "";
+            return cGauusElimination.Eliminate((double[,])dMatrix.Clone(), dMatrix.GetLength(0), 0, ref sSteps);
         }
 
         internal static double[,] Minor(double[,] dMatrix, int iRow, int iCol)

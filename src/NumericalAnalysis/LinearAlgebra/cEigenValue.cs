@@ -14,10 +14,10 @@ namespace NumericalAnalysis.LinearAlgebra
         {
             int n = iMatrixOrder;
             if (!cDeterminant.IsSquare(dMatrix, n)) return sInvalid;
-            double[] dCoeff = cCayleyHamilton.CharPoly(dMatrix, n);
+            string sHtml;
+            double[] dCoeff = cCayleyHamilton.CharPoly(dMatrix, n, out sHtml);
             List<double> lRoots = RealRoots(dCoeff);
-            string sHtml = MatrixToHtml(dMatrix, "A") + "<h3>p(&lambda;) = |&lambda;I - A| = " + cCayleyHamilton.PolyToString(dCoeff, "&lambda;")
-                + "</h3><h3>Real roots by bisection to 10<sup>-12</sup>; eigenvector x: (A - &lambda;I)x = 0</h3>";
+            sHtml += "<h3>Real roots by bisection to 10<sup>-12</sup>; eigenvector x: (A - &lambda;I)x = 0</h3>";
             foreach (double dLambda in lRoots)
             {
                 // The largest column of adj(A - lambda I): (A - lambda I) adj(A - lambda I) = |A - lambda I| I = 0.
