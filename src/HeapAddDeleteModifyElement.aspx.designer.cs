@@ -1,4 +1,4 @@
 public partial class HeapAddDeleteModifyElement
 {
-    protected global::System.Web.UI.WebControls.Label LblDateTime;
+    protected System.Web.UI.WebControls.Label LblDateTime;
 }

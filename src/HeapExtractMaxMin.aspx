@@ -1,13 +1,9 @@
 <%@ Page Inherits="HeapExtractMaxMin" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Heap: Extract the Root</h1>
-<asp:Label ID="LblDateTime" runat="server" /><br />
-Numbers <input id="sSortingNumbers" />
-Heap (1 max, 2 min) <input id="sSolutionType" value="1" />
+<asp:Label ID="LblDateTime" runat="server" />
+<input id="sSortingNumbers" /> 1 max, 2 min <input id="sSolutionType" value="1" />
 <button type="button" onclick="PageMethods.GenerateHeapMatrix(v('sSortingNumbers'), v('sSolutionType'), show, fail)">Build heap</button>
 <button type="button" onclick="PageMethods.GenerateMatrix(v('sSortingNumbers'), v('sSolutionType'), show, fail)">Extract root</button>
 <div id="Result"></div>
-<script>
-function SetLastNumber(s) { sSortingNumbers.value = s; }
-</script>
+<script>function SetLastNumber(s) { sSortingNumbers.value = s; }</script>
 </asp:Content>

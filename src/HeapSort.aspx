@@ -1,14 +1,11 @@
 <%@ Page Inherits="HeapSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Heap Sort</h1>
-<asp:Label ID="LblDateTime" runat="server" /><br />
-Numbers <input id="sSortingNumbers" />
-Heap (1 max, 2 min) <input id="sSolutionType" value="1" />
-<button type="button" onclick="Sort()">Sort</button>
+<asp:Label ID="LblDateTime" runat="server" />
+<input id="sSortingNumbers" /> 1 max, 2 min <input id="sSolutionType" value="1" />
+<button type="button" onclick="GenerateMatrixHeap(v('sSortingNumbers'), v('sSolutionType'))">Heap sort</button>
 <div id="Result"></div>
 <script>
 function SetLastNumber(s) { sSortingNumbers.value = s; }
-function Sort() { PageMethods.GenerateMatrix(v('sSortingNumbers'), v('sSolutionType'), show, fail); }
-function GenerateMatrixHeap(s, sType) { SetLastNumber(s); sSolutionType.value = sType; Sort(); }
+function GenerateMatrixHeap(s, sType) { SetLastNumber(s); sSolutionType.value = sType; PageMethods.GenerateMatrix(s, sType, show, fail); }
 </script>
 </asp:Content>

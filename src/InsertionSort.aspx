@@ -1,13 +1,10 @@
 <%@ Page Inherits="InsertionSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Insertion Sort</h1>
-<asp:Label ID="LblDateTime" runat="server" /><br />
-Numbers <input id="sSortingNumbers" />
-<button type="button" onclick="Sort()">Sort</button>
+<asp:Label ID="LblDateTime" runat="server" />
+<input id="sSortingNumbers" /> <button type="button" onclick="GenerateMatrixBucket(v('sSortingNumbers'))">Insertion sort</button>
 <div id="Result"></div>
 <script>
 function SetLastNumber(s) { sSortingNumbers.value = s; }
-function Sort() { PageMethods.GenerateMatrix(v('sSortingNumbers'), show, fail); }
-function GenerateMatrixBucket(s) { SetLastNumber(s); Sort(); }
+function GenerateMatrixBucket(s) { SetLastNumber(s); PageMethods.GenerateMatrix(s, show, fail); }
 </script>
 </asp:Content>

@@ -1,11 +1,7 @@
 <%@ Page Inherits="QuickSort" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Quick Sort</h1>
-<asp:Label ID="LblDateTime" runat="server" /><br />
-Numbers <input id="sSortingNumbers" />
-<button type="button" onclick="PageMethods.GenerateMatrix(v('sSortingNumbers'), show, fail)">Sort</button>
+<asp:Label ID="LblDateTime" runat="server" />
+<input id="sSortingNumbers" /> <button type="button" onclick="PageMethods.GenerateMatrix(v('sSortingNumbers'), show, fail)">Quick sort</button>
 <div id="Result"></div>
-<script>
-function SetLastNumber(s) { sSortingNumbers.value = s; }
-</script>
+<script>function SetLastNumber(s) { sSortingNumbers.value = s; }</script>
 </asp:Content>

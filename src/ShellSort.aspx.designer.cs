@@ -1,4 +1,4 @@
 public partial class ShellSort
 {
-    protected global::System.Web.UI.WebControls.Label LblDateTime;
+    protected System.Web.UI.WebControls.Label LblDateTime;
 }

@@ -5,20 +5,19 @@ namespace DesignAndAlgorithms
         // iSortOrder 1 sorts ascending, any other value descending.
         public static string SortArray(string sSortingNumbers, int iSortOrder, bool bTesting)
         {
-            return cSortSteps.Sort("Bubble Sort", sSortingNumbers, bTesting, (iArray, Pass) =>
+            return cSortSteps.Sort(sSortingNumbers, bTesting, (iArray, Pass) =>
             {
                 for (int iPass = 1; iPass < iArray.Length; iPass++)
                 {
                     for (int j = 0; j + iPass < iArray.Length; j++)
                     {
-                        if (cSortSteps.After(iArray[j], iArray[j + 1], iSortOrder))
+                        if (cSortSteps.After(iArray[j], iArray[j + 1], iSortOrder == 1))
                         {
                             (iArray[j], iArray[j + 1]) = (iArray[j + 1], iArray[j]);
                         }
                     }
-                    Pass("Pass " + iPass, iArray);
+                    Pass("Pass " + iPass);
                 }
-                return iArray;
             });
         }
     }

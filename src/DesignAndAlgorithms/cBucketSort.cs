@@ -1,28 +1,28 @@
 using System.Linq;
-using MathAlgoLibrary;
 
 namespace DesignAndAlgorithms
 {
     public static class cBucketSort
     {
-        // Bucket k takes the numbers from smallest + k * size on, up to the next bucket; each is
-        // sorted and shown as a row, then the buckets are read in order.
+        // Bucket k holds the numbers from smallest + k * size up to the next; each is sorted.
         public static string SortArray(string sSortingNumbers, int sBucketSize, bool bTesting)
         {
-            int[] iArray = CommonClass.ParseNumbers(sSortingNumbers), iSorted = new int[0];
-            if (iArray == null || sBucketSize < 1)
+            if (sBucketSize < 1)
             {
-                return cSortSteps.Invalid.Replace("</h3>", ", a bucket size from 1</h3>");
+                return cSortSteps.Invalid.Replace("</h3>", ", size from 1</h3>");
             }
-            long lMin = iArray.Min();
-            string sRows = cSortSteps.Row("Input", iArray, null);
-            foreach (var gBucket in iArray.GroupBy(x => (x - lMin) / sBucketSize).OrderBy(g => g.Key))
+            return cSortSteps.Sort(sSortingNumbers, bTesting, (iArray, Pass) =>
             {
-                int[] iBucket = gBucket.OrderBy(x => x).ToArray();
-                iSorted = iSorted.Concat(iBucket).ToArray();
-                sRows += cSortSteps.Row("Bucket from " + (lMin + gBucket.Key * sBucketSize), iBucket, null);
-            }
-            return cSortSteps.Answer("Bucket Sort", sRows, iSorted, bTesting);
+                long lMin = iArray.Min();
+                int iPlace = 0;
+                foreach (var gBucket in iArray.GroupBy(x => (x - lMin) / sBucketSize).OrderBy(g => g.Key))
+                {
+                    int[] iBucket = gBucket.OrderBy(x => x).ToArray();
+                    iBucket.CopyTo(iArray, iPlace);
+                    iPlace += iBucket.Length;
+                    Pass("Bucket " + string.Join(",", iBucket));
+                }
+            });
         }
     }
 }

@@ -7,30 +7,26 @@ namespace DesignAndAlgorithms
         // A row a partition, around the last number of the part (Lomuto's scheme).
         public static string SortArray(string sSortingNumbers, bool bTesting)
         {
-            return cSortSteps.Sort("Quick Sort", sSortingNumbers, bTesting, (iArray, Pass) =>
-            {
-                Sort(iArray, 0, iArray.Length - 1, Pass);
-                return iArray;
-            });
+            return cSortSteps.Sort(sSortingNumbers, bTesting, (iArray, Pass) =>
+                Sort(iArray, 0, iArray.Length - 1, Pass));
         }
 
-        private static void Sort(int[] iArray, int iLow, int iHigh, Action<string, int[]> Pass)
+        private static void Sort(int[] iArray, int iLow, int iHigh, Action<string> Pass)
         {
             if (iLow < iHigh)
             {
-                int iPlace = iLow;
-                for (int j = iLow; j < iHigh; j++)
+                int iPlace = iLow, iPivot = iArray[iHigh];
+                for (int j = iLow; j <= iHigh; j++)
                 {
-                    if (iArray[j] < iArray[iHigh])
+                    if (iArray[j] <= iPivot)
                     {
                         (iArray[iPlace], iArray[j]) = (iArray[j], iArray[iPlace]);
                         iPlace++;
                     }
                 }
-                (iArray[iPlace], iArray[iHigh]) = (iArray[iHigh], iArray[iPlace]);
-                Pass("Pivot " + iArray[iPlace], iArray);
-                Sort(iArray, iLow, iPlace - 1, Pass);
-                Sort(iArray, iPlace + 1, iHigh, Pass);
+                Pass("Pivot " + iPivot);
+                Sort(iArray, iLow, iPlace - 2, Pass);
+                Sort(iArray, iPlace, iHigh, Pass);
             }
         }
     }

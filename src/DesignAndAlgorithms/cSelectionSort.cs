@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+
 namespace DesignAndAlgorithms
 {
     public static class cSelectionSort
@@ -5,19 +8,14 @@ namespace DesignAndAlgorithms
         // Pass i swaps the smallest of the unsorted numbers into place i.
         public static string SortArray(string sSortingNumbers, bool bTesting)
         {
-            return cSortSteps.Sort("Selection Sort", sSortingNumbers, bTesting, (iArray, Pass) =>
+            return cSortSteps.Sort(sSortingNumbers, bTesting, (iArray, Pass) =>
             {
                 for (int i = 0; i < iArray.Length - 1; i++)
                 {
-                    int iMin = i;
-                    for (int j = i + 1; j < iArray.Length; j++)
-                    {
-                        iMin = iArray[j] < iArray[iMin] ? j : iMin;
-                    }
+                    int iMin = Array.IndexOf(iArray, iArray.Skip(i).Min(), i);
                     (iArray[i], iArray[iMin]) = (iArray[iMin], iArray[i]);
-                    Pass("Minimum " + iArray[i], iArray);
+                    Pass("Minimum " + iArray[i]);
                 }
-                return iArray;
             });
         }
     }

@@ -2,25 +2,15 @@ namespace DesignAndAlgorithms
 {
     public static class cShellSort
     {
-        // Gaps n/2, n/4, ..., 1: a pass insertion-sorts the numbers a gap apart.
+        // Gaps n/2, n/4, ..., 1: the numbers a gap apart are insertion-sorted.
         public static string SortArray(string sSortingNumbers, bool bTesting)
         {
-            return cSortSteps.Sort("Shell Sort", sSortingNumbers, bTesting, (iArray, Pass) =>
+            return cSortSteps.Sort(sSortingNumbers, bTesting, (iArray, Pass) =>
             {
                 for (int iGap = iArray.Length / 2; iGap > 0; iGap /= 2)
                 {
-                    for (int i = iGap; i < iArray.Length; i++)
-                    {
-                        int iKey = iArray[i], j = i;
-                        for (; j >= iGap && iArray[j - iGap] > iKey; j -= iGap)
-                        {
-                            iArray[j] = iArray[j - iGap];
-                        }
-                        iArray[j] = iKey;
-                    }
-                    Pass("Gap " + iGap, iArray);
+                    cSortSteps.Insert(iArray, iGap, true, s => Pass("Gap " + iGap + ": " + s));
                 }
-                return iArray;
             });
         }
     }

@@ -1,15 +1,16 @@
 using System;
+using System.Linq;
 using MathAlgoLibrary;
 
 namespace DesignAndAlgorithms
 {
-    // What the sort pages share: the numbers read, a pass as a table row, the answer around the rows.
+    // What the sorts share: each pass a table row, the answer around the rows.
     internal static class cSortSteps
     {
-        internal const string Invalid = "<h3 id=\"Error\">Invalid Input: type whole numbers like 5,3,8,1</h3>";
+        internal const string Invalid = "<h3 id=\"Error\">Invalid Input: whole numbers like 5,3,8,1</h3>";
 
-        // Runs fSort on the numbers read; each pass it reports is a row, the numbers it moved in bold.
-        internal static string Sort(string sTitle, string sSortingNumbers, bool bTesting, Func<int[], Action<string, int[]>, int[]> fSort)
+        // Each pass that aSort reports is a row, the numbers it moved in bold.
+        internal static string Sort(string sSortingNumbers, bool bTesting, Action<int[], Action<string>> aSort, string sResult = "Sorted")
         {
             int[] iArray = CommonClass.ParseNumbers(sSortingNumbers), iLast = null;
             if (iArray == null)
@@ -17,38 +18,49 @@ namespace DesignAndAlgorithms
                 return Invalid;
             }
             string sRows = "";
-            Action<string, int[]> Pass = (sLabel, iNow) =>
+            Action<string> Pass = sLabel =>
             {
-                sRows += Row(sLabel, iNow, iLast);
-                iLast = (int[])iNow.Clone();
+                sRows += Row(sLabel, iArray, iLast);
+                iLast = (int[])iArray.Clone();
             };
-            Pass("Start", iArray);
-            iArray = fSort(iArray, Pass);
-            return Answer(sTitle, sRows, iArray, bTesting);
+            Pass("Start");
+            aSort(iArray, Pass);
+            return Answer(sRows, iArray, bTesting, sResult);
         }
 
-        // The rows as a table and the sorted numbers, or when testing the numbers alone.
-        internal static string Answer(string sTitle, string sRows, int[] iSorted, bool bTesting)
+        // When testing, the numbers alone.
+        internal static string Answer(string sRows, int[] iResult, bool bTesting, string sResult = "Sorted")
         {
-            string sSorted = string.Join(",", iSorted);
-            return bTesting ? sSorted : "<h3>" + sTitle + "</h3><table border=\"1\">" + sRows + "</table><h3>Sorted: " + sSorted + "</h3>";
+            string sNumbers = string.Join(",", iResult);
+            return bTesting ? sNumbers : "<table border=\"1\">" + sRows + "</table><h3>" + sResult + ": " + sNumbers + "</h3>";
         }
 
-        // A row: the label, then the numbers; those that differ from iBefore's are in bold.
-        internal static string Row(string sLabel, int[] iArray, int[] iBefore)
+        // The numbers that differ from iBefore's are in bold.
+        internal static string Row(string sLabel, int[] iArray, int[] iBefore = null)
         {
-            string sRow = "<tr><td>" + sLabel + "</td>";
-            for (int i = 0; i < iArray.Length; i++)
+            return "<tr><td>" + sLabel + "</td>" + string.Concat(iArray.Select((x, i) =>
+                iBefore != null && iBefore[i] != x ? "<td><b>" + x + "</b></td>" : "<td>" + x + "</td>")) + "</tr>";
+        }
+
+        // Whether a goes after b, in ascending order or else descending.
+        internal static bool After(int a, int b, bool bAscending)
+        {
+            return bAscending ? a > b : a < b;
+        }
+
+        // Insertion-sorts the numbers iGap apart, a pass a number.
+        internal static void Insert(int[] iArray, int iGap, bool bAscending, Action<string> Pass)
+        {
+            for (int i = iGap; i < iArray.Length; i++)
             {
-                sRow += iBefore != null && i < iBefore.Length && iBefore[i] != iArray[i] ? "<td><b>" + iArray[i] + "</b></td>" : "<td>" + iArray[i] + "</td>";
+                int iKey = iArray[i], j = i;
+                for (; j >= iGap && After(iArray[j - iGap], iKey, bAscending); j -= iGap)
+                {
+                    iArray[j] = iArray[j - iGap];
+                }
+                iArray[j] = iKey;
+                Pass("Insert " + iKey);
             }
-            return sRow + "</tr>";
-        }
-
-        // Whether a goes after b: ascending for iSortOrder 1, else descending.
-        internal static bool After(int a, int b, int iSortOrder)
-        {
-            return iSortOrder == 1 ? a > b : a < b;
         }
     }
 }

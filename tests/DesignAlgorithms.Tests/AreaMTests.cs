@@ -27,7 +27,7 @@ namespace DesignAlgorithms.Tests
             Assert.Contains("<ul><li>8<ul><li>3", Change(2, 9, 0));
             Assert.Contains("<ul><li>10<ul><li>8", Change(3, 1, 10));
             Assert.Contains("not in the heap", Change(2, 77, 0));
-            Assert.Contains("Root: 1</h3>", Site.Call("HeapExtractMaxMin", "GenerateMatrix", new { sSortingNumbers = "5,3,8,1", sSolutionType = 2 }));
+            Assert.Contains("Root last: 3,5,8,1</h3>", Site.Call("HeapExtractMaxMin", "GenerateMatrix", new { sSortingNumbers = "5,3,8,1", sSolutionType = 2 }));
         }
 
         [Fact]
