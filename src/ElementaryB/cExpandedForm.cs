@@ -12,25 +12,25 @@ namespace ElementaryB
         {
             if (double.IsNaN(dNumber) || dNumber < 0 || dNumber > 1e15)
             {
-                return "<h3 id=\"Error\">Invalid Input: give a number from 0 to 1000000000000000</h3>";
+                return MathAlgoLibrary.CommonClass.sInvalid;
             }
-            string sTable = "<table border=\"1\"><tr><td>Digit</td><td>Place value</td><td>Value</td></tr>", sNumber = ((decimal)dNumber).ToString(CultureInfo.InvariantCulture);
-            string sTerms = Expand(sNumber, ref sTable);
-            return "<h3>Expanded form of " + sNumber + "</h3>" + sTable + "</table><h3>" + sNumber + " = " + sTerms + "</h3>";
+            return Expand(((decimal)dNumber).ToString(CultureInfo.InvariantCulture), false);
         }
 
-        // The terms joined by +, a 0 digit adding none; each digit's row is added to sTable.
-        internal static string Expand(string sNumber, ref string sTable)
+        // The terms joined by +, a 0 digit adding none; bTesting gives them bare, else with a table of place values.
+        internal static string Expand(string sNumber, bool bTesting)
         {
             int iPoint = (sNumber + ".").IndexOf('.');
             string sDigits = sNumber.Replace(".", ""), sTerms = "";
+            string sTable = "<table border=\"1\"><tr><td>Digit</td><td>Place value</td><td>Value</td></tr>";
             for (int i = 0; i < sDigits.Length; i++)
             {
                 decimal dPlace = (decimal)Math.Pow(10, iPoint - 1 - i), dValue = (sDigits[i] - '0') * dPlace;
                 sTable += "<tr><td>" + sDigits[i] + "</td><td>" + dPlace + "</td><td>" + dValue + "</td></tr>";
                 sTerms += dValue == 0 ? "" : " + " + dValue.ToString(CultureInfo.InvariantCulture);
             }
-            return sTerms == "" ? "0" : sTerms.Substring(3);
+            sTerms = sTerms == "" ? "0" : sTerms.Substring(3);
+            return bTesting ? sTerms : "<h3>" + sNumber + "</h3>" + sTable + "</table><h3>" + sNumber + " = " + sTerms + "</h3>";
         }
     }
 }

@@ -13,18 +13,18 @@ namespace ElementaryB
     {
         public string CFindLargestFraction(string sFractions, bool bTesting)
         {
-            List<BigInteger[]> lFractions = (sFractions ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(cSolveFractions.ReadFraction).ToList();
+            List<BigInteger[]> lFractions = (sFractions ?? "").Split(',').Select(cSolveFractions.ReadFraction).ToList();
             if (lFractions.Count < 2 || lFractions.Contains(null))
             {
-                return "<h3 id=\"Error\">Invalid Input: give fractions such as 1/2,3/4,5/6</h3>";
+                return CommonClass.sInvalid;
             }
             BigInteger iLcm = lFractions.Aggregate(BigInteger.One, (a, f) => a * f[1] / BigInteger.GreatestCommonDivisor(a, f[1]));
             List<BigInteger> lTops = lFractions.Select(f => f[0] * (iLcm / f[1])).ToList();
             Func<BigInteger[], string> fText = f => f[0] + "/" + f[1];
             string sAnswer = lTops.Max() == lTops.Min() ? "All the fractions are equal"
                 : "Largest " + fText(lFractions[lTops.IndexOf(lTops.Max())]) + " Smallest " + fText(lFractions[lTops.IndexOf(lTops.Min())]);
-            return bTesting ? sAnswer : "<h3>Largest and smallest of " + string.Join(", ", lFractions.Select(fText)) + "</h3>Over the LCM of the denominators, " + iLcm + ": "
-                + string.Join(", ", lFractions.Select((f, i) => fText(f) + " = " + lTops[i] + "/" + iLcm)) + "<br/>The larger the numerator, the larger the fraction<h3>" + sAnswer + "</h3>";
+            return bTesting ? sAnswer : "<h3>Over the LCM " + iLcm + "</h3>"
+                + string.Join("<br/>", lFractions.Select((f, i) => fText(f) + " = " + lTops[i] + "/" + iLcm)) + "<h3>" + sAnswer + "</h3>";
         }
     }
 }

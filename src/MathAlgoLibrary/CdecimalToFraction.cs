@@ -7,8 +7,7 @@ using System.Numerics;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// A decimal as a fraction: 0.75 = 75/100 = 3/4. bLowestTerms reduces it by the HCF; bTesting gives the
-    /// bare answer ("3/4"), else the worked HTML. The test-yourself answers are kept in cTestYourSelf.
+    /// A decimal as a fraction in lowest terms: 0.75 = 75/100 = 3/4. bTesting gives the bare answer ("3/4").
     /// </summary>
     public static class CdecimalToFraction
     {
@@ -16,20 +15,19 @@ namespace MathAlgoLibrary
         {
             if (double.IsNaN(dNumber) || Math.Abs(dNumber) > 1e15)
             {
-                return "<h3 id=\"Error\">Invalid Input: give a decimal such as 0.75</h3>";
+                return CommonClass.sInvalid;
             }
             string sDecimal = ((decimal)dNumber).ToString(CultureInfo.InvariantCulture);
-            int iPlaces = sDecimal.Contains(".") ? sDecimal.Length - sDecimal.IndexOf('.') - 1 : 0;
+            int iPlaces = (sDecimal + ".").Split('.')[1].Length;
             BigInteger iBottom = BigInteger.Pow(10, iPlaces), iTop = BigInteger.Parse(sDecimal.Replace(".", ""), CultureInfo.InvariantCulture);
-            BigInteger iHcf = bLowestTerms ? BigInteger.GreatestCommonDivisor(iTop, iBottom) : 1;
-            string sAnswer = iTop / iHcf + (iBottom == iHcf ? "" : "/" + iBottom / iHcf);
-            return bTesting ? sAnswer : "<h3>" + sDecimal + " as a fraction</h3>" + iPlaces + " decimal places, so over 10<sup>" + iPlaces + "</sup>: "
-                + iTop + "/" + iBottom + "<br/>Divide top and bottom by their HCF " + iHcf + "<h3>" + sDecimal + " = " + sAnswer + "</h3>";
+            string sAnswer = cSolveFractions.Show(new[] { iTop, iBottom });
+            return bTesting ? sAnswer : "<h3>" + sDecimal + "</h3>Over 10<sup>" + iPlaces + "</sup>: " + iTop + "/" + iBottom
+                + "<br/>Divide top and bottom by their HCF " + BigInteger.GreatestCommonDivisor(iTop, iBottom) + "<h3>" + sDecimal + " = " + sAnswer + "</h3>";
         }
 
         public static string Generate_Matrix(bool bTesting)
         {
-            return cTestYourSelf.Sheet("Write each decimal as a fraction in lowest terms", bTesting, rnd => (rnd.Next(1, 10000) / 1000m).ToString(CultureInfo.InvariantCulture),
+            return cTestYourSelf.Sheet("Write each decimal as a fraction in lowest terms", rnd => (rnd.Next(1, 10000) / 1000m).ToString(CultureInfo.InvariantCulture),
                 s => ConvertDecimalToFraction(double.Parse(s, CultureInfo.InvariantCulture), true, true));
         }
 
@@ -43,7 +41,6 @@ namespace MathAlgoLibrary
         {
             string sPath = AppDomain.CurrentDomain.BaseDirectory + "Data/CSV/DecimalToFraction.csv";
             Random rnd = new Random();
-            Directory.CreateDirectory(Path.GetDirectoryName(sPath));
             File.WriteAllLines(sPath, new[] { "Decimal,Fraction" }.Concat(Enumerable.Range(0, 1000).Select(i => rnd.Next(1, 100000) / 1000.0)
                 .Select(d => d.ToString(CultureInfo.InvariantCulture) + "," + ConvertDecimalToFraction(d, true, true))));
             return "<h3>Writing Done</h3>" + sPath;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Numerics;
 using System.Text.RegularExpressions;
 
@@ -7,20 +6,18 @@ namespace MathAlgoLibrary
 {
     /// <summary>
     /// Works out fractions ("1/2+3/4*2/3") with + - × ÷ (also * x : /) and brackets, step by step, in lowest
-    /// terms; its fraction helpers serve the other fraction pages. IsTesting gives the bare answer.
+    /// terms; its fraction helpers serve the other fraction pages.
     /// </summary>
     public static class cSolveFractions
     {
         public static bool IsTesting = false;
 
-        internal const string ZeroDivision = "<h3 id=\"Error\">Invalid Input: division by a zero fraction</h3>";
-
         public static string Solver(string sExpression, bool bShowSteps)
         {
-            return Solve(sExpression, bShowSteps, IsTesting);
+            return Solve(sExpression, IsTesting);
         }
 
-        internal static string Solve(string sExpression, bool bShowSteps, bool bTesting)
+        internal static string Solve(string sExpression, bool bTesting)
         {
             string sText = (sExpression ?? "").Replace(" ", "");
             int i = 0;
@@ -28,24 +25,17 @@ namespace MathAlgoLibrary
             BigInteger[] dValue = sText.Length > 200 ? null : Read(sText, ref i, 0, lSteps);
             if (dValue == null || i < sText.Length)
             {
-                return lSteps.Contains(ZeroDivision) ? ZeroDivision : "<h3 id=\"Error\">Invalid Input: e.g. (1/2+3/4)*2/3</h3>";
+                return CommonClass.sInvalid;
             }
-            string sHtml = "<h3>Solve " + sText + "</h3>";
-            for (int iStep = 0; bShowSteps && iStep < lSteps.Count; iStep++)
-            {
-                sHtml += "Step " + (iStep + 1) + ": " + lSteps[iStep] + "<br/>";
-            }
-            return bTesting ? Show(dValue) : sHtml + "<h3>Answer = " + Show(dValue) + "</h3>";
+            return bTesting ? Show(dValue) : "<h3>" + sText + "</h3>" + string.Join("<br/>", lSteps) + "<h3>Answer = " + Show(dValue) + "</h3>";
         }
 
-        // "a/b" or "a" in digits (no sign, no mixed number) as {a, b}; null if unreadable or b is 0.
+        // "a/b" or "a" in digits as {a, b}; null if unreadable or b is 0.
         internal static BigInteger[] ReadFraction(string sText)
         {
-            string[] sParts = sText.Trim().Split('/');
-            BigInteger iTop = 0, iBottom = 1;
-            bool bRead = sParts.Length < 3 && BigInteger.TryParse(sParts[0], NumberStyles.None, CultureInfo.InvariantCulture, out iTop)
-                && (sParts.Length == 1 || BigInteger.TryParse(sParts[1], NumberStyles.None, CultureInfo.InvariantCulture, out iBottom));
-            return bRead && !iBottom.IsZero ? new[] { iTop, iBottom } : null;
+            Match mFraction = Regex.Match(sText.Trim(), "^([0-9]+)(/([0-9]+))?$");
+            BigInteger iBottom = mFraction.Groups[3].Success ? BigInteger.Parse(mFraction.Groups[3].Value) : 1;
+            return mFraction.Success && !iBottom.IsZero ? new[] { BigInteger.Parse(mFraction.Groups[1].Value), iBottom } : null;
         }
 
         // In lowest terms with the sign on top: "3/4", or "2" for a whole number.
@@ -55,11 +45,15 @@ namespace MathAlgoLibrary
             return dFraction[0] / iHcf + (dFraction[1] == iHcf ? "" : "/" + dFraction[1] / iHcf);
         }
 
-        // a op b for op in + - × ÷; null when dividing by zero.
+        // a op b for op in + - × ÷; null when b is missing or 0 divides.
         internal static BigInteger[] Apply(BigInteger[] a, char cOp, BigInteger[] b)
         {
+            if (b == null || cOp == '÷' && b[0].IsZero)
+            {
+                return null;
+            }
             int iSign = cOp == '-' ? -1 : 1;
-            return cOp == '×' ? new[] { a[0] * b[0], a[1] * b[1] } : cOp == '÷' ? (b[0].IsZero ? null : new[] { a[0] * b[1], a[1] * b[0] })
+            return cOp == '×' ? new[] { a[0] * b[0], a[1] * b[1] } : cOp == '÷' ? new[] { a[0] * b[1], a[1] * b[0] }
                 : new[] { a[0] * b[1] + iSign * b[0] * a[1], a[1] * b[1] };
         }
 
@@ -74,17 +68,18 @@ namespace MathAlgoLibrary
             }
             if (iLevel == 2)
             {
-                Match mFraction = Regex.Match(s.Substring(i), @"^\d+(/\d+)?");
+                Match mFraction = Regex.Match(s.Substring(i), "^[0-9]+(/[0-9]+)?");
                 i += mFraction.Length;
-                return mFraction.Success ? ReadFraction(mFraction.Value) : null;
+                return ReadFraction(mFraction.Value);
             }
             BigInteger[] dLeft = Read(s, ref i, iLevel + 1, lSteps);
             while (dLeft != null && i < s.Length && (iLevel == 0 ? "+-" : "*×x/:÷").IndexOf(s[i]) >= 0)
             {
                 char cOp = iLevel == 0 ? s[i] : "*×x".IndexOf(s[i]) >= 0 ? '×' : '÷';
                 i++;
-                BigInteger[] dRight = Read(s, ref i, iLevel + 1, lSteps), dResult = dRight == null ? null : Apply(dLeft, cOp, dRight);
-                lSteps.Add(dRight == null ? "" : dResult == null ? ZeroDivision : Show(dLeft) + " " + cOp + " " + Show(dRight) + " = " + Show(dResult));
+                BigInteger[] dRight = Read(s, ref i, iLevel + 1, lSteps);
+                BigInteger[] dResult = Apply(dLeft, cOp, dRight);
+                lSteps.Add(dResult == null ? "" : Show(dLeft) + " " + cOp + " " + Show(dRight) + " = " + Show(dResult));
                 dLeft = dResult;
             }
             return dLeft;

@@ -6,45 +6,43 @@ using ElementaryB;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Test yourself for HCF, LCM, fractions, expanded and standard form. iDigits (1 to 9) sizes the numbers;
-    /// bTesting, like bForTesting, gives the same questions each time.
+    /// Test yourself for HCF, LCM, fractions, expanded and standard form; iDigits (1 to 9) sizes the numbers.
     /// </summary>
     public static partial class cTestYourSelf
     {
         public static string TestHCF()
         {
-            return Sheet("Find the HCF", false, rnd => Numbers(rnd, rnd.Next(2, 13), 10), s => new cHCF().FindHCF(s, true, true));
+            return Sheet("Find the HCF", rnd => Numbers(rnd, rnd.Next(2, 13), 10), s => new cHCF().FindHCF(s, true, true));
         }
 
         public static string TestLCM()
         {
-            return Sheet("Find the LCM", false, rnd => Numbers(rnd, 1, 21), s => new cLCM().FindLCM(s, 0, true, false));
+            return Sheet("Find the LCM", rnd => Numbers(rnd, 1, 21), s => new cLCM().FindLCM(s, 0, true, false));
         }
 
         public static string TestYourFindLargestandSmallestFraction()
         {
-            return Sheet("Find the largest and the smallest fraction", false, rnd => string.Join(",", Enumerable.Range(0, 3).Select(i => rnd.Next(2, 13))
+            return Sheet("Find the largest and the smallest fraction", rnd => string.Join(",", Enumerable.Range(0, 3).Select(i => rnd.Next(2, 13))
                 .Select(iBottom => rnd.Next(1, iBottom) + "/" + iBottom)), s => new cLargestFraction().CFindLargestFraction(s, true));
         }
 
         public static string TestYourSolveFraction()
         {
-            return Sheet("Solve", false, rnd => string.Join(" ", Enumerable.Range(0, 5).Select(i => i % 2 == 1 ? "+-*:"[rnd.Next(4)].ToString() : rnd.Next(1, 10) + "/" + rnd.Next(2, 10))),
-                s => cSolveFractions.Solve(s, false, true));
+            return Sheet("Solve", rnd => string.Join(" ", Enumerable.Range(0, 5).Select(i => i % 2 == 1 ? "+-*:"[rnd.Next(4)].ToString() : rnd.Next(1, 10) + "/" + rnd.Next(2, 10))),
+                s => cSolveFractions.Solve(s, true));
         }
 
         // iDigits digits, two of them after the point when there are more than two.
         public static string TestExpandingForm(int iDigits, bool bTesting)
         {
-            string sTable = "";
-            return Sheet("Write in expanded form", bTesting, rnd => (Digits(rnd, iDigits) / (iDigits > 2 ? 100m : 1)).ToString(CultureInfo.InvariantCulture),
-                s => cExpandedForm.Expand(s, ref sTable), iDigits);
+            return Sheet("Write in expanded form", rnd => (Digits(rnd, iDigits) / (iDigits > 2 ? 100m : 1)).ToString(CultureInfo.InvariantCulture),
+                s => cExpandedForm.Expand(s, true), iDigits);
         }
 
         // iDigits digits followed by zeros, or behind a point and zeros.
         public static string TestStandardForm(int iDigits, bool bTesting)
         {
-            return Sheet("Write in standard form", bTesting, rnd => rnd.Next(2) == 0 ? Digits(rnd, iDigits) + new string('0', rnd.Next(1, 6))
+            return Sheet("Write in standard form", rnd => rnd.Next(2) == 0 ? Digits(rnd, iDigits) + new string('0', rnd.Next(1, 6))
                 : "0." + new string('0', rnd.Next(5)) + Digits(rnd, iDigits), s => cStandardForm.StandardNumber(s, true), iDigits);
         }
 
@@ -60,21 +58,20 @@ namespace MathAlgoLibrary
         }
 
         // Five questions from fQuestion; fAnswer's answers are kept for Submit.
-        internal static string Sheet(string sTitle, bool bSameQuestions, Func<Random, string> fQuestion, Func<string, string> fAnswer, int iDigits = 1)
+        internal static string Sheet(string sTitle, Func<Random, string> fQuestion, Func<string, string> fAnswer, int iDigits = 1)
         {
             if (iDigits < 1 || iDigits > 9)
             {
-                return "<h3 id=\"Error\">Invalid Input: give a number of digits from 1 to 9</h3>";
+                return CommonClass.sInvalid;
             }
-            Random rnd = bSameQuestions ? new Random(1) : Rnd();
+            Random rnd = Rnd();
             My_Answers.Clear();
-            My_Answers2.Clear();
             string sHtml = "<h3>" + sTitle + "</h3><table>";
             for (int i = 1; i <= 5; i++)
             {
                 string sQuestion = fQuestion(rnd);
                 My_Answers.Add(fAnswer(sQuestion));
-                sHtml += "<tr><td>" + i + ".</td><td>" + sQuestion + "</td><td><input type=\"text\" /></td></tr>";
+                sHtml += "<tr><td>" + i + ".</td><td>" + sQuestion + "</td><td><input/></td></tr>";
             }
             return sHtml + "</table>";
         }
