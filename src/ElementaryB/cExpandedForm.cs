@@ -4,7 +4,7 @@ using System.Globalization;
 namespace ElementaryB
 {
     /// <summary>
-    /// A number in expanded form with each digit's place value: 4523.25 = 4000 + 500 + 20 + 3 + 0.2 + 0.05.
+    /// Expanded form with place values: 4523.25 = 4000 + 500 + 20 + 3 + 0.2 + 0.05.
     /// </summary>
     public class cExpandedForm
     {
@@ -17,7 +17,7 @@ namespace ElementaryB
             return Expand(((decimal)dNumber).ToString(CultureInfo.InvariantCulture), false);
         }
 
-        // The terms joined by +, a 0 digit adding none; bTesting gives them bare, else with a table of place values.
+        // A 0 digit adds no term; bTesting gives the bare terms.
         internal static string Expand(string sNumber, bool bTesting)
         {
             int iPoint = (sNumber + ".").IndexOf('.');

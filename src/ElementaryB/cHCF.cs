@@ -6,8 +6,7 @@ using MathAlgoLibrary;
 namespace ElementaryB
 {
     /// <summary>
-    /// HCF of whole numbers "12,18,24", worked by the prime factors of each number (bPrimeFactors) or by the
-    /// division ladder; cLCM shares it.
+    /// HCF of whole numbers "12,18,24" by prime factors (bPrimeFactors) or the division ladder; cLCM shares it.
     /// </summary>
     public class cHCF
     {
@@ -24,7 +23,7 @@ namespace ElementaryB
                 return CommonClass.sInvalid;
             }
             List<int>[] lFactors = iNumbers.Select(Factorize).ToArray();
-            // Each prime as often as the HCF (fewest in any number) or the LCM (most in one number) takes it.
+            // Each prime as often as in the number with fewest (HCF) or most (LCM) of it.
             List<int> lUsed = new List<int>();
             foreach (int iPrime in lFactors.SelectMany(l => l).Distinct().OrderBy(p => p))
             {
@@ -38,7 +37,7 @@ namespace ElementaryB
             {
                 sHtml += "<tr><td>" + iNumbers[i] + " = " + string.Join(" × ", lFactors[i].DefaultIfEmpty(1)) + "</td></tr>";
             }
-            // The ladder divides by each prime while it divides all the numbers (HCF) or any of them (LCM).
+            // The ladder divides by each prime taken the numbers it divides.
             foreach (int iPrime in bPrimeFactors ? new int[0] : lUsed.Concat(new[] { 1 }))
             {
                 sHtml += "<tr><td>" + iPrime + "</td><td>" + string.Join("</td><td>", iNumbers) + "</td></tr>";

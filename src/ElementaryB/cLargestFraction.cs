@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
@@ -13,18 +12,18 @@ namespace ElementaryB
     {
         public string CFindLargestFraction(string sFractions, bool bTesting)
         {
-            List<BigInteger[]> lFractions = (sFractions ?? "").Split(',').Select(cSolveFractions.ReadFraction).ToList();
+            string[] sParts = (sFractions ?? "").Split(',');
+            List<BigInteger[]> lFractions = sParts.Select(cSolveFractions.ReadFraction).ToList();
             if (lFractions.Count < 2 || lFractions.Contains(null))
             {
                 return CommonClass.sInvalid;
             }
             BigInteger iLcm = lFractions.Aggregate(BigInteger.One, (a, f) => a * f[1] / BigInteger.GreatestCommonDivisor(a, f[1]));
             List<BigInteger> lTops = lFractions.Select(f => f[0] * (iLcm / f[1])).ToList();
-            Func<BigInteger[], string> fText = f => f[0] + "/" + f[1];
             string sAnswer = lTops.Max() == lTops.Min() ? "All the fractions are equal"
-                : "Largest " + fText(lFractions[lTops.IndexOf(lTops.Max())]) + " Smallest " + fText(lFractions[lTops.IndexOf(lTops.Min())]);
+                : "Largest " + sParts[lTops.IndexOf(lTops.Max())].Trim() + " Smallest " + sParts[lTops.IndexOf(lTops.Min())].Trim();
             return bTesting ? sAnswer : "<h3>Over the LCM " + iLcm + "</h3>"
-                + string.Join("<br/>", lFractions.Select((f, i) => fText(f) + " = " + lTops[i] + "/" + iLcm)) + "<h3>" + sAnswer + "</h3>";
+                + string.Join("<br/>", sParts.Select((sPart, i) => sPart + " = " + lTops[i] + "/" + iLcm)) + "<h3>" + sAnswer + "</h3>";
         }
     }
 }

@@ -5,8 +5,7 @@ using System.Text.RegularExpressions;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Works out fractions ("1/2+3/4*2/3") with + - × ÷ (also * x : /) and brackets, step by step, in lowest
-    /// terms; its fraction helpers serve the other fraction pages.
+    /// Works out fractions ("1/2+3/4*2/3") with + - × ÷ (or * x : /) and brackets, step by step.
     /// </summary>
     public static class cSolveFractions
     {
@@ -30,7 +29,7 @@ namespace MathAlgoLibrary
             return bTesting ? Show(dValue) : "<h3>" + sText + "</h3>" + string.Join("<br/>", lSteps) + "<h3>Answer = " + Show(dValue) + "</h3>";
         }
 
-        // "a/b" or "a" in digits as {a, b}; null if unreadable or b is 0.
+        // "a/b" or "a" as {a, b}; null if unreadable or b is 0.
         internal static BigInteger[] ReadFraction(string sText)
         {
             Match mFraction = Regex.Match(sText.Trim(), "^([0-9]+)(/([0-9]+))?$");
@@ -38,23 +37,11 @@ namespace MathAlgoLibrary
             return mFraction.Success && !iBottom.IsZero ? new[] { BigInteger.Parse(mFraction.Groups[1].Value), iBottom } : null;
         }
 
-        // In lowest terms with the sign on top: "3/4", or "2" for a whole number.
+        // In lowest terms, sign on top: "3/4", "2".
         internal static string Show(BigInteger[] dFraction)
         {
             BigInteger iHcf = BigInteger.GreatestCommonDivisor(dFraction[0], dFraction[1]) * dFraction[1].Sign;
             return dFraction[0] / iHcf + (dFraction[1] == iHcf ? "" : "/" + dFraction[1] / iHcf);
-        }
-
-        // a op b for op in + - × ÷; null when b is missing or 0 divides.
-        internal static BigInteger[] Apply(BigInteger[] a, char cOp, BigInteger[] b)
-        {
-            if (b == null || cOp == '÷' && b[0].IsZero)
-            {
-                return null;
-            }
-            int iSign = cOp == '-' ? -1 : 1;
-            return cOp == '×' ? new[] { a[0] * b[0], a[1] * b[1] } : cOp == '÷' ? new[] { a[0] * b[1], a[1] * b[0] }
-                : new[] { a[0] * b[1] + iSign * b[0] * a[1], a[1] * b[1] };
         }
 
         // iLevel 0 adds and subtracts, 1 multiplies and divides, 2 reads a bracket or a fraction.
@@ -77,10 +64,14 @@ namespace MathAlgoLibrary
             {
                 char cOp = iLevel == 0 ? s[i] : "*×x".IndexOf(s[i]) >= 0 ? '×' : '÷';
                 i++;
-                BigInteger[] dRight = Read(s, ref i, iLevel + 1, lSteps);
-                BigInteger[] dResult = Apply(dLeft, cOp, dRight);
-                lSteps.Add(dResult == null ? "" : Show(dLeft) + " " + cOp + " " + Show(dRight) + " = " + Show(dResult));
-                dLeft = dResult;
+                BigInteger[] a = dLeft, b = Read(s, ref i, iLevel + 1, lSteps);
+                if (b == null || cOp == '÷' && b[0].IsZero)
+                {
+                    return null;
+                }
+                dLeft = iLevel == 0 ? new[] { a[0] * b[1] + (cOp == '-' ? -b[0] : b[0]) * a[1], a[1] * b[1] }
+                    : cOp == '×' ? new[] { a[0] * b[0], a[1] * b[1] } : new[] { a[0] * b[1], a[1] * b[0] };
+                lSteps.Add(Show(a) + " " + cOp + " " + Show(b) + " = " + Show(dLeft));
             }
             return dLeft;
         }

@@ -6,7 +6,7 @@ using ElementaryB;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Test yourself for HCF, LCM, fractions, expanded and standard form; iDigits (1 to 9) sizes the numbers.
+    /// Test yourself for area C1's pages; iDigits (1 to 9) sizes the numbers.
     /// </summary>
     public static partial class cTestYourSelf
     {
@@ -22,24 +22,21 @@ namespace MathAlgoLibrary
 
         public static string TestYourFindLargestandSmallestFraction()
         {
-            return Sheet("Find the largest and the smallest fraction", rnd => string.Join(",", Enumerable.Range(0, 3).Select(i => rnd.Next(2, 13))
-                .Select(iBottom => rnd.Next(1, iBottom) + "/" + iBottom)), s => new cLargestFraction().CFindLargestFraction(s, true));
+            return Sheet("Find the largest and smallest", rnd => Fractions(rnd, ","), s => new cLargestFraction().CFindLargestFraction(s, true));
         }
 
         public static string TestYourSolveFraction()
         {
-            return Sheet("Solve", rnd => string.Join(" ", Enumerable.Range(0, 5).Select(i => i % 2 == 1 ? "+-*:"[rnd.Next(4)].ToString() : rnd.Next(1, 10) + "/" + rnd.Next(2, 10))),
-                s => cSolveFractions.Solve(s, true));
+            return Sheet("Solve", rnd => Fractions(rnd, "+-*:"), s => cSolveFractions.Solve(s, true));
         }
 
-        // iDigits digits, two of them after the point when there are more than two.
+        // Two of the digits after the point when there are more than two.
         public static string TestExpandingForm(int iDigits, bool bTesting)
         {
             return Sheet("Write in expanded form", rnd => (Digits(rnd, iDigits) / (iDigits > 2 ? 100m : 1)).ToString(CultureInfo.InvariantCulture),
                 s => cExpandedForm.Expand(s, true), iDigits);
         }
 
-        // iDigits digits followed by zeros, or behind a point and zeros.
         public static string TestStandardForm(int iDigits, bool bTesting)
         {
             return Sheet("Write in standard form", rnd => rnd.Next(2) == 0 ? Digits(rnd, iDigits) + new string('0', rnd.Next(1, 6))
@@ -51,13 +48,19 @@ namespace MathAlgoLibrary
             return rnd.Next((int)Math.Pow(10, iDigits - 1), (int)Math.Pow(10, iDigits));
         }
 
-        // Two or three numbers, each iFactor times 2 to iHigh - 1: "12,18".
+        // Three fractions, a sign from sSigns between: "1/2+3/4:2/3".
+        private static string Fractions(Random rnd, string sSigns)
+        {
+            return string.Concat(Enumerable.Range(0, 5).Select(i => i % 2 == 1 ? sSigns[rnd.Next(sSigns.Length)] + "" : rnd.Next(1, 10) + "/" + rnd.Next(2, 10)));
+        }
+
+        // Two or three multiples of iFactor: "12,18".
         private static string Numbers(Random rnd, int iFactor, int iHigh)
         {
             return string.Join(",", Enumerable.Range(0, rnd.Next(2, 4)).Select(i => iFactor * rnd.Next(2, iHigh)));
         }
 
-        // Five questions from fQuestion; fAnswer's answers are kept for Submit.
+        // Five questions; their answers are kept for Submit.
         internal static string Sheet(string sTitle, Func<Random, string> fQuestion, Func<string, string> fAnswer, int iDigits = 1)
         {
             if (iDigits < 1 || iDigits > 9)
@@ -71,7 +74,7 @@ namespace MathAlgoLibrary
             {
                 string sQuestion = fQuestion(rnd);
                 My_Answers.Add(fAnswer(sQuestion));
-                sHtml += "<tr><td>" + i + ".</td><td>" + sQuestion + "</td><td><input/></td></tr>";
+                sHtml += "<tr><td>" + i + ". " + sQuestion + "</td><td><input/></td></tr>";
             }
             return sHtml + "</table>";
         }

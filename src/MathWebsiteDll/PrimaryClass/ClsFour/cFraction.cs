@@ -5,7 +5,7 @@ namespace MathWebsiteDll.PrimaryClass.ClsFour
 {
     /// <summary>
     /// Fractions "3/4" or "3/4,5/6". ioption: 0 simplifies one fraction; 1 adds, 2 subtracts, 3 multiplies,
-    /// 4 divides two.
+    /// 4 divides two, worked as cSolveFractions works "3/4÷5/6".
     /// </summary>
     public class cFraction
     {
@@ -17,14 +17,8 @@ namespace MathWebsiteDll.PrimaryClass.ClsFour
             {
                 return CommonClass.sInvalid;
             }
-            char cOp = " +-×÷"[ioption];
-            BigInteger[] dResult = ioption == 0 ? a : cSolveFractions.Apply(a, cOp, b);
-            string sQuestion = a[0] + "/" + a[1] + (ioption == 0 ? "" : " " + cOp + " " + b[0] + "/" + b[1]);
-            string[] sRules = { "Divide top and bottom by their HCF ", "Over a common denominator: ", "Over a common denominator: ",
-                "Multiply the tops and the bottoms: ", "Multiply by the second upside down: " };
-            return dResult == null ? CommonClass.sInvalid : "<h3>" + sQuestion + "</h3>" + sRules[ioption]
-                + (ioption == 0 ? BigInteger.GreatestCommonDivisor(a[0], a[1]) + "" : dResult[0] + "/" + dResult[1])
-                + "<h3>" + sQuestion + " = " + cSolveFractions.Show(dResult) + "</h3>";
+            return ioption > 0 ? cSolveFractions.Solve(sParts[0] + " +-×÷"[ioption] + sParts[1], false)
+                : "<h3>" + sParts[0] + "</h3>Divide by the HCF " + BigInteger.GreatestCommonDivisor(a[0], a[1]) + "<h3>Answer = " + cSolveFractions.Show(a) + "</h3>";
         }
     }
 }
