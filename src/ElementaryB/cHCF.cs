@@ -32,7 +32,7 @@ namespace ElementaryB
             }
             BigInteger iAnswer = lUsed.Aggregate(BigInteger.One, (a, p) => a * p);
             string sName = bLcm ? "LCM" : "HCF";
-            string sHtml = "<h3>" + sName + " of " + string.Join(", ", iNumbers) + "</h3><table border=\"1\">";
+            string sHtml = "<h3>" + sName + " of " + sNumbers + "</h3><table border=\"1\">";
             for (int i = 0; bPrimeFactors && i < iNumbers.Length; i++)
             {
                 sHtml += "<tr><td>" + iNumbers[i] + " = " + string.Join(" × ", lFactors[i].DefaultIfEmpty(1)) + "</td></tr>";

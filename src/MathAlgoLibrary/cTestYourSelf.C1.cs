@@ -51,7 +51,8 @@ namespace MathAlgoLibrary
         // Three fractions, a sign from sSigns between: "1/2+3/4:2/3".
         private static string Fractions(Random rnd, string sSigns)
         {
-            return string.Concat(Enumerable.Range(0, 5).Select(i => i % 2 == 1 ? sSigns[rnd.Next(sSigns.Length)] + "" : rnd.Next(1, 10) + "/" + rnd.Next(2, 10)));
+            return string.Concat(Enumerable.Range(0, 5).Select(i => rnd.Next(2, 10))
+                .Select((iBottom, i) => i % 2 == 1 ? sSigns[rnd.Next(sSigns.Length)] + "" : rnd.Next(1, iBottom) + "/" + iBottom));
         }
 
         // Two or three multiples of iFactor: "12,18".
