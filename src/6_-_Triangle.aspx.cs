@@ -33,6 +33,6 @@ public partial class Triangle : System.Web.UI.Page
     public static string GenerateMatrix(string sExpressions)
     {
         cTriangle objTriangle = new cTriangle();
-        return objTriangle.Solver("");
+        return objTriangle.Solver(sExpressions);
     }
 }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace MathAlgoLibrary
@@ -52,6 +55,19 @@ namespace MathAlgoLibrary
                 if (!double.TryParse(sEntries[k], NumberStyles.Float, CultureInfo.InvariantCulture, out dMatrix[k / iCols, k % iCols])) return null;
             }
             return dMatrix;
+        }
+
+        internal static Dictionary<string, string[]> dMensuration2;
+
+        public static void ReadMensurationFile2(string sPath)
+        {
+            dMensuration2 = ReadRows(sPath);
+        }
+
+        // A CSV's lines, the header too, cut at the commas, by their first cell.
+        internal static Dictionary<string, string[]> ReadRows(string sPath)
+        {
+            return File.ReadAllLines(sPath.Replace('\\', '/')).Select(s => s.Split(',')).ToDictionary(s => s[0]);
         }
     }
 }

@@ -1,0 +1,4 @@
+public partial class Triangle
+{
+    protected System.Web.UI.WebControls.Label LblDateTime;
+}

@@ -1,0 +1,4 @@
+public partial class TangetToCircle
+{
+    protected System.Web.UI.WebControls.Label LblDateTime;
+}

@@ -1,0 +1,4 @@
+public partial class TrigoWithSpecificAngle
+{
+    protected System.Web.UI.WebControls.Label LblDateTime;
+}

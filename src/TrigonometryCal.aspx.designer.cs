@@ -1,0 +1,4 @@
+public partial class TrigonometryCal
+{
+    protected System.Web.UI.WebControls.Label LblDateTime;
+}
