@@ -1,6 +1,6 @@
 <%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="Triangle" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-<h1>Solve a triangle</h1><asp:Label ID="LblDateTime" runat="server" /><br/>
-<input id="sExpressions" /><button type="button" onclick="PageMethods.GenerateMatrix(v('sExpressions'), show, fail)">Solve</button>
+<asp:Label ID="LblDateTime" runat="server" />
+<input id="sExpressions" value="a=3, b=4, C=90"><button type="button" onclick="PageMethods.GenerateMatrix(v('sExpressions'), show, fail)">Solve</button>
 <div id="Result"></div>
 </asp:Content>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Text;
 
@@ -64,10 +63,9 @@ namespace MathAlgoLibrary
             dMensuration2 = ReadRows(sPath);
         }
 
-        // A CSV's lines, the header too, cut at the commas, by their first cell.
         internal static Dictionary<string, string[]> ReadRows(string sPath)
         {
-            return File.ReadAllLines(sPath.Replace('\\', '/')).Select(s => s.Split(',')).ToDictionary(s => s[0]);
+            return System.IO.File.ReadAllLines(sPath.Replace('\\', '/')).Select(s => s.Split(',')).ToDictionary(s => s[0]);
         }
     }
 }

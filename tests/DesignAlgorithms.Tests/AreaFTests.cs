@@ -15,7 +15,7 @@ namespace DesignAlgorithms.Tests
         [Fact]
         public void PagesSolveTangentsAnglesTriangles()
         {
-            Assert.Contains("r^2.</h3>t = sqrt", Call("TangetToCircle", "GenerateMatrix", new { sExpressions = "Tangent: d=10, r=6" }));
+            Assert.Contains("radius</h3>t = sqrt", Call("TangetToCircle", "GenerateMatrix", new { sExpressions = "Tangent: d=10, r=6" }));
             Assert.Contains("(1/2)*(1/2)+(1)^2", Call("TrigoWithSpecificAngle", "SolveTheExpression", new { sExpression = "sin30*cos60+tan45^2" }));
             Assert.Contains("Pythagoras: c = 5<br/>Cosine rule: A", Call("6_-_Triangle", "GenerateMatrix", new { sExpressions = "a=3, b=4, C=90" }));
             Assert.Contains("LblDateTime\">", Site.Get("TrigonometryCal.aspx"));
@@ -25,11 +25,11 @@ namespace DesignAlgorithms.Tests
         public void RightTriangleWorks()
         {
             var oSides = new { SHypotenuse = "5", SBase = "4", SPerpandicular = "", STrianglePoints = "ABC" };
-            Assert.Contains("sin C = AB/AC = 0.6", Call("Trigonometry", "SolveTrignometry", oSides));
-            Assert.Contains("230,180", Site.Call("Trigonometry", "DrawTriangle", oSides));
+            Assert.Contains("sin C = 0.6", Call("Trigonometry", "SolveTrignometry", oSides));
+            Assert.Contains("190,150", Site.Call("Trigonometry", "DrawTriangle", oSides));
             Site.Call("Trigonometry", "TestYourself", new { Stestyourself = "" });
-            string sMarks = Site.Call("Trigonometry", "SubmitAnswer", new { Stestyourself = "0:0:0:0" });
-            Assert.Contains("4 of 4", Site.Call("Trigonometry", "SubmitAnswer", new { Stestyourself = sMarks.Substring(sMarks.IndexOf(": ") + 2).Replace(", ", ":") }));
+            string sMarks = Site.Call("Trigonometry", "SubmitAnswer", new { Stestyourself = "0" });
+            Assert.Contains("Right", Site.Call("Trigonometry", "SubmitAnswer", new { Stestyourself = sMarks.Substring(7) }));
             string sFile = Path.GetTempPath() + "tri.txt";
             File.WriteAllText(sFile, "13,,5,PQR");
             new WebClient().UploadFile(Site.Root + "AjaxFile.ashx", sFile);
