@@ -3,7 +3,7 @@ using MathAlgoLibrary;
 namespace MathWebsiteDll.Class910
 {
     // "Name: values" as TangentAndSecant.csv names them: "Tangent: d=10, r=6" (d to centre, radius r),
-    // "TangentSecant: e=4, w=9" (outside, whole), "SecantSecant: e1=3, w1=12, e2=4", "Chords: a=3, b=8, c=4".
+    // "TangentSecant: e=4, w=9" (outside, whole), "SecantSecant: e=3, w=12, f=4", "Chords: a=3, b=8, c=4".
     public class cCircleSecantTangent
     {
         public string FindValue(string sExpressions)
