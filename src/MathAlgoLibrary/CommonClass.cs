@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
@@ -81,6 +82,18 @@ namespace MathAlgoLibrary
         public static void RemoveLastChar(ref string sText)
         {
             sText = sText.Substring(0, Math.Max(0, sText.Length - 1));
+        }
+
+        internal static Dictionary<string, string[]> dMensuration2;
+
+        public static void ReadMensurationFile2(string sPath)
+        {
+            dMensuration2 = ReadCsv(sPath);
+        }
+
+        internal static Dictionary<string, string[]> ReadCsv(string sPath)
+        {
+            return System.IO.File.ReadAllLines(sPath.Replace('\\', '/')).Select(s => s.Split(',')).ToDictionary(s => s[0]);
         }
     }
 }
