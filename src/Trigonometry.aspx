@@ -1,4 +1,4 @@
-<%@ Page MasterPageFile="~/DesignAlgorithms/Models/WebPages/Master.Master" Inherits="Trigonometry" %>
+<%@ Page Inherits="Trigonometry" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
 <asp:Label ID="LblDateTime" runat="server" /><input id="txtName" runat="server" />
 H <input id="SHypotenuse"> B <input id="SBase"> P <input id="SPerpandicular"> <input id="STrianglePoints" value="ABC">
