@@ -48,5 +48,25 @@ namespace DesignAlgorithms.Tests
             Assert.Contains("2 and 3</h3>", Stat("Mode", "1:2:2:3:3:4", 0));
             Assert.Contains("= 20</h3>", Stat("Mode", G, 2));
         }
+
+        [Fact]
+        public void SumOfExponentialsFitsRealRootsOnly()
+        {
+            Assert.Contains("y = 1 e<sup>1.0986x</sup> + 1 e<sup>0.6931x</sup>", Solve("SumofExponential", new { sInputs = "4" }, "SumOfExponential", new { sMatrixValue = "0:1:2:3:2:5:13:35" }));
+            Assert.Contains("no two real", Site.Call("SumofExponential", "SumOfExponential", new { sMatrixValue = "0:1:2:3:2:1:5:7" }));
+        }
+
+        private static string Derive(string sType, string sX, string sOrder)
+        {
+            return Solve("NumericalDifferentiation", new { sInputs = "4" }, "GenerateNewtonTable", new { sMatrixValue = "0:1:2:3:0:1:8:27", sTableType = sType, sValueToFind = sX, sDerivative = sOrder });
+        }
+
+        [Fact]
+        public void DifferentiationForwardAndBackward()
+        {
+            Assert.Contains("= 3</h3>", Derive("0", "1", "1"));
+            Assert.Contains("= 15</h3>", Derive("1", "2.5", "2"));
+            Assert.Contains("Error", Derive("0", "1", "3"));
+        }
     }
 }
