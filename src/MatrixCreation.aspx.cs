@@ -49,7 +49,7 @@ public class MatrixCreation : System.Web.UI.Page
 		MatrixOperations objMatrix = new MatrixOperations();
 		int[] myMatrix = new int[iMatrixOrderRow * iMatrixOrderCol];
 
-		for (int i = 0; i < iMatrixOrderRow; i++)
+		for (int i = 0; i < Math.Min(iMatrixOrderRow, iMatrixOrderCol); i++)
 		{
 			myMatrix[i + (i * iMatrixOrderCol)] = ValueToBeSet;
 		}
@@ -66,7 +66,7 @@ public class MatrixCreation : System.Web.UI.Page
 		MatrixOperations objMatrix = new MatrixOperations();
 		int[] myMatrix = new int[iMatrixOrderRow * iMatrixOrderCol];
 
-		for (int i = 0; i < iMatrixOrderRow; i++)
+		for (int i = 0; i < Math.Min(iMatrixOrderRow, iMatrixOrderCol); i++)
 		{
 			myMatrix[i + (i * iMatrixOrderCol)] = random.Next(-150, 200);
 		}
@@ -83,7 +83,7 @@ public class MatrixCreation : System.Web.UI.Page
 		MatrixOperations objMatrix = new MatrixOperations();
 		int[] myMatrix = new int[iMatrixOrderRow * iMatrixOrderCol];
 
-		for (int i = 0; i < iMatrixOrderRow; i++)
+		for (int i = 0; i < Math.Min(iMatrixOrderRow, iMatrixOrderCol); i++)
 		{
 			myMatrix[i + (i * iMatrixOrderCol)] = 1;
 		}

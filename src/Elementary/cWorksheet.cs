@@ -37,11 +37,15 @@ namespace Elementary
             return iMatrix;
         }
 
-        // Which of iCount places are left blank: about one in three, at least one.
-        internal static bool[] Blanks(Random rnd, int iCount)
+        // Which of iCount places are left blank: about one in three, at least one, with iShown at least showing.
+        internal static bool[] Blanks(Random rnd, int iCount, int iShown = 0)
         {
             bool[] bBlank = Enumerable.Range(0, iCount).Select(i => rnd.Next(3) == 0).ToArray();
             bBlank[rnd.Next(iCount)] = true;
+            while (bBlank.Count(b => !b) < iShown)
+            {
+                bBlank[rnd.Next(iCount)] = false;
+            }
             return bBlank;
         }
 

@@ -28,8 +28,9 @@ namespace ElementaryB
             {
                 return;
             }
-            double b = dCB[1], c = dCB[0], dD = b * b - 4 * a * c, dRe = Math.Round(-b / (2 * a), 6), dIm = Math.Round(Math.Sqrt(Math.Abs(dD)) / Math.Abs(2 * a), 6);
-            string[] sRoots = dD < 0 ? new[] { dRe + " + " + dIm + "i", dRe + " - " + dIm + "i" } : new[] { "" + (dRe + dIm), "" + (dRe - dIm) };
+            Func<double, double> R = d => Math.Round(d, 6);
+            double b = dCB[1], c = dCB[0], dD = b * b - 4 * a * c, dRe = -b / (2 * a), dIm = Math.Sqrt(Math.Abs(dD)) / Math.Abs(2 * a);
+            string[] sRoots = dD < 0 ? new[] { R(dRe) + " + " + R(dIm) + "i", R(dRe) + " - " + R(dIm) + "i" } : new[] { "" + R(dRe + dIm), "" + R(dRe - dIm) };
             Solution = bForTesting || IsTesting ? string.Join(",", sRoots)
                 : "a = " + a + ", b = " + b + ", c = " + c + "<br/>D = b^2 - 4ac = (" + b + ")^2 - 4 &times; " + Bracket(a) + " &times; " + Bracket(c) + " = " + dD + "<br/>"
                 + (dD > 0 ? "D &gt; 0: two real roots" : dD == 0 ? "D = 0: two equal real roots" : "D &lt; 0: two complex roots")

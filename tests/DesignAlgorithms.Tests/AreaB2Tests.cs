@@ -39,6 +39,9 @@ namespace DesignAlgorithms.Tests
             int[] iAll = Ints(s[0], Td).Concat(Ints(s[1]).Skip(1)).OrderBy(i => i).ToArray();
             Assert.Equal(6, iAll.Length);
             Assert.Single(iAll.Skip(1).Select((i, j) => i - iAll[j]).Distinct());
+            s = Worksheet("MissingNumbers", new { iQuestion = 20, Ielement = 3, iMinRange = 1, iMaxRange = 100 });
+            Assert.All(Regex.Split(s[0], "</tr>").Take(20), sRow => Assert.Equal(2, Regex.Matches(sRow, Td).Count));
+            Assert.Contains("id=\"Error\"", Worksheet("MissingNumbers", new { iQuestion = 1, Ielement = 2, iMinRange = 1, iMaxRange = 100 })[0]);
         }
 
         [Fact]

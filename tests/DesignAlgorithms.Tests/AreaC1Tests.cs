@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using ElementaryB;
 using MathAlgoLibrary;
 using Xunit;
@@ -7,18 +9,22 @@ namespace DesignAlgorithms.Tests
     public class AreaC1Tests
     {
         // Each page's solver, then its test yourself with the answers Submit shows.
-        private static void Page(string sPage, object oArgs, string sAnswer, object oTest, int iAnswers = 5)
+        private static string[] Page(string sPage, object oArgs, string sAnswer, object oTest, int iAnswers = 5)
         {
             Assert.Contains(sAnswer, Site.Call(sPage, sPage == "solveFraction" ? "CalculateCIS" : sPage == "Fraction" ? "SolveFraction" : "GenerateMatrix", oArgs));
-            if (oTest == null) return;
-            Assert.Contains("<table>", Site.Call(sPage, "GenerateTestYourselfMatrix", oTest));
-            Assert.Equal(iAnswers, Site.Call(sPage, "GetSubmitAnswer", new { Ivalue = 0 }).Split(',').Length);
+            if (oTest == null) return null;
+            string[] s = { Site.Call(sPage, "GenerateTestYourselfMatrix", oTest), Site.Call(sPage, "GetSubmitAnswer", new { Ivalue = 0 }) };
+            Assert.Contains("<table>", s[0]);
+            Assert.Equal(iAnswers, s[1].Split(',').Length);
+            return s;
         }
 
         [Fact]
         public void EachPageSolvesAndSetsATest()
         {
-            Page("HCFSolution", new { sHCFNumbers = "12,18,24" }, "HCF = 2 × 3 = 6", new { sDecimalNumber = "" });
+            string[] s = Page("HCFSolution", new { sHCFNumbers = "12,18,24" }, "HCF = 2 × 3 = 6", new { sDecimalNumber = "" });
+            int[] iFirst = Regex.Match(s[0], "1\\. ([^<]*)").Groups[1].Value.Split(',').Select(int.Parse).ToArray();
+            Assert.Equal(Enumerable.Range(1, iFirst.Min()).Last(d => iFirst.All(i => i % d == 0)) + "", s[1].Split(',')[0]);
             Page("LCMSolution", new { sLCMNumbers = "4,6,10", iQuestionId = 0 }, "LCM = 2 × 2 × 3 × 5 = 60", new { sDecimalNumber = "" });
             Page("LargestFraction", new { sLCMNumbers = "1/2,3/4,5/6" }, "Largest 5/6 Smallest 1/2", new { sDecimalNumber = "" });
             Page("ExpandedForm", new { dNumber = 4523.25, iQuestionId = 0 }, "4000 + 500 + 20 + 3 + 0.2 + 0.05", new { itxtDigits = 4 });

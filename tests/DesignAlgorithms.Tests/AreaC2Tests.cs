@@ -67,6 +67,7 @@ namespace DesignAlgorithms.Tests
             Assert.Contains("Answer = 10</h3>", new cDmas().SolveExpression("(2+3)*(10-4)/3"));
             Assert.Contains("Answer = 11</h3>", new cDmas().SolveExpression("10-2+3"));
             Assert.Contains("Answer = -1.5</h3>", new cDmas().SolveExpression("-3/2"));
+            Assert.Contains("Answer = 10</h3>", new cDmas().SolveExpression("10/3*3"));
             Assert.All(new[] { "", "2*(3+", "5/(2-2)", "2a" }, s => Assert.Contains("id=\"Error\"", new cDmas().SolveExpression(s)));
         }
     }

@@ -46,6 +46,8 @@ namespace DesignAlgorithms.Tests
             Assert.Contains("two equal real roots", objQuad.Solution);
             objQuad.SolveQuad("x^2 + 2x + 5 = 0", true);
             Assert.Equal("-1 + 2i,-1 - 2i", objQuad.Solution);
+            objQuad.SolveQuad("3x^2 + 4x - 4 = 0", true);
+            Assert.Equal("0.666667,-2", objQuad.Solution);
             Assert.Contains("parallel", new EquationInTwoVariable().Solver("x + y = 2", "2x + 2y = 7", 2, false));
             Assert.Contains("d/dx = 0</h3>", new cDifferentiation().Solver("7"));
             Assert.Contains("id=\"Error\"", new cDifferentiation().Solver("3x^^2"));

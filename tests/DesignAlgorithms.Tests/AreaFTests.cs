@@ -15,8 +15,8 @@ namespace DesignAlgorithms.Tests
         [Fact]
         public void PagesSolveTangentsAnglesTriangles()
         {
-            Assert.Contains("radius</h3>t = sqrt", Call("TangetToCircle", "GenerateMatrix", new { sExpressions = "Tangent: d=10, r=6" }));
-            Assert.Contains("(1/2)*(1/2)+(1)^2", Call("TrigoWithSpecificAngle", "SolveTheExpression", new { sExpression = "sin30*cos60+tan45^2" }));
+            Assert.EndsWith("<h3>Result = 8</h3>", Call("TangetToCircle", "GenerateMatrix", new { sExpressions = "Tangent: d=10, r=6" }));
+            Assert.EndsWith("<h3>Result = 1.25</h3>", Call("TrigoWithSpecificAngle", "SolveTheExpression", new { sExpression = "sin30*cos60+tan45^2" }));
             Assert.Contains("Pythagoras: c = 5<br/>Cosine rule: A", Call("6_-_Triangle", "GenerateMatrix", new { sExpressions = "a=3, b=4, C=90" }));
             Assert.Contains("LblDateTime\">", Site.Get("TrigonometryCal.aspx"));
         }

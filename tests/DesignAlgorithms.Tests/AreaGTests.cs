@@ -14,6 +14,8 @@ namespace DesignAlgorithms.Tests
             Assert.Matches("<tr><td>(-?\\d+)</td><td>0</td><td>0</td></tr><tr><td>0</td><td>\\1</td>", Site.Call("MatrixCreation", "CreateScalerMatrix", o));
             Assert.Matches("<td>0</td></tr><tr><td>0</td><td>-?\\d+</td>", Site.Call("MatrixCreation", "CreateDiagonalMatrix", o));
             Assert.Contains("<tr><td>0</td><td>1</td><td>0</td></tr>", Site.Call("MatrixCreation", "CreateIdentityMatrix", o));
+            foreach (string sKind in new[] { "Scaler", "Diagonal", "Identity" })
+                Assert.Matches("<tr><td>0</td><td>-?\\d+</td></tr><tr><td>0</td><td>0</td></tr></table>", Site.Call("MatrixCreation", "Create" + sKind + "Matrix", new { iMatrixOrderRow = 3, iMatrixOrderCol = 2 }));
             Assert.Contains("<caption>A</caption><tr><td><input/>", Site.Call("MatrixCreation", "CreateMatrix", new { iMatrixOrderRow = 1, iMatrixOrderCol = 1, sMatrixCaption = "A" }));
         }
 

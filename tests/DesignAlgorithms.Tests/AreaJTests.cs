@@ -35,6 +35,7 @@ namespace DesignAlgorithms.Tests
         public void RulesAndUnreadableInput()
         {
             Assert.Contains("same sign", new clsBisectionMethod().Solver(Cubic, "3", "4", true));
+            Assert.Contains("Root x = 1.307486<", new clsBisectionMethod().Solver("x^4 - 3x + 1 = 0", "1", "2", true));
             Assert.Contains("f'(0) = 0", cNewtonRaphsonMethod.Solve("x^2 - 4", "0"));
             Assert.Contains("numerical</h3>", cNewtonRaphsonMethod.Solve("cos(x) = x", "1"));
             Assert.Contains("Roots<br/>x = 3<br/>x = 1<br/>x = 1<", new cGraeffeMethod().Solver("(x-1)^2*(x-3) = 0", true));

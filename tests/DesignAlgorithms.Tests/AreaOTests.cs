@@ -17,7 +17,7 @@ namespace DesignAlgorithms.Tests
         public void ShortestPaths()
         {
             Assert.Contains("<td>3, C</td>", Graph("Dijkstra", "A", "B", 4, "A", "C", 1, "C", "B", 2));
-            Assert.Contains("&infin;</td></table>", Graph("BellmanFordalgorithm", "A", "B", 4, "A", "C", 1, "C", "B", -2));
+            Assert.Contains("<td>-1, C</td><td>1, A</td><td>&infin;</td>", Graph("BellmanFordalgorithm", "A", "B", 4, "A", "C", 1, "C", "B", -2));
             Assert.Contains("id=\"Error\"", Graph("Dijkstra", "A", "B", -1));
             Assert.Contains("Negative cycle", Graph("BellmanFordalgorithm", "A", "B", 1, "B", "A", -2));
         }

@@ -6,7 +6,8 @@ using MathAlgoLibrary;
 
 namespace NumericalAnalysis.RootOfEquation
 {
-    // Bisection (with bFalsePosition, false position) on f(x) = 0 in [a, b], to 0.000001.
+    // Bisection (with bFalsePosition, false position) on f(x) = 0 in [a, b], to 0.000001; false position
+    // stops once f changes sign within the shown root's last place.
     public class clsBisectionMethod
     {
         internal const string Invalid = "<h3 id=\"Error\">Invalid Input: the equation or a number</h3>";
@@ -25,7 +26,7 @@ namespace NumericalAnalysis.RootOfEquation
                 c = bFalsePosition ? (a * dFb - b * dFa) / (dFb - dFa) : (a + b) / 2;
                 double dFc = F(sF, c);
                 sTable += Row(n, R(a), R(b), R(c), R(dFc));
-                if (Math.Abs(c - dOld) < 1e-6)
+                if (bFalsePosition ? F(sF, R(c) - 5e-7) * F(sF, R(c) + 5e-7) <= 0 : Math.Abs(c - dOld) < 1e-6)
                 {
                     break;
                 }

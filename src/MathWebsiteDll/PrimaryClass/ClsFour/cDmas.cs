@@ -18,6 +18,8 @@ namespace MathWebsiteDll.PrimaryClass.ClsFour
             List<string> lTokens = Regex.Matches(sText, @"(?<=^|[-+*/(])-?\d*\.?\d+|[-+*/()]").Cast<Match>().Select(m => m.Value).ToList();
             string sAnswer = "<h3>" + string.Join(" ", lTokens) + "</h3>";
             Func<string, decimal> Number = s => decimal.Parse(s, CultureInfo.InvariantCulture);
+            Func<decimal, string> Shown = d => Math.Round(d, 6).ToString("0.######", CultureInfo.InvariantCulture);
+            Func<IEnumerable<string>, string> Show = l => string.Join(" ", l.Select(s => s.Length > 1 ? Shown(Number(s)) : s));
             try
             {
                 if (string.Concat(lTokens) != sText)
@@ -32,7 +34,7 @@ namespace MathWebsiteDll.PrimaryClass.ClsFour
                     {
                         lTokens.RemoveAt(iClose);
                         lTokens.RemoveAt(iOpen);
-                        sAnswer += "Brackets: " + string.Join(" ", lTokens) + "<br/>";
+                        sAnswer += "Brackets: " + Show(lTokens) + "<br/>";
                         continue;
                     }
                     int iOp = lPart.IndexOf("/");
@@ -42,11 +44,11 @@ namespace MathWebsiteDll.PrimaryClass.ClsFour
                     decimal dLeft = Number(lPart[iOp - 1]), dRight = Number(lPart[iOp + 1]);
                     decimal dValue = sOp == "/" ? dLeft / dRight : sOp == "*" ? dLeft * dRight : sOp == "+" ? dLeft + dRight : dLeft - dRight;
                     lTokens.RemoveRange(iOpen + iOp, 3);
-                    lTokens.Insert(iOpen + iOp, Math.Round(dValue, 6).ToString("0.######", CultureInfo.InvariantCulture));
-                    sAnswer += new[] { "Division", "Multiplication", "Addition", "Subtraction" }["/*+-".IndexOf(sOp[0])] + ": " + string.Join(" ", lPart.GetRange(iOp - 1, 3))
-                        + " = " + lTokens[iOpen + iOp] + " &rArr; " + string.Join(" ", lTokens) + "<br/>";
+                    lTokens.Insert(iOpen + iOp, dValue.ToString(CultureInfo.InvariantCulture));
+                    sAnswer += new[] { "Division", "Multiplication", "Addition", "Subtraction" }["/*+-".IndexOf(sOp[0])] + ": " + Show(lPart.GetRange(iOp - 1, 3))
+                        + " = " + Shown(dValue) + " &rArr; " + Show(lTokens) + "<br/>";
                 }
-                return sAnswer + "<h3>Answer = " + Number(lTokens[0]).ToString(CultureInfo.InvariantCulture) + "</h3>";
+                return sAnswer + "<h3>Answer = " + Shown(Number(lTokens[0])) + "</h3>";
             }
             catch (Exception)
             {
