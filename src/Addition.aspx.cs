@@ -8,11 +8,12 @@ using System.Web.UI;
 
 public partial class Addition : System.Web.UI.Page
 {
-    /// <summary>
-    /// Static, so one instance is shared by every request and user; the answers returned belong to
-    /// whoever generated last.
-    /// </summary>
-    public static cAdditionSubtraction objAddition;
+    // This user's own worksheet, kept in their session; a new one until the page makes it.
+    public static cAdditionSubtraction objAddition
+    {
+        get { return (cAdditionSubtraction)(HttpContext.Current.Session["Addition"] ?? (objAddition = new cAdditionSubtraction())); }
+        set { HttpContext.Current.Session["Addition"] = value; }
+    }
     protected string NumberToAdd { get; set; }
     protected string Digits { get; set; }
     protected string TotalQuestion { get; set; }
@@ -32,8 +33,7 @@ public partial class Addition : System.Web.UI.Page
         // setting.
         iQuestionCount = MathAlgoLibrary.CMaths.MyQuestionCounts;
 
-        // Creates a new shared instance before generating, so GetSubmitAnswer needs a prior
-        // GenerateMatrix call or it dereferences null.
+        // Creates this user's new worksheet before generating.
         sOut = objAddition.GenerateMatrix(iQuestionCount, iNumberToAdd, iDigits, icarryOver, "+", false, false);
         if (objAddition.ISTesting() == true)
             WriteFile(objAddition);

@@ -2,6 +2,7 @@ using System;
 using System.Web;
 using System.Web.Services;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web.UI.WebControls;
 
 public class AjaxFile : IHttpHandler
@@ -36,6 +37,11 @@ public class AjaxFile : IHttpHandler
 
                 if (!string.IsNullOrEmpty(fileName))
                 {
+                    // Only plain text such as a saved triangle: a server page kept here could be run.
+                    if (!Regex.IsMatch(fileName, @"\.(txt|csv)$", RegexOptions.IgnoreCase))
+                    {
+                        throw new InvalidDataException("Only .txt and .csv files are taken: " + fileName);
+                    }
                     string saveocation = HttpContext.Current.Server.MapPath("~/UploadedFile/") + fileName;
                     file.SaveAs(saveocation);
                 }
@@ -44,8 +50,10 @@ public class AjaxFile : IHttpHandler
 
             #endregion
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            context.Response.StatusCode = 500;
+            context.Response.Write(ex.Message);
         }
     }
 

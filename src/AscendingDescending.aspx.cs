@@ -9,10 +9,12 @@ using System.Web.UI;
 
 public partial class AscendingDescending : System.Web.UI.Page
 {
-    /// <summary>
-    /// Static field replaced on every page load, so concurrent users share and overwrite it.
-    /// </summary>
-    public static cAscendingDescending objAscendingDescending;
+    // This user's own worksheet, kept in their session; a new one until the page makes it.
+    public static cAscendingDescending objAscendingDescending
+    {
+        get { return (cAscendingDescending)(HttpContext.Current.Session["AscendingDescending"] ?? (objAscendingDescending = new cAscendingDescending())); }
+        set { HttpContext.Current.Session["AscendingDescending"] = value; }
+    }
     protected string NumberofElement { get; set; }
     protected string TotalQuestion { get; set; }
     protected string MinRange { get; set; }
@@ -22,8 +24,7 @@ public partial class AscendingDescending : System.Web.UI.Page
     {
         DateTime curDateTime = DateTime.Now;
         LblDateTime.Text = curDateTime.ToString();
-        // A fresh instance is created here, so answers requested after another user's page load
-        // come from an empty or different worksheet.
+        // A fresh worksheet for this user.
         objAscendingDescending = new cAscendingDescending();
     }
    

@@ -19,7 +19,7 @@ public partial class CoordinateGeometry : System.Web.UI.Page
         {
             string sFilePath = Server.MapPath("~") + "Data\\CSV" + "\\CoordinateGeometry" + ".csv";
             string sPath = Server.MapPath("~") + "Data" + "\\";
-            Matrixstring = objAutoGenerate.Initalize(sPath, sFilePath, "Basic Finance", "SubmitAnswerA(this.id);", 0);
+            Matrixstring = objAutoGenerate.Initalize(sPath, sFilePath, "Coordinate Geometry", "SubmitAnswerA(this.id);", 0);
         }
     }
     [WebMethod]

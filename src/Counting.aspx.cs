@@ -6,14 +6,19 @@ using System.Web.UI;
 
 public partial class Counting : System.Web.UI.Page
 {
-    public static cCounting objCounting;
+    // This user's own worksheet, kept in their session; a new one until the page makes it.
+    public static cCounting objCounting
+    {
+        get { return (cCounting)(HttpContext.Current.Session["Counting"] ?? (objCounting = new cCounting())); }
+        set { HttpContext.Current.Session["Counting"] = value; }
+    }
     protected string StartNumber { get; set; }
     protected string EndingNumber { get; set; }
    
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        // Replaced on every page load; static, so users share the latest instance.
+        // A new worksheet for this user on every page load.
         objCounting = new cCounting();
         DateTime curDateTime = DateTime.Now;
         LblDateTime.Text = curDateTime.ToString();
@@ -23,7 +28,7 @@ public partial class Counting : System.Web.UI.Page
     [System.Web.Services.WebMethod()]
     public static int[] GetSubmitAnswer(int Ivalue)
     {
-        // The answers only match the last GenerateMatrix call made after the latest page load.
+        // The answers match this user's last GenerateMatrix call after their latest page load.
         return objCounting.GetCountingAnswer();
     }
 

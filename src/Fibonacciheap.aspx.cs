@@ -8,8 +8,8 @@ using System.Web.UI.WebControls;
 public partial class Fibonacciheap : System.Web.UI.Page
 {
     /// <summary>
-    /// Shows the time, loads a quiz question if one is given, then loads the saved cookie value as
-    /// well.
+    /// Shows the time, loads a quiz question if one is given, else the saved cookie value (both
+    /// scripts take one key, so the question keeps the box).
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -8,8 +8,8 @@ using DesignAndAlgorithms;
 public partial class InsertionSort : System.Web.UI.Page
 {
     /// <summary>
-    /// The quiz question opens GenerateMatrixBucket, and the saved list from the INSERTION cookie
-    /// is also loaded after it.
+    /// The quiz question opens GenerateMatrixBucket; else the saved list from the INSERTION cookie
+    /// is loaded (both scripts take one key, so the question keeps the box).
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -1,6 +1,7 @@
 using MathAlgoLibrary;
 
 using System;
+using System.Web;
 
 using System.Web.UI;
 
@@ -12,7 +13,12 @@ using System.Web.Services;
 public class MatrixAdditionSubtraction : System.Web.UI.Page
 {
 
-    public static MatrixOperations objMatrixAddSub;
+    // This user's own matrices, kept in their session; a new one until the page makes it.
+    public static MatrixOperations objMatrixAddSub
+    {
+        get { return (MatrixOperations)(HttpContext.Current.Session["MatrixAdditionSubtraction"] ?? (objMatrixAddSub = new MatrixOperations())); }
+        set { HttpContext.Current.Session["MatrixAdditionSubtraction"] = value; }
+    }
     protected System.Web.UI.HtmlControls.HtmlInputText txtName;
     protected System.Web.UI.WebControls.Label LblDateTime;
     protected string MatrixOrderRow { get; set; }

@@ -1,6 +1,7 @@
 using MathAlgoLibrary;
 
 using System;
+using System.Web;
 
 using System.Web.UI;
 
@@ -11,7 +12,12 @@ using System.Web.Services;
 public class MatrixMultiply : System.Web.UI.Page
 {
 
-    public static MatrixOperations objMatrixMultiply;
+    // This user's own matrices, kept in their session; a new one until the page makes it.
+    public static MatrixOperations objMatrixMultiply
+    {
+        get { return (MatrixOperations)(HttpContext.Current.Session["MatrixMultiply"] ?? (objMatrixMultiply = new MatrixOperations())); }
+        set { HttpContext.Current.Session["MatrixMultiply"] = value; }
+    }
     protected System.Web.UI.HtmlControls.HtmlInputText txtName;
     protected System.Web.UI.WebControls.Label LblDateTime;
     protected string MatrixOrderRow { get; set; }

@@ -6,11 +6,12 @@ using System.Web.UI;
 
 public partial class MissingNumbers : System.Web.UI.Page
 {
-    /// <summary>
-    /// Static and replaced on every page load, so the answers reflect the last load and generate
-    /// across all users.
-    /// </summary>
-    public static cMissingNumberS objMissingNumberS;
+    // This user's own worksheet, kept in their session; a new one until the page makes it.
+    public static cMissingNumberS objMissingNumberS
+    {
+        get { return (cMissingNumberS)(HttpContext.Current.Session["MissingNumbers"] ?? (objMissingNumberS = new cMissingNumberS())); }
+        set { HttpContext.Current.Session["MissingNumbers"] = value; }
+    }
     protected string NumberofElement { get; set; }
     protected string TotalQuestion { get; set; }
     protected string MinRange { get; set; }

@@ -6,10 +6,12 @@ using System.Web.UI;
 
 public partial class NumberToWord : System.Web.UI.Page
 {
-    /// <summary>
-    /// Static and re-created on every load, so it is shared by concurrent users.
-    /// </summary>
-    public static cNumericToNumber objNumericToNumber;
+    // This user's own worksheet, kept in their session; a new one until the page makes it.
+    public static cNumericToNumber objNumericToNumber
+    {
+        get { return (cNumericToNumber)(HttpContext.Current.Session["NumberToWord"] ?? (objNumericToNumber = new cNumericToNumber())); }
+        set { HttpContext.Current.Session["NumberToWord"] = value; }
+    }
     protected string StartNumber { get; set; }
     protected string EndingNumber { get; set; }
 
@@ -25,7 +27,7 @@ public partial class NumberToWord : System.Web.UI.Page
     [System.Web.Services.WebMethod()]
     public static int[] GetSubmitAnswer(int Ivalue)
     {
-        // The answers only correspond to the last GenerateMatrix after the latest load.
+        // The answers correspond to this user's last GenerateMatrix after their latest load.
         return objNumericToNumber.GetCountingAnswer();
     }
 

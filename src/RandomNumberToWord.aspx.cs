@@ -2,6 +2,7 @@ using ElementaryB;
 
 using Elementary;
 using System;
+using System.Web;
 
 using System.Web.UI;
 using Scripting;
@@ -12,7 +13,12 @@ using System.Web.Services;
 
 public class RandomNumberToWord : System.Web.UI.Page
 {
-	public static cNumericToNumber objNumericToNumber;
+	// This user's own worksheet, kept in their session; a new one until the page makes it.
+	public static cNumericToNumber objNumericToNumber
+	{
+		get { return (cNumericToNumber)(HttpContext.Current.Session["RandomNumberToWord"] ?? (objNumericToNumber = new cNumericToNumber())); }
+		set { HttpContext.Current.Session["RandomNumberToWord"] = value; }
+	}
 	protected System.Web.UI.HtmlControls.HtmlInputText txtName;
 	protected System.Web.UI.WebControls.Label LblDateTime;
 	protected string TotalQuestion { get; set; }

@@ -1,6 +1,7 @@
 using Elementary;
 
 using System;
+using System.Web;
 using System.Web.UI;
 using Scripting;
 using System.Web.UI.WebControls;
@@ -14,7 +15,12 @@ public class SmallestLargest : System.Web.UI.Page
     protected string MinRange { get; set; }
     protected string MaxRange { get; set; }
 
-    public static FindSmallestAndLargest objFindLargeSmall;
+    // This user's own worksheet, kept in their session; a new one until the page makes it.
+    public static FindSmallestAndLargest objFindLargeSmall
+    {
+        get { return (FindSmallestAndLargest)(HttpContext.Current.Session["SmallestLargest"] ?? (objFindLargeSmall = new FindSmallestAndLargest())); }
+        set { HttpContext.Current.Session["SmallestLargest"] = value; }
+    }
     protected System.Web.UI.HtmlControls.HtmlInputText txtName;
     protected System.Web.UI.WebControls.Label LblDateTime;
 

@@ -1,6 +1,7 @@
 using Elementary;
 
 using System;
+using System.Web;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Web.UI;
@@ -19,7 +20,12 @@ public class Subtraction : System.Web.UI.Page
 	public static int AValue = 1500;
 	public static int BValue = 1398;
 	public static int iCounter = 100;
-	public static cAdditionSubtraction objSubtraction;
+	// This user's own worksheet, kept in their session; a new one until the page makes it.
+	public static cAdditionSubtraction objSubtraction
+	{
+		get { return (cAdditionSubtraction)(HttpContext.Current.Session["Subtraction"] ?? (objSubtraction = new cAdditionSubtraction())); }
+		set { HttpContext.Current.Session["Subtraction"] = value; }
+	}
 	protected System.Web.UI.HtmlControls.HtmlInputText txtName;
 	protected System.Web.UI.WebControls.Label LblDateTime;
 	protected void Page_Load(object sender, EventArgs e)
@@ -42,6 +48,7 @@ public class Subtraction : System.Web.UI.Page
 		Scripting.ITextStream objIText = objIFile.OpenTextFile(FileName, Scripting.IOMode.ForReading, false, Scripting.Tristate.TristateFalse);
 		objIText.ReadLine();
 		NameValues = objIText.ReadLine().Split(Splits);
+		objIText.Close();
 
 		bCheckFile = NameValues[0] == "1" ? true : false;
 		bWriteFile = NameValues[1] == "1" ? true : false;
@@ -103,6 +110,7 @@ public class Subtraction : System.Web.UI.Page
 			// Adding 1 more ROW
 			Array.Resize(ref Lines, LineNumber);
 		}
+		objIText.Close();
 
 
 		WriteCsvFile("G:\\MatrixMerge\\MergeAllNew.csv", Lines);

@@ -1,6 +1,7 @@
 using Elementary;
 
 using System;
+using System.Web;
 
 using System.Web.UI;
 using Scripting;
@@ -11,7 +12,12 @@ using System.Web.Services;
 
 public class WriteRandomTable : System.Web.UI.Page
 {
-	public static cWriteTable objWriteTable;
+	// This user's own worksheet, kept in their session; a new one until the page makes it.
+	public static cWriteTable objWriteTable
+	{
+		get { return (cWriteTable)(HttpContext.Current.Session["WriteRandomTable"] ?? (objWriteTable = new cWriteTable())); }
+		set { HttpContext.Current.Session["WriteRandomTable"] = value; }
+	}
 	protected System.Web.UI.HtmlControls.HtmlInputText txtName;
 	protected System.Web.UI.WebControls.Label LblDateTime;
 	protected string TotalQuestion { get; set; }

@@ -66,7 +66,7 @@ public partial class Transportation : System.Web.UI.Page
             iSumOfDemand = iSumOfDemand + My_aDemand[i];
         }
 
-        bool bIsBalanced = true;
+        bool bIsBalanced = false;
         
 
         if (iSumOfSupply == iSumOfDemand)
@@ -74,7 +74,7 @@ public partial class Transportation : System.Web.UI.Page
             sSupply = sSupply + ":";
             sDemandS = sDemandS + ":";
 
-            bIsBalanced = false;
+            bIsBalanced = true;
         }
         TransportationProblem My_TransportationProblem = new TransportationProblem();
 

@@ -13,18 +13,19 @@ namespace DesignAlgorithms
 
         protected void Session_Start(object sender, EventArgs e)
         {
-            // Application state is shared by all sessions, so every new session overwrites the
-            // name for everyone.
-            Application["UName"] = "";
+            // Each user's own name, kept in their session.
+            Session["UName"] = "";
             // The name is only taken when the browser sends the UserName cookie; otherwise it
             // stays empty.
             HttpCookie x = Request.Cookies["UserName"];
             if (x !=null)
             {
-                Application["UName"] = x["User_Name"];
+                Session["UName"] = x["User_Name"];
             }
-            // Reset to a fixed number on each new session.
-            Application["VisitorCount"] = 120;
+            // One more visitor with each new session.
+            Application.Lock();
+            Application["VisitorCount"] = Convert.ToInt32(Application["VisitorCount"]) + 1;
+            Application.UnLock();
             Session["Name"] = "Guest";
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 using MathAlgoLibrary;
 
@@ -12,7 +13,8 @@ namespace ElementaryB
     /// A worksheet from a CSV: the header names the values, each row is a question whose cells are given
     /// numbers or formulas over the names before them. A formula is an answer box whose id is its place in
     /// the sheet (row * columns + column); its value is computed with cSolvePostFix, rounded to 2 places
-    /// or as the caption file says.
+    /// or as the caption file says. A page's one instance serves all its users, so the calls that fill
+    /// or read it run one at a time.
     /// </summary>
     public class CAutoFileGeneration
     {
@@ -35,6 +37,7 @@ namespace ElementaryB
             return Read(sPath, sPathCaption, sCaption, sScript);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public string GetCIValue(string sValue, int iStart, int Position, string sFormat, bool bIsTesting)
         {
             double dValue;
@@ -48,6 +51,7 @@ namespace ElementaryB
         }
 
         // Every question with its computed answers, beside the data as XTest.csv.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public string WriteTestFile()
         {
             string sPath = sCsvPath.Replace(".csv", "Test.csv");
@@ -55,6 +59,7 @@ namespace ElementaryB
             return "<h3>" + Path.GetFileName(sPath) + "</h3>";
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private string Read(string sPath, string sPathCaption, string sCaption, string sScript)
         {
             sCsvPath = sPath.Replace('\\', '/');

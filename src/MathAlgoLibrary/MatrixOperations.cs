@@ -8,7 +8,7 @@ using static MathAlgoLibrary.CommonClass;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Matrices made, added, subtracted, multiplied and compared; a page's static instance keeps A, B and C.
+    /// Matrices made, added, subtracted, multiplied and compared; each user's instance keeps A, B and C.
     /// </summary>
     public class MatrixOperations
     {

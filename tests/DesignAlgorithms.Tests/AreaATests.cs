@@ -51,6 +51,9 @@ namespace DesignAlgorithms.Tests
             new WebClient().UploadFile(Site.Root + "AjaxFile.ashx", Path.GetTempPath() + sName);
             Assert.Equal("1,2,3", File.ReadAllText(sSaved));
             File.Delete(sSaved);
+            File.Copy(Path.GetTempPath() + sName, Path.GetTempPath() + "upload-test.aspx", true);
+            Assert.Throws<WebException>(() => new WebClient().UploadFile(Site.Root + "AjaxFile.ashx", Path.GetTempPath() + "upload-test.aspx"));
+            Assert.False(File.Exists(Site.Folder + "UploadedFile/upload-test.aspx"));
         }
 
         [Fact]

@@ -34,6 +34,17 @@ namespace DesignAlgorithms.Tests
                 Sheet(sPage, "GenerateTestYourselfMatrix", new { sDecimalNumber = "" }, (q, a) => fSmall(q) == fSmall(a));
         }
 
+        [Theory]
+        [InlineData("Addition", "{iNumberToAdd:2,iQuestionCount:0,iDigits:4,icarryOver:1}")]
+        [InlineData("Subtraction", "{iQuestionCount:4,iDigits:4,icarryOver:1}")]
+        public void AnotherUsersWorksheetLeavesTheAnswers(string sPage, string sArgs)
+        {
+            Site.Call(sPage, "GenerateMatrix", sArgs);
+            string sAnswers = Site.Call(sPage, "GetSubmitAnswer", new { Ivalue = 0 });
+            Site.AsAnotherUser(() => Site.Call(sPage, "GenerateMatrix", sArgs));
+            Assert.Equal(sAnswers, Site.Call(sPage, "GetSubmitAnswer", new { Ivalue = 0 }));
+        }
+
         [Fact]
         public void PagesWorkTheirSolutionsAndRefuseUnreadableInput()
         {

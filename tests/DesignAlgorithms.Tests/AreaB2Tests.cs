@@ -55,6 +55,24 @@ namespace DesignAlgorithms.Tests
             Assert.Equal("[-13,-13]", s[1]);
         }
 
+        // Another user opening the page and making a worksheet leaves this user's answers as they were.
+        [Theory]
+        [InlineData("Counting", "{iStartNumber:1,iEndingNumber:9}", "{iStartNumber:20,iEndingNumber:29}")]
+        [InlineData("NumberToWord", "{iStartNumber:1,iEndingNumber:3}", "{iStartNumber:4,iEndingNumber:6}")]
+        [InlineData("RandomNumberToWord", "{iQuestion:2,iMinRange:1,iMaxRange:1}", "{iQuestion:2,iMinRange:2,iMaxRange:2}")]
+        [InlineData("WriteTable", "{iTableNumber:2,iStartNumber:1,iEndingNumber:3}", "{iTableNumber:3,iStartNumber:1,iEndingNumber:3}")]
+        [InlineData("WriteRandomTable", "{iTotalQuestion:2,iTableNumberRange1:2,iTableNumberRange2:2,iMinRange:1,iMaxRange:1}",
+            "{iTotalQuestion:2,iTableNumberRange1:3,iTableNumberRange2:3,iMinRange:1,iMaxRange:1}")]
+        [InlineData("AscendingDescending", "{iQuestion:1,Ielement:3,iMinRange:1,iMaxRange:1,iOrderType:1}", "{iQuestion:1,Ielement:3,iMinRange:2,iMaxRange:2,iOrderType:1}")]
+        [InlineData("SmallestLargest", "{iQuestion:1,Ielement:3,iMinRange:1,iMaxRange:1}", "{iQuestion:1,Ielement:3,iMinRange:2,iMaxRange:2}")]
+        [InlineData("MissingNumbers", "{iQuestion:1,Ielement:3,iMinRange:1,iMaxRange:3}", "{iQuestion:1,Ielement:3,iMinRange:5,iMaxRange:7}")]
+        public void AnotherUsersWorksheetLeavesTheAnswers(string sPage, string sArgs, string sOtherArgs)
+        {
+            string sAnswers = Worksheet(sPage, sArgs)[1];
+            Site.AsAnotherUser(() => Worksheet(sPage, sOtherArgs));
+            Assert.Equal(sAnswers, Site.Call(sPage, "GetSubmitAnswer", new { Ivalue = 0 }));
+        }
+
         [Fact]
         public void TablesAnswerTheProducts()
         {

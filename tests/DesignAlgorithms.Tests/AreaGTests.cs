@@ -24,6 +24,7 @@ namespace DesignAlgorithms.Tests
         {
             Site.Get("MatrixAdditionSubtraction.aspx");
             Assert.Contains("= 4 + (-8) = -4", Site.Call("MatrixAdditionSubtraction", "SolveMatrix", new { iMatrixOrderRow = 2, iMatrixOrderCol = 2, dMatrixA = "1:2:3:4", dMatrixB = "5:6:7:-8", sSolutionType = "Addition" }));
+            Site.AsAnotherUser(() => Site.Call("MatrixAdditionSubtraction", "SolveMatrix", new { iMatrixOrderRow = 1, iMatrixOrderCol = 1, dMatrixA = "1", dMatrixB = "1", sSolutionType = "Addition" }));
             Assert.Contains("<td>-4</td><td>12</td>", Site.Call("MatrixAdditionSubtraction", "UpdateMatrixC", new { sSolutionType = "Subtraction" }));
             Assert.Contains("Error", Site.Call("MatrixAdditionSubtraction", "SolveMatrix", new { iMatrixOrderRow = 2, iMatrixOrderCol = 2, dMatrixA = "1:2:3:4", dMatrixB = "5:x", sSolutionType = "Addition" }));
         }

@@ -17,15 +17,31 @@ namespace DesignAlgorithms.Tests
         public static readonly string Folder = System.IO.Path.GetFullPath(System.IO.Path.GetDirectoryName(new System.Uri(typeof(Site).Assembly.CodeBase).LocalPath) + "/../../../../../src/");
         private static readonly JavaScriptSerializer Json = new JavaScriptSerializer();
 
-        // POSTs the parameters by name as JSON to Page.aspx/Method and returns "d" (JSON unless a string).
+        // The session cookie of the user that the calls stand for; "" is a new user.
+        public static string Cookie = "";
+
+        // POSTs the parameters by name as JSON (or a JSON string as it is) to Page.aspx/Method, as this
+        // user, and returns "d" (JSON unless a string).
         public static string Call(string sPage, string sMethod, object oArgs)
         {
             using (WebClient web = new WebClient())
             {
                 web.Headers[HttpRequestHeader.ContentType] = "application/json; charset=utf-8";
-                object oD = Json.Deserialize<Dictionary<string, object>>(web.UploadString(Root + sPage + ".aspx/" + sMethod, Json.Serialize(oArgs)))["d"];
+                web.Headers[HttpRequestHeader.Cookie] = Cookie;
+                object oD = Json.Deserialize<Dictionary<string, object>>(web.UploadString(Root + sPage + ".aspx/" + sMethod, oArgs as string ?? Json.Serialize(oArgs)))["d"];
+                Match mSession = Regex.Match(web.ResponseHeaders["Set-Cookie"] + "", "ASP.NET_SessionId=\\w+");
+                Cookie = mSession.Success ? mSession.Value : Cookie;
                 return oD as string ?? Json.Serialize(oD);
             }
+        }
+
+        // Runs fOther as a new user, with a session of its own, then goes on as the user before.
+        public static void AsAnotherUser(System.Action fOther)
+        {
+            string sUser = Cookie;
+            Cookie = "";
+            fOther();
+            Cookie = sUser;
         }
 
         public static string Get(string sPath, string sCookie = null)
