@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaHTests
+    public class LinearSystemTests
     {
         private static string Solve(string sPage, string sMatrix, int n = 2, int iIteration = 0)
         {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaMTests
+    public class SortingTests
     {
         [Fact]
         public void SortPagesSortThroughTheSite()

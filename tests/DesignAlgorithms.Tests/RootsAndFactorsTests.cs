@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaC2Tests
+    public class RootsAndFactorsTests
     {
         private static string Root(string sPage, int n, int itype)
         {

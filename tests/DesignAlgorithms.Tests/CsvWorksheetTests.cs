@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaETests
+    public class CsvWorksheetTests
     {
         [Theory]
         [InlineData("ArithmeticGeometric", 4, "155")]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaB2Tests
+    public class NumberWorksheetTests
     {
         private const string Td = "<td>(-?\\d+)</td>";
 

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaFTests
+    public class TrigonometryTests
     {
         private static string Call(string sPage, string sMethod, object oArgs)
         {

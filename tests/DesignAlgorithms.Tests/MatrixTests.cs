@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaGTests
+    public class MatrixTests
     {
         [Fact]
         public void MatrixCreationMakesEachKind()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaB1Tests
+    public class ArithmeticTests
     {
         private static long[] N(string sText)
         {

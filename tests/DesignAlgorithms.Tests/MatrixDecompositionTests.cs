@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaITests
+    public class MatrixDecompositionTests
     {
         [Fact]
         public void RankCountsRowsLeftAfterElimination()

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaOTests
+    public class GraphAndDynamicProgrammingTests
     {
         private static string Graph(string sPage, params object[] o)
         {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaKTests
+    public class InterpolationTests
     {
         private const string Cube = "0:0:1:1:2:8:3:27";
 

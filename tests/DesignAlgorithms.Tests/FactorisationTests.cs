@@ -4,7 +4,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaD1Tests
+    public class FactorisationTests
     {
         private static string Solve(string sPage, string sExpression, string sName = "sExpressions")
         {

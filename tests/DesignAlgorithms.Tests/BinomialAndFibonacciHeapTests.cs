@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaNTests
+    public class BinomialAndFibonacciHeapTests
     {
         private static string Heap(string sPage, string sNumbers)
         {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaATests
+    public class GeneralPagesTests
     {
         private static string Permutation(string n, string r, string sType)
         {

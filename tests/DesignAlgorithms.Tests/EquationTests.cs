@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaD2Tests
+    public class EquationTests
     {
         [Fact]
         public void EachPageSolvesItsJob()

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaJTests
+    public class RootOfEquationTests
     {
         private const string Cubic = "x^3 - 2x - 5 = 0";
 

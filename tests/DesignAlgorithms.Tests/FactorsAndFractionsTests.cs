@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaC1Tests
+    public class FactorsAndFractionsTests
     {
         // Each page's solver, then its test yourself with the answers Submit shows.
         private static string[] Page(string sPage, object oArgs, string sAnswer, object oTest, int iAnswers = 5)

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaPTests
+    public class AssignmentAndTransportationTests
     {
         private static string Assign(string sCosts, int iType)
         {

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace DesignAlgorithms.Tests
 {
-    public class AreaLTests
+    public class CurveFittingAndStatisticsTests
     {
         private static string Solve(string sPage, object oTable, string sMethod, object oArgs)
         {
