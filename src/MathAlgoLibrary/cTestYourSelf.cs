@@ -5,7 +5,7 @@ using System.Linq;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Test yourself: each Test* method (one file an area) makes a worksheet of random questions and
+    /// Test yourself: each Test* method (one file a topic) makes a worksheet of random questions and
     /// keeps its answers here until the page's Submit asks for them.
     /// </summary>
     public static partial class cTestYourSelf

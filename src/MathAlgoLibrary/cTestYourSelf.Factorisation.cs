@@ -5,25 +5,25 @@ using MathForEight;
 
 namespace MathAlgoLibrary
 {
-    // Area D1: factorisation worksheets; each answer is what the solver gives when testing.
+    // Factorisation worksheets; each answer is what the solver gives when testing.
     public static partial class cTestYourSelf
     {
         public static string TestFindTermsAndFactor(EDifficultyLevel_ eLevel)
         {
             string sForm = eLevel == EDifficultyLevel_.BEGINER ? "{0}x^2 - {2}x + {3}" : "{0}x^2y - {2}xy^2 + {4}y";
-            return D1Sheet("Factors of each term", sForm, s => new cFactorizeExpress().FindTermandFactorsExpression(s, true));
+            return FormSheet("Factors of each term", sForm, s => new cFactorizeExpress().FindTermandFactorsExpression(s, true));
         }
 
         public static string TestCommonFactor()
         {
-            return D1Sheet("Common factor", "{5}x^{3}y, {6}x^{4}y^{3}", s => CFactorisationClass8.FindCommonFactor(s.Split(','), out _, out _, true));
+            return FormSheet("Common factor", "{5}x^{3}y, {6}x^{4}y^{3}", s => CFactorisationClass8.FindCommonFactor(s.Split(','), out _, out _, true));
         }
 
         // (pa + qb)(rx + sy) multiplied out; at INTERMEDIATE with signs, in an order that needs regrouping.
         public static string TestFactorizeByGrouping(EDifficultyLevel_ eLevel)
         {
             string sForm = eLevel == EDifficultyLevel_.BEGINER ? "{6}ax + {7}ay + {8}bx + {9}by" : "{6}ax - {9}by - {7}ay + {8}bx";
-            return D1Sheet("Factorise by grouping", sForm, s => new cFactorizeExpress().SolveForFactorization(s, false, true));
+            return FormSheet("Factorise by grouping", sForm, s => new cFactorizeExpress().SolveForFactorization(s, false, true));
         }
 
         // The grouping worksheet, answered with the first factor.
@@ -40,12 +40,12 @@ namespace MathAlgoLibrary
             string[] sForms = eLevel == EDifficultyLevel_.BEGINER
                 ? new[] { "x^2 - {11}", "x^2 + {13}x + {11}", "x^2 - {13}x + {11}" }
                 : new[] { "{10}x^2 - {11}y^2", "{10}x^2 + {12}xy + {11}y^2", "{10}x^2 - {12}xy + {11}y^2" };
-            return D1Sheet("Factorise", sForms[iIdentity == 2 || iIdentity == 3 ? iIdentity - 1 : 0], s => new cFactorizeExpress().SolveForFactorization(s, true, true));
+            return FormSheet("Factorise", sForms[iIdentity == 2 || iIdentity == 3 ? iIdentity - 1 : 0], s => new cFactorizeExpress().SolveForFactorization(s, true, true));
         }
 
         // Five questions of the form: {0} to {4} digits d0 to d4 from 2 to 5 (so no 1x or x^1), then d0d1, d0d2,
         // d0d3, d1d2, d1d3, d0d0, d1d1, 2d0d1, 2d1.
-        private static string D1Sheet(string sTitle, string sForm, Func<string, string> fAnswer)
+        private static string FormSheet(string sTitle, string sForm, Func<string, string> fAnswer)
         {
             Random My_Rnd = Rnd();
             My_Answers.Clear();

@@ -6,7 +6,7 @@ using ElementaryB;
 namespace MathAlgoLibrary
 {
     /// <summary>
-    /// Test yourself for area C1's pages; iDigits (1 to 9) sizes the numbers.
+    /// Test yourself on HCF, LCM, fractions, expanded and standard form; iDigits (1 to 9) sizes the numbers.
     /// </summary>
     public static partial class cTestYourSelf
     {

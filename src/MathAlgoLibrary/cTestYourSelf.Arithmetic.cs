@@ -5,7 +5,7 @@ using Elementary.Conversion;
 
 namespace MathAlgoLibrary
 {
-    // Area B1: arithmetic worksheets.
+    // Arithmetic worksheets.
     public static partial class cTestYourSelf
     {
         // A worksheet: one row a question, each with its answer box.

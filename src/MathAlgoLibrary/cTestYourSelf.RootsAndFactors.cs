@@ -4,7 +4,7 @@ using MathWebsiteDll.PrimaryClass.ClsFour;
 
 namespace MathAlgoLibrary
 {
-    // Area C2: roots and factors. A bTesting of true gives the numbers asked about alone, one a line.
+    // Roots and factors. A bTesting of true gives the numbers asked about alone, one a line.
     public static partial class cTestYourSelf
     {
         public static string TestSquareeRoot(bool bTesting)
