@@ -18,8 +18,8 @@ public partial class Barchart : System.Web.UI.Page
     public static string GenerateMatrix(string sInputs)
     {
         int ichart = int.Parse(sInputs);
-        cBarchart objFraction = new cBarchart();
-        string sResponse = objFraction.GenerateTable(ichart);
+        cBarchart objBarchart = new cBarchart();
+        string sResponse = objBarchart.GenerateTable(ichart);
         return sResponse;
     }
 }

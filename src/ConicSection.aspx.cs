@@ -7,9 +7,9 @@ using System.Web.UI;
 public partial class ConicSection : System.Web.UI.Page
 {
     /// <summary>
-    /// Holds straight-line data despite its name; static, so shared by all sessions.
+    /// Holds straight-line data; static, so shared by all sessions.
     /// </summary>
-    public static CAutoFileGeneration objMensuration = new CAutoFileGeneration();
+    public static CAutoFileGeneration objStraightLine = new CAutoFileGeneration();
     static bool bIsTesting = false;
     static string Matrixstring = "";
     
@@ -24,7 +24,7 @@ public partial class ConicSection : System.Web.UI.Page
             string sPath = Server.MapPath("~") + "Data\\" + "CSV\\StraightLine.csv";
             string sPathCaption = Server.MapPath("~") + "Data\\" + "CSV\\StraightLineCaption.csv";
 
-            Matrixstring = objMensuration.InitalizeConic(sPath, sPathCaption, "Straight Line", "SubmitAnswerA(this.id);", 1);
+            Matrixstring = objStraightLine.InitalizeConic(sPath, sPathCaption, "Straight Line", "SubmitAnswerA(this.id);", 1);
         }
     }
 
@@ -40,16 +40,16 @@ public partial class ConicSection : System.Web.UI.Page
         // The flag is reset to false just before it is tested, so the test-file branch never runs.
         bIsTesting = false;
         if (bIsTesting == true)
-            return objMensuration.WriteTestFile();
+            return objStraightLine.WriteTestFile();
         // Uses the same call as CalculateCIS; the two entry points return identical results for
         // the same input.
-        return objMensuration.GetSubmitAnswerA(sValue, false, false);
+        return objStraightLine.GetSubmitAnswerA(sValue, false, false);
     }
     [System.Web.Services.WebMethod()]
     public static string CalculateCIS(string sValue)
     {
         bIsTesting = false;
-        return objMensuration.GetSubmitAnswerA(sValue, false, false);
+        return objStraightLine.GetSubmitAnswerA(sValue, false, false);
     }
 
 }

@@ -15,9 +15,9 @@ public class Determinant : System.Web.UI.Page
 	{
 		if (Request.QueryString["DeterminantS"] != null)
 		{
-			string hi = "SolveForDeterminant('" + HttpUtility.JavaScriptStringEncode(Request.QueryString["DeterminantS"]) + "')";
+			string sJScript = "SolveForDeterminant('" + HttpUtility.JavaScriptStringEncode(Request.QueryString["DeterminantS"]) + "')";
 			ScriptManager.RegisterStartupScript(Page, Page.GetType(),
-		   "text", hi, true);
+		   "text", sJScript, true);
 		}
 
 	}
@@ -47,8 +47,8 @@ public class Determinant : System.Web.UI.Page
 
 
 
-		cDeterminant Cramr = new cDeterminant();
-		htmlA = Cramr.FindDeterminant(dMatrix, iMatrixOrder);
+		cDeterminant objDeterminant = new cDeterminant();
+		htmlA = objDeterminant.FindDeterminant(dMatrix, iMatrixOrder);
 		return htmlA;
 	}
 }

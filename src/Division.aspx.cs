@@ -66,7 +66,7 @@ public partial class Division : System.Web.UI.Page
                 Division_ objDivision = new Division_();
                 sDivisor = rnd.Next(MinDivisor, MaxDivisor).ToString();
                 sDividened = rnd.Next(MinRange, MaxRange).ToString();
-                // IsTesting, which is false here, is passed where the remainder flag goes in the
+                // IsTesting, which is true here, is passed where the remainder flag goes in the
                 // normal call.
                 sOut = objDivision.GenerateMatrix(sDivisor, sDividened, IsTesting, 0, "", false);
                 string sPrintValue = sOut + "," + sDivisor + "," + sDividened;

@@ -45,8 +45,8 @@ public class EigenValue : System.Web.UI.Page
 
 
 
-            cEigenValue objCayleyHamilton = new cEigenValue();
-            htmlA = objCayleyHamilton.FindEigenValues(dMatrix, iMatrixOrder);
+            cEigenValue objEigenValue = new cEigenValue();
+            htmlA = objEigenValue.FindEigenValues(dMatrix, iMatrixOrder);
         }
         return htmlA;
     }

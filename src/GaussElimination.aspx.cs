@@ -36,8 +36,8 @@ public class GaussElimination : System.Web.UI.Page
 
 
 
-		cGauusElimination objCayleyHamilton1 = new cGauusElimination();
-		htmlA = objCayleyHamilton1.SolveLinearEquation(dMatrix, iMatrixOrder, true, "X");
+		cGauusElimination objGaussElimination = new cGauusElimination();
+		htmlA = objGaussElimination.SolveLinearEquation(dMatrix, iMatrixOrder, true, "X");
 		return htmlA;
 	}
 }

@@ -7,9 +7,9 @@ using System.Web.UI;
 public partial class ProfitLoass : System.Web.UI.Page
 {
     /// <summary>
-    /// Holds profit and loss data despite its name; static and shared.
+    /// Holds profit and loss data; static and shared.
     /// </summary>
-    public static CAutoFileGeneration objMensuration = new CAutoFileGeneration();
+    public static CAutoFileGeneration objProfitLoss = new CAutoFileGeneration();
     static string Matrixstring = "";
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -23,7 +23,7 @@ public partial class ProfitLoass : System.Web.UI.Page
             string sPath = Server.MapPath("~") + "Data\\" + "CSV\\NProfitLoss.csv";
             string sPath2 = Server.MapPath("~") + "Data\\";
 
-            Matrixstring = objMensuration.Initalize(sPath2, sPath, "Basic Finance", "SubmitAnswerA(this.id);", 0);
+            Matrixstring = objProfitLoss.Initalize(sPath2, sPath, "Basic Finance", "SubmitAnswerA(this.id);", 0);
         }
     }
 
@@ -37,7 +37,7 @@ public partial class ProfitLoass : System.Web.UI.Page
     public static string GetSubmitAnswerA(string sValue, int Position)
     {
         // Position selects the answer cell that is evaluated.
-        return objMensuration.GetCIValue(sValue, 0, Position,null, false);
+        return objProfitLoss.GetCIValue(sValue, 0, Position,null, false);
     }
 
 }
