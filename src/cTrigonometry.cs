@@ -7,8 +7,6 @@ using MathAlgoLibrary;
 // A saved triangle is a file of one line "H,B,P,Points": "5,4,,ABC".
 public class cTrigonometry
 {
-    private const string sError = "<h3 id=\"Error\">Invalid Input</h3>";
-
     private static double[] Sides(string sH, string sB, string sP, string sPoints)
     {
         double x = 0;
@@ -21,7 +19,7 @@ public class cTrigonometry
     public string Solve(string sH, string sB, string sP, string sPoints, bool bShowSteps)
     {
         double[] d = Sides(sH, sB, sP, sPoints);
-        if (d == null) return sError;
+        if (d == null) return CommonClass.sInvalid;
         string sHtml = "";
         for (int i = 0; i < 9; i++)
         {
@@ -34,7 +32,7 @@ public class cTrigonometry
     public string DrawTriangle(string sH, string sB, string sP, string sPoints)
     {
         double[] d = Sides(sH, sB, sP, sPoints);
-        if (d == null) return sError;
+        if (d == null) return CommonClass.sInvalid;
         int x = (int)(d[1] / d[0] * 200) + 30, y = (int)(d[2] / d[0] * 200) + 30;
         return string.Format("<svg height=\"260\"><polygon points=\"30,30 30,{1} {0},{1}\"/><text x=\"20\" y=\"25\">{3}</text><text x=\"20\" y=\"{2}\">{4}</text><text x=\"{0}\" y=\"{2}\">{5}</text></svg>", x, y, y + 20, sPoints[0], sPoints[1], sPoints[2]);
     }
@@ -56,6 +54,6 @@ public class cTrigonometry
     public string LoadSaveFile(string sFileName)
     {
         string sPath = sFileName.Replace('\\', '/'), sLine = File.Exists(sPath) ? File.ReadAllText(sPath).Trim() : "";
-        return sLine.Split(',').Length == 4 ? sLine : sError;
+        return sLine.Split(',').Length == 4 ? sLine : CommonClass.sInvalid;
     }
 }

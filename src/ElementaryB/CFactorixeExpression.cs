@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using MathAlgoLibrary;
 
 namespace ElementaryB
 {
@@ -15,7 +16,7 @@ namespace ElementaryB
             // The powers of one letter are 2, 1 and 0, and there is no other letter.
             if (string.Concat(My_Terms.Select(t => t.Power(cX))) != "210" || My_Terms.Sum(t => t.dPowers.Count) != 2)
             {
-                return cTerm.Invalid;
+                return CommonClass.sInvalid;
             }
             long a = My_Terms[0].iCoeff, b = My_Terms[1].iCoeff, c = My_Terms[2].iCoeff;
             // p and q are (b - r) / 2 and (b + r) / 2 where r * r = b * b - 4ac.

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using MathAlgoLibrary;
 
 namespace ElementaryB
 {
@@ -9,7 +10,7 @@ namespace ElementaryB
         public string FindTermandFactorsExpression(string sExpression, bool bTesting)
         {
             List<cTerm> My_Terms = cTerm.Parse(sExpression);
-            return My_Terms == null ? cTerm.Invalid
+            return My_Terms == null ? CommonClass.sInvalid
                 : bTesting ? string.Join(" ; ", My_Terms.Select(t => string.Join("*", t.Factors(false)))) : cTerm.Table(My_Terms, false);
         }
 
@@ -20,7 +21,7 @@ namespace ElementaryB
             List<string> lSteps = My_Terms == null ? null : bIdentity ? Identity(My_Terms) : Group(My_Terms);
             if (lSteps == null)
             {
-                return My_Terms == null ? cTerm.Invalid : "<h3>" + cTerm.Join(My_Terms) + " cannot be factorised</h3>";
+                return My_Terms == null ? CommonClass.sInvalid : "<h3>" + cTerm.Join(My_Terms) + " cannot be factorised</h3>";
             }
             return bTesting ? lSteps.Last() : "<h3>" + string.Join("<br/>= ", lSteps) + "</h3>";
         }

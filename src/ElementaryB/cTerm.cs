@@ -8,7 +8,6 @@ namespace ElementaryB
     // A term as a user types it (3x^2y): a whole coefficient and the power of each letter.
     internal class cTerm
     {
-        public const string Invalid = "<h3 id=\"Error\">Invalid Input</h3>";
         public long iCoeff = 1;
         public SortedDictionary<char, int> dPowers = new SortedDictionary<char, int>();
 

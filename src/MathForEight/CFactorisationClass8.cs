@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ElementaryB;
+using MathAlgoLibrary;
 
 namespace MathForEight
 {
@@ -15,7 +16,7 @@ namespace MathForEight
             List<cTerm> My_Terms = cTerm.Parse(string.Join("+", sTerms));
             if (My_Terms == null)
             {
-                return cTerm.Invalid;
+                return CommonClass.sInvalid;
             }
             cTerm My_Hcf = cTerm.Hcf(My_Terms);
             iCommon = My_Hcf.iCoeff;

@@ -22,7 +22,7 @@ namespace ORManagement
             double[,] dAll = CommonClass.ParseMatrix(sCosts + sSupply + sDemand.TrimEnd(':'), 1, m * n + m + n);
             dEdge = dAll == null ? new[] { -1.0 } : dAll.Cast<double>().Skip(m * n).ToArray();
             if (dEdge.Min() >= 0 && dEdge.Take(m).Sum() == dEdge.Skip(m).Sum()) dC = dAll.Cast<double>().ToArray();
-            if (dC == null) My_Result.Add("<h3 id=\"Error\">Invalid Input</h3>");
+            if (dC == null) My_Result.Add(CommonClass.sInvalid);
         }
 
         public void SolverNorthWest(bool bSteps)

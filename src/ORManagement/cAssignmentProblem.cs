@@ -15,7 +15,7 @@ namespace ORManagement
         {
             n = iJobs;
             double[,] dCost = CommonClass.ParseMatrix(sCosts, n, n);
-            if (dCost == null || iType < 1 || iType > 2) return "<h3 id=\"Error\">Invalid Input</h3>";
+            if (dCost == null || iType < 1 || iType > 2) return CommonClass.sInvalid;
             dA = new double[n, n];
             int[] iN = Enumerable.Range(0, n).ToArray();
             Each((i, j) => dA[i, j] = (3 - 2 * iType) * dCost[i, j]);

@@ -9,7 +9,7 @@ namespace AlgoDesign.Cormen
             string x = stxtFirst ?? "", y = stxtSecond ?? "", sLcs = "", sHtml = "<table border=1><tr><th></th><th></th><th>" + string.Join("</th><th>", y.ToCharArray()) + "</th>";
             int m = x.Length, n = y.Length;
             int[,] c = new int[m + 1, n + 1];
-            if (m * n == 0) return "<h3 id=\"Error\">Invalid Input</h3>";
+            if (m * n == 0) return MathAlgoLibrary.CommonClass.sInvalid;
             for (int i = 0; i <= m; i++)
             {
                 sHtml += "</tr><tr><th>" + (i > 0 ? x[i - 1] : ' ') + "</th>";

@@ -6,9 +6,9 @@ namespace Cormen.Greedy
 {
     public static class CKnapsackProblem
     {
-        public static string GenerateArrayMatrix(int sArraySizes) => Table(sArraySizes, null);
+        public static string GenerateArrayMatrix(int iRows) => Table(iRows, null);
 
-        public static string FillMatrixValues(int RightLeftId) => Table(RightLeftId, cTestYourSelf.Rnd());
+        public static string FillMatrixValues(int iRows) => Table(iRows, cTestYourSelf.Rnd());
 
         static string Table(int n, Random r)
         {
@@ -22,7 +22,7 @@ namespace Cormen.Greedy
         {
             int[] a = (sMatrixValue ?? "").Split(':').Select(s => int.TryParse(s, out int x) && x > 0 ? x : 0).ToArray();
             int n = a.Length / 2, W = MaxWeight;
-            if (a.Length % 2 > 0 || a.Contains(0) || W < 0 || W > 999) return "<h3 id=\"Error\">Invalid Input</h3>";
+            if (a.Length % 2 > 0 || a.Contains(0) || W < 0 || W > 999) return CommonClass.sInvalid;
             double[,] K = new double[n + 1, W + 1];
             double dLeft = W, dValue = 0;
             string sHtml = "<h3>Items";

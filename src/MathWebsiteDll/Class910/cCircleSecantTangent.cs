@@ -9,7 +9,7 @@ namespace MathWebsiteDll.Class910
         public string FindValue(string sExpressions)
         {
             string[] sParts = sExpressions.Replace(" ", "").ToLower().Split(':'), sRow;
-            return sParts.Length != 2 || !CommonClass.dMensuration2.TryGetValue(sParts[0].ToUpper(), out sRow) || double.IsNaN((double)new cSolvePostFix().SolvePostFixS(sRow[2], sParts[1], 0) * 0) ? "<h3 id=\"Error\">Invalid Input</h3>"
+            return sParts.Length != 2 || !CommonClass.dMensuration2.TryGetValue(sParts[0].ToUpper(), out sRow) || double.IsNaN((double)new cSolvePostFix().SolvePostFixS(sRow[2], sParts[1], 0) * 0) ? CommonClass.sInvalid
                 : "<h3>" + sEnglishRules.dRules[sRow[0]][1] + "</h3>" + sRow[1] + " = " + sRow[2] + new cSolvePostFix().SolvePostFixS(sRow[2], sParts[1], 1);
         }
     }

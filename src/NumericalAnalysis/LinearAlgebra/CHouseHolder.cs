@@ -11,7 +11,7 @@ namespace NumericalAnalysis.LinearAlgebra
         public string SolveHouseHolder<T>(T[,] tMatrix, int m, int n, bool bShowSteps)
         {
             double[,] dA = (double[,])tMatrix.Clone(), dQ;
-            if (dA.Length == 0) return Invalid;
+            if (dA.Length == 0) return sInvalid;
             bool bSymmetric = m == n && m > 2 && Enumerable.Range(0, m * m).All(i => dA[i / m, i % m] == dA[i % m, i / m]);
             string sSteps;
             double[,] dR = Reflect(dA, bSymmetric, out dQ, out sSteps);

@@ -25,7 +25,7 @@ namespace NumericalAnalysis.LinearAlgebra
                 for (int i = 0; i < m; i++) dQ[i, j] = dU[i, j] / dNorm;
                 sHtml += ", q" + (j + 1) + " = u" + (j + 1) + " / " + Math.Round(dNorm, 4) + "<br/>";
             }
-            return m * n == 0 ? cQRFactorization.Invalid : sHtml + MatrixToHtml(dU, "U") + MatrixToHtml(dQ, "Q");
+            return m * n == 0 ? sInvalid : sHtml + MatrixToHtml(dU, "U") + MatrixToHtml(dQ, "Q");
         }
     }
 }

@@ -7,8 +7,6 @@ namespace NumericalAnalysis.LinearAlgebra
     // QR algorithm: A = QR, A' = RQ until A is triangular.
     public class cQRFactorization
     {
-        internal const string Invalid = "<h3 id=\"Error\">Invalid Input</h3>";
-
         public string SolveQRFactorization<T>(T[,] tMatrix, int n, int iIterations, bool bShowSteps)
         {
             double[,] dA = (double[,])tMatrix.Clone(), dQ, dR;
@@ -19,7 +17,7 @@ namespace NumericalAnalysis.LinearAlgebra
                 sHtml += bShowSteps ? MatrixToHtml(dA, "A<sub>" + k + "</sub> = QR") + MatrixToHtml(dQ, "Q") + MatrixToHtml(dR, "R") : "";
                 dA = Multiply(dR, dQ);
             }
-            return n < 1 ? Invalid : sHtml + MatrixToHtml(dA, "RQ") + "<h3>Eigenvalues &asymp; " + string.Join(", ", Enumerable.Range(0, n).Select(i => Math.Round(dA[i, i], 4))) + "</h3>";
+            return n < 1 ? sInvalid : sHtml + MatrixToHtml(dA, "RQ") + "<h3>Eigenvalues &asymp; " + string.Join(", ", Enumerable.Range(0, n).Select(i => Math.Round(dA[i, i], 4))) + "</h3>";
         }
 
         internal static double[,] Multiply(double[,] dA, double[,] dB)

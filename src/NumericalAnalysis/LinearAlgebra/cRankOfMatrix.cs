@@ -12,7 +12,7 @@ namespace NumericalAnalysis.LinearAlgebra
         public string GenerateRankMatrix<T>(T[,] tMatrix, int m, int n, bool bShowSteps, bool bShowTables)
         {
             double[,] d = (double[,])tMatrix.Clone();
-            if (d.Length == 0) return cQRFactorization.Invalid;
+            if (d.Length == 0) return sInvalid;
             string sHtml = MatrixToHtml(d, "A");
             int r = 0;
             for (int c = 0; c < Math.Min(MaxColumn, n) && r < m; c++)

@@ -11,7 +11,7 @@ namespace NumericalAnalysis.LinearAlgebra
         public string CalculateSVD<T>(T[,] tMatrix, int m, int n, bool bShowSteps, bool bTesting)
         {
             double[,] dA = (double[,])tMatrix.Clone();
-            if (dA.Length == 0) return Invalid;
+            if (dA.Length == 0) return sInvalid;
             double[,] dB = new double[n, n], dV = Identity(n), dQ;
             for (int k = 0; k < n * n; k++) dB[k / n, k % n] = Enumerable.Range(0, m).Sum(i => dA[i, k / n] * dA[i, k % n]);
             string sSteps, sHtml = MatrixToHtml(dA, "A") + MatrixToHtml(dB, "A<sup>T</sup>A");
