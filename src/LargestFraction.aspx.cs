@@ -34,8 +34,8 @@ public partial class LargestFraction : System.Web.UI.Page
 
         if (IsTesting == false)
         {
-            cLargestFraction MyLCMFunction = new cLargestFraction();
-            sOut = MyLCMFunction.CFindLargestFraction(sLCMNumbers, false);
+            cLargestFraction MyLargestFraction = new cLargestFraction();
+            sOut = MyLargestFraction.CFindLargestFraction(sLCMNumbers, false);
             return sOut;
         }
 

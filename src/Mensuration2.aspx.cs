@@ -22,7 +22,7 @@ public partial class Mensuration2 : System.Web.UI.Page
             string sPath = Server.MapPath("~") + "Data\\" + "CSV\\CircleMensuration.csv";
             string sPath2 = Server.MapPath("~") + "Data\\";
 
-            // The argument order is the reverse of Mensuration.aspx.cs: the folder comes first,
+            // The variable names are the reverse of Mensuration.aspx.cs: the folder comes first,
             // then the CSV.
             Matrixstring = objMensuration.Initalize(sPath2, sPath,"Basic Finance" , "SubmitAnswerA(this.id);", 0);
         }
