@@ -44,9 +44,7 @@ public class GramSchmidtorthogonalization : System.Web.UI.Page
             }
         }
         var obj = new cOrthogonalization();
-        // The array is cast to dynamic, so the overload of GetOrthoNormalMatrix is chosen at run
-        // time.
-        sResult = obj.GetOrthoNormalMatrix((dynamic)dInputMatrixA, iRow, iCol, true);
+        sResult = obj.GetOrthoNormalMatrix(dInputMatrixA, iRow, iCol, true);
         return sResult;
     }
 }
